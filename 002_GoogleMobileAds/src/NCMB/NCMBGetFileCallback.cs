@@ -1,0 +1,10 @@
+namespace NCMB
+{
+    /// <summary>
+    /// コールバック。
+    ///
+    /// @see NCMBFile#Fetch
+    ///
+    /// </summary>
+    public delegate void NCMBGetFileCallback(byte[] data, NCMBException error);
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+
+public class SettingSaveDeleteButtonScript : MonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	/**
+	 * セーブデータを削除する
+	 * */
+	public void pushButton() {
+		// Save groups 0, 6 and 8 are cleared at once with no prompt, and then the app quits.
+		SaveManager.clearSaveData (0);
+        SaveManager.clearSaveData(6);
+        SaveManager.clearSaveData(8);
+
+        Application.Quit();
+    }
+
+}

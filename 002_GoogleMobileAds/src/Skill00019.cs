@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class Skill00019 : SkillBase
+{
+	/// <summary>
+	/// Has a 20 fluctPar chance to change the target's mgc by -10.
+	/// </summary>
+	public Skill00019()
+	{
+		this.className = this.GetType().Name;
+		
+		this.name="わたしです";
+		this.power=30;
+		this.skillPar=100;
+		
+		this.ppMax=25;
+		pp=ppMax;
+		
+		this.ele=0;
+		this.phy=1;
+		
+		this.fluctPar=20;
+		this.fluctTargetMgc=-10;
+	}
+}

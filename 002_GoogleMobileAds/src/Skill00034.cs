@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class Skill00034 : SkillBase
+{
+	/// <summary>
+	/// Power 50 that always raises own spd by 20.
+	/// </summary>
+	public Skill00034()
+	{
+		this.className = this.GetType().Name;
+		
+		this.name="とおりますよ";
+		this.power=50;
+		this.skillPar=100;
+		
+		this.ppMax=20;
+		pp=ppMax;
+		
+		this.ele=0;
+		this.phy=1;
+		
+		this.fluctPar=100;
+
+		this.fluctMySpd=20;
+	
+	}
+}

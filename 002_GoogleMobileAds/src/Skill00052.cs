@@ -1,0 +1,23 @@
+using UnityEngine;
+
+/// <summary>
+/// Power 120 with accuracy 75.
+/// </summary>
+public class Skill00052 : SkillBase
+{
+	public Skill00052()
+	{
+		this.className = this.GetType().Name;
+		
+		this.name="サマーソルト";
+		this.power=120;
+		this.skillPar=75;
+		
+		this.ppMax=5;
+		pp=ppMax;
+		
+		this.ele=0;
+		this.phy=1;
+		
+	}
+}

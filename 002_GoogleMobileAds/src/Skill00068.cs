@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Skill00068:SkillBase
+{
+	public Skill00068(){
+		className = this.GetType().Name;
+		name = "ふみつけ";
+		power = 45;
+		skillPar = 95;
+		ppMax = 30;
+		pp = ppMax;
+		ele = 0;
+		phy = 1;
+	}
+}

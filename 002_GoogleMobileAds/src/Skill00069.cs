@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Skill00069:SkillBase
+{
+	public Skill00069(){
+		className = this.GetType().Name;
+		name = "ウマ蹴り";
+		power = 70;
+		skillPar = 90;
+		ppMax = 10;
+		pp = ppMax;
+		ele = 0;
+		phy = 1;
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Skill00078:SkillBase
+{
+	public Skill00078(){
+		className = this.GetType().Name;
+		name = "土遁・土壁";
+		power = 0;
+		skillPar = 100;
+		ppMax = 20;
+		pp = ppMax;
+		ele = 7;
+		phy = 1;
+		fluctPar = 100;fluctMyDef=50;
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Skill00079:SkillBase
+{
+	public Skill00079(){
+		className = this.GetType().Name;
+		name = "手裏剣";
+		power = 30;
+		skillPar = 95;
+		ppMax = 33;
+		pp = ppMax;
+		ele = 9;
+		phy = 1;
+		fluctPar = 50;fluctTargetMdf =-30;
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Skill00088:SkillBase
+{
+	public Skill00088(){
+		className = this.GetType().Name;
+		name = "はさむ";
+		power = 30;
+		skillPar = 100;
+		ppMax = 35;
+		pp = ppMax;
+		ele = 0;
+		phy = 1;
+		effectPar = 30;effectType = 1;
+	}
+}

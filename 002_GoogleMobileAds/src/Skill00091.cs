@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Skill00091:SkillBase
+{
+	public Skill00091(){
+		className = this.GetType().Name;
+		name = "まもりのたいせい";
+		power = 0;
+		skillPar = 100;
+		ppMax = 10;
+		pp = ppMax;
+		ele = 0;
+		phy = 0;
+		fluctPar = 100;fluctMyDef=50;
+	}
+}

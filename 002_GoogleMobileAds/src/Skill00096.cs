@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Skill00096:SkillBase
+{
+	public Skill00096(){
+		className = this.GetType().Name;
+		name = "でんげき";
+		power = 40;
+		skillPar = 100;
+		ppMax = 35;
+		pp = ppMax;
+		ele = 6;
+		phy = 2;
+	}
+}

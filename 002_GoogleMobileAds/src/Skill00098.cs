@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Skill00098:SkillBase
+{
+	public Skill00098(){
+		className = this.GetType().Name;
+		name = "バナナビーム";
+		power = 80;
+		skillPar = 90;
+		ppMax = 8;
+		pp = ppMax;
+		ele = 3;
+		phy = 2;
+		fluctPar = 100;fluctTargetStr=50;
+	}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Skill00101:SkillBase
+{
+	public Skill00101(){
+		className = this.GetType().Name;
+		name = "大回転蹴り";
+		power = 105;
+		skillPar = 80;
+		ppMax = 7;
+		pp = ppMax;
+		ele = 0;
+		phy = 1;
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Skill00104:SkillBase
+{
+	public Skill00104(){
+		className = this.GetType().Name;
+		name = "どくほうし";
+		power = 0;
+		skillPar = 65;
+		ppMax = 15;
+		pp = ppMax;
+		ele = 3;
+		phy = 0;
+		effectPar = 100;effectType = 2;
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Skill00111:SkillBase
+{
+	public Skill00111(){
+		className = this.GetType().Name;
+		name = "かいふく";
+		power = 50;
+		skillPar = 100;
+		ppMax = 20;
+		pp = ppMax;
+		ele = 0;
+		phy = 3;
+		skillType = 1;
+	}
+}

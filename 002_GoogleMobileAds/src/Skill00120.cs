@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Skill00120:SkillBase
+{
+	public Skill00120(){
+		className = this.GetType().Name;
+		name = "マッドショット";
+		power = 65;
+		skillPar = 100;
+		ppMax = 15;
+		pp = ppMax;
+		ele = 7;
+		phy = 2;
+		fluctPar = 100;fluctTargetHit= -10;
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Skill00123:SkillBase
+{
+	public Skill00123(){
+		className = this.GetType().Name;
+		name = "ダイブ";
+		power = 70;
+		skillPar = 85;
+		ppMax = 20;
+		pp = ppMax;
+		ele = 0;
+		phy = 1;
+		fluctPar = 30;fluctMyStr = 20;
+	}
+}

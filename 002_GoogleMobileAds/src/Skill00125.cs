@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Skill00125:SkillBase
+{
+	public Skill00125(){
+		className = this.GetType().Name;
+		name = "バームクーヘンアタック";
+		power = 50;
+		skillPar = 80;
+		ppMax = 35;
+		pp = ppMax;
+		ele = 7;
+		phy = 1;
+		fluctPar = 50;fluctTargetDef=-10;
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Skill00130:SkillBase
+{
+	public Skill00130(){
+		className = this.GetType().Name;
+		name = "衝撃波";
+		power = 75;
+		skillPar = 100;
+		ppMax = 10;
+		pp = ppMax;
+		ele = 4;
+		phy = 2;
+		effectPar = 30;effectType = 1;
+	}
+}

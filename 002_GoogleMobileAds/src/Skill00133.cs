@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Skill00133:SkillBase
+{
+	public Skill00133(){
+		className = this.GetType().Name;
+		name = "サンダーボルト";
+		power = 100;
+		skillPar = 100;
+		ppMax = 5;
+		pp = ppMax;
+		ele = 9;
+		phy = 2;
+		effectPar = 30;effectType = 1;
+	}
+}

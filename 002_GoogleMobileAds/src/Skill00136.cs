@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Skill00136:SkillBase
+{
+	public Skill00136(){
+		className = this.GetType().Name;
+		name = "tanasinn";
+		power = 31;
+		skillPar = 6757139;
+		ppMax = 29;
+		pp = ppMax;
+		ele = 9;
+		phy = 2;
+		fluctPar = 4547;fluctTargetSpd=5009;
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Skill00137:SkillBase
+{
+	public Skill00137(){
+		className = this.GetType().Name;
+		name = "tanasinn";
+		power = 79;
+		skillPar = 97;
+		ppMax = 11;
+		pp = ppMax;
+		ele = 9;
+		phy = 1;
+		effectPar = 239;effectType = 3;
+	}
+}

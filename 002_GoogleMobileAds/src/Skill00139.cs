@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Skill00139:SkillBase
+{
+	public Skill00139(){
+		className = this.GetType().Name;
+		name = "本のかど";
+		power = 60;
+		skillPar = 80;
+		ppMax = 15;
+		pp = ppMax;
+		ele = 0;
+		phy = 1;
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Skill00140:SkillBase
+{
+	public Skill00140(){
+		className = this.GetType().Name;
+		name = "おどる";
+		power = 0;
+		skillPar = 100;
+		ppMax = 15;
+		pp = ppMax;
+		ele = 0;
+		phy = 0;
+		fluctPar = 100;fluctMyStr=30;
+	}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Skill00142:SkillBase
+{
+	public Skill00142(){
+		className = this.GetType().Name;
+		name = "ドーシテの舞";
+		power = 50;
+		skillPar = 100;
+		ppMax = 20;
+		pp = ppMax;
+		ele = 0;
+		phy = 1;
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Skill00145:SkillBase
+{
+	public Skill00145(){
+		className = this.GetType().Name;
+		name = "石化にらみ";
+		power = 0;
+		skillPar = 10;
+		ppMax = 10;
+		pp = ppMax;
+		ele = 0;
+		phy = 0;
+		effectPar = 100;effectType = 4;
+	}
+}
