@@ -792,9 +792,9 @@ namespace Nostalgia
 					}
 				}
 
-				// Only Rect tiles keep a pattern offset; Mod keeps it in [0, width) and [0,
+				// Only Normal tiles keep a pattern offset; Mod keeps it in [0, width) and [0,
 				// height) even for negative positions, e.g. tilePos.x = -1 with width 3 gives 2.
-				var cellTilePos = (tile.type == TileType.Rect) ? new Point2(Mod(tilePos.x, tile.width), Mod(tilePos.y, tile.height)) : Point2.zero;
+				var cellTilePos = (tile.type == Tile.Type.Normal) ? new Point2(Mod(tilePos.x, tile.width), Mod(tilePos.y, tile.height)) : Point2.zero;
 				if (cell.tilePos != cellTilePos)
 				{
 					using (new ProfilerScope("Change Cell Tile Pos"))
@@ -1222,17 +1222,18 @@ namespace Nostalgia
 					{
 						Point2 p = new Point2(x, center.y);
 						// Tile pattern position is relative to the clicked cell, with y flipped so
-						// pattern rows run downward; PutTile wraps it with Mod for Rect tiles.
+						// pattern rows run downward; PutTile wraps it with Mod for Normal tiles.
 						Point2 localPos = p - pos;
 						localPos.y = -localPos.y;
 						// autoTiling is off per cell here; when it is on, shape is left alone and
-						// every span cell is recorded so UpdateAutoTiles can fix it and its
-						// neighbours in one pass.
+						// UpdateAutoTiles fixes every span cell and its neighbours in one pass.
+						// Every span cell is recorded, changed or not, so the span is not scanned
+						// again.
 						if (PutTile(p, tile, partsID, localPos, false, !autoTiling, isCreateCellObject) || autoTiling)
 						{
-							_FilledCells.Add(p);
 							changed = true;
 						}
+						_FilledCells.Add(p);
 					}
 					// Rows above and below are scanned only inside the span just filled; cells
 					// outside it are reached through later seeds.

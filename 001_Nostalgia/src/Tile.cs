@@ -373,7 +373,7 @@ namespace Nostalgia
 			}
 			else
 			{
-				return componentsList.ToArray();
+				return componentsList.ToArray(typeof(TileComponent));
 			}
 		}
 
