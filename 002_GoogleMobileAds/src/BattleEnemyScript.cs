@@ -161,7 +161,7 @@ public class BattleEnemyScript : MonoBehaviour
     public void initChara()
     {
         // 図鑑作成
-        if(CommonStatus.battleMode == CommonConstant.BattleMode.Bouken)
+        if(CommonStatus.battleMode == CommonStatus.BATTLE_MODE_YASEI)
         {
             ZukanFunc.write(chara, "FoundCharas");
         }
@@ -240,13 +240,13 @@ public class BattleEnemyScript : MonoBehaviour
 
         switch (CommonStatus.battleMode)
         {
-            case CommonConstant.BattleMode.Taisen:
+            case CommonStatus.BATTLE_MODE_TAISEN:
 
                 TaisenResultScript.win = true;
 
                 SceneChanger.goScene("TaisenResult");
                 break;
-            case CommonConstant.BattleMode.Bouken:
+            case CommonStatus.BATTLE_MODE_YASEI:
 
                 // 冒険
                 // 味方が死んでいたら城に戻る
@@ -724,7 +724,7 @@ public class BattleEnemyScript : MonoBehaviour
                 {
                     // Drops are rolled only in Bouken mode; in Taisen the turn ends right after
                     // the experience.
-                    if (CommonStatus.battleMode == CommonConstant.BattleMode.Bouken)
+                    if (CommonStatus.battleMode == CommonStatus.BATTLE_MODE_YASEI)
                     {
                         dropItem = chara.itemDrop();
                         if (dropItem != null)
@@ -756,7 +756,7 @@ public class BattleEnemyScript : MonoBehaviour
                 levelupMsgMotion = false;
                 levelupMsgTimeCnt = 0;
 
-                if (CommonStatus.battleMode == CommonConstant.BattleMode.Bouken)
+                if (CommonStatus.battleMode == CommonStatus.BATTLE_MODE_YASEI)
                 {
                     dropItem = chara.itemDrop();
                     if (dropItem != null)
@@ -854,7 +854,7 @@ public class BattleEnemyScript : MonoBehaviour
 
         if (death)
         {
-            if (CommonStatus.battleMode == CommonConstant.BattleMode.Bouken)
+            if (CommonStatus.battleMode == CommonStatus.BATTLE_MODE_YASEI)
             {
                 // 図鑑作成
                 ZukanFunc.write(chara, "CollectedCharas");

@@ -14,10 +14,10 @@ public class BattleGiveupButtonScript : MonoBehaviour
         // Taisen shows surrender and Bouken shows flee; other modes keep the prefab's text.
         switch (CommonStatus.battleMode)
         {
-            case CommonConstant.BattleMode.Taisen:
+            case CommonStatus.BATTLE_MODE_TAISEN:
                 text.text = "こうさん";
                 break;
-            case CommonConstant.BattleMode.Bouken:
+            case CommonStatus.BATTLE_MODE_YASEI:
                 text.text = "にげる";
                 break;
         }

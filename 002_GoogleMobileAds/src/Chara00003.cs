@@ -3,7 +3,7 @@
 /// 6 entries; dropItemPar is 25.
 /// </summary>
 public class Chara00003 : CharaBase {
-	public Chara00003(long lv,long hosei){
+	public Chara00003(long lv,long hosei = 0){
 		zukanNo = 3;
 		className = GetType().Name;
 		name = "8等身";

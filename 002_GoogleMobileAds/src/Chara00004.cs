@@ -3,7 +3,7 @@
 /// 6 entries; dropItemPar is 25.
 /// </summary>
 public class Chara00004 : CharaBase {
-	public Chara00004(long lv,long hosei){
+	public Chara00004(long lv,long hosei = 0){
 		zukanNo = 4;
 		className = GetType().Name;
 		name = "1さん";

@@ -3,7 +3,7 @@
 /// so 1 of 6 entries is the rarer item.
 /// </summary>
 public class Chara00005 : CharaBase {
-	public Chara00005(long lv,long hosei){
+	public Chara00005(long lv,long hosei = 0){
 		zukanNo = 5;
 		className = GetType().Name;
 		name = "テレホマン";

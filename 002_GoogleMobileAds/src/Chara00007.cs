@@ -3,7 +3,7 @@
 /// entries is the rarer item.
 /// </summary>
 public class Chara00007 : CharaBase {
-	public Chara00007(long lv,long hosei){
+	public Chara00007(long lv,long hosei = 0){
 		zukanNo = 7;
 		className = GetType().Name;
 		name = "ギコ";

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class Chara00012 : CharaBase
 {
-	public Chara00012(long lv, long hosei) : base()
+	public Chara00012(long lv, long hosei = 0) : base()
 	{
 		zukanNo = 12;
 		className = GetType().Name;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class Chara00015 : CharaBase
 {
-	public Chara00015(long lv, long hosei) : base()
+	public Chara00015(long lv, long hosei = 0) : base()
 	{
 		zukanNo = 15;
 		className = GetType().Name;

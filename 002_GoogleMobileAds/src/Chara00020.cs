@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class Chara00020 : CharaBase
 {
-	public Chara00020(long lv, long hosei) : base()
+	public Chara00020(long lv, long hosei = 0) : base()
 	{
 		zukanNo = 20;
 		className = GetType().Name;

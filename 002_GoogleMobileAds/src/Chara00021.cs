@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class Chara00021 : CharaBase
 {
-	public Chara00021(long lv, long hosei) : base()
+	public Chara00021(long lv, long hosei = 0) : base()
 	{
 		zukanNo = 21;
 		className = GetType().Name;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class Chara00022 : CharaBase
 {
-	public Chara00022(long lv, long hosei) : base()
+	public Chara00022(long lv, long hosei = 0) : base()
 	{
 		zukanNo = 22;
 		className = GetType().Name;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class Chara00024 : CharaBase
 {
-	public Chara00024(long lv, long hosei) : base()
+	public Chara00024(long lv, long hosei = 0) : base()
 	{
 		zukanNo = 24;
 		className = GetType().Name;

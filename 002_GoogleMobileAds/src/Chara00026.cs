@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class Chara00026 : CharaBase
 {
-	public Chara00026(long lv, long hosei) : base()
+	public Chara00026(long lv, long hosei = 0) : base()
 	{
 		zukanNo = 26;
 		className = GetType().Name;

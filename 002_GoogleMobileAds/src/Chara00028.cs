@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class Chara00028 : CharaBase
 {
-	public Chara00028(long lv, long hosei) : base()
+	public Chara00028(long lv, long hosei = 0) : base()
 	{
 		zukanNo = 28;
 		className = GetType().Name;

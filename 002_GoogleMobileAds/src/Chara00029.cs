@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class Chara00029 : CharaBase
 {
-	public Chara00029(long lv, long hosei) : base()
+	public Chara00029(long lv, long hosei = 0) : base()
 	{
 		zukanNo = 29;
 		className = GetType().Name;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class Chara00030 : CharaBase
 {
-	public Chara00030(long lv, long hosei) : base()
+	public Chara00030(long lv, long hosei = 0) : base()
 	{
 		zukanNo = 30;
 		className = GetType().Name;

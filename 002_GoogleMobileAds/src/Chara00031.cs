@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class Chara00031 : CharaBase
 {
-	public Chara00031(long lv, long hosei) : base()
+	public Chara00031(long lv, long hosei = 0) : base()
 	{
 		zukanNo = 31;
 		className = GetType().Name;

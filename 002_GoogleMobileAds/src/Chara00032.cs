@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class Chara00032 : CharaBase
 {
-	public Chara00032(long lv, long hosei) : base()
+	public Chara00032(long lv, long hosei = 0) : base()
 	{
 		zukanNo = 32;
 		className = GetType().Name;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class Chara00033 : CharaBase
 {
-	public Chara00033(long lv, long hosei) : base()
+	public Chara00033(long lv, long hosei = 0) : base()
 	{
 		zukanNo = 33;
 		className = GetType().Name;

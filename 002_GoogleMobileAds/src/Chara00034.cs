@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class Chara00034 : CharaBase
 {
-	public Chara00034(long lv, long hosei) : base()
+	public Chara00034(long lv, long hosei = 0) : base()
 	{
 		zukanNo = 34;
 		className = GetType().Name;

@@ -6,7 +6,7 @@ public class Chara00035 : CharaBase
 	/// The level and bonus come from the caller. Everything else is fixed for catalogue number 35,
 	/// and enh runs last so it sees every value set here.
 	/// </summary>
-	public Chara00035 (long lv, long hosei)
+	public Chara00035 (long lv, long hosei = 0)
 	{
 		zukanNo = 35;
 		

@@ -5,7 +5,7 @@ public class Chara00036 : CharaBase
 	/// <summary>
 	/// Catalogue number 36. It shares the stats and skill of 35 but has a longer drop pool.
 	/// </summary>
-	public Chara00036 (long lv, long hosei)
+	public Chara00036 (long lv, long hosei = 0)
 	{
 		zukanNo = 36;
 		

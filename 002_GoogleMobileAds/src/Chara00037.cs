@@ -6,7 +6,7 @@ public class Chara00037 : CharaBase
 	/// Catalogue number 37 uses the same stat block as 35 and 36, with ele 0 and Skill00022
 	/// instead.
 	/// </summary>
-	public Chara00037 (long lv, long hosei)
+	public Chara00037 (long lv, long hosei = 0)
 	{
 		zukanNo = 37;
 		

@@ -5,7 +5,7 @@ public class Chara00039 : CharaBase
 	/// <summary>
 	/// Catalogue number 39 has the common rarity 1 stat block with ele 2.
 	/// </summary>
-	public Chara00039 (long lv, long hosei)
+	public Chara00039 (long lv, long hosei = 0)
 	{
 		zukanNo = 39;
 		

@@ -5,7 +5,7 @@ public class Chara00040 : CharaBase
 	/// <summary>
 	/// Catalogue number 40 mirrors 39 except for its drop pool.
 	/// </summary>
-	public Chara00040 (long lv, long hosei)
+	public Chara00040 (long lv, long hosei = 0)
 	{
 		zukanNo = 40;
 		

@@ -6,7 +6,7 @@ public class Chara00041 : CharaBase
 	/// At rarity 6 the cost is 30, so across these cards the cost tracks rarity times 5, except the
 	/// ones at 35 and 40.
 	/// </summary>
-	public Chara00041 (long lv, long hosei)
+	public Chara00041 (long lv, long hosei = 0)
 	{
 		zukanNo = 41;
 		

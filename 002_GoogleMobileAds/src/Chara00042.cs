@@ -6,7 +6,7 @@ public class Chara00042 : CharaBase
 	/// Defence, speed, magic and magic defence are all zero at base and grow by zero, so only HP
 	/// and strength change with level.
 	/// </summary>
-	public Chara00042 (long lv, long hosei)
+	public Chara00042 (long lv, long hosei = 0)
 	{
 		zukanNo = 42;
 		

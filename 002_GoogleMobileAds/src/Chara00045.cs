@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Chara00045 : CharaBase
 {
-	public Chara00045 (long lv, long hosei)
+	public Chara00045 (long lv, long hosei = 0)
 	{
 		// Catalogue numbers 45, 46 and 47 share rarity, cost, skill and drop pool, and differ only
 		// in their stat spread.

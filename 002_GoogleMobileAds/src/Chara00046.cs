@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Chara00046 : CharaBase
 {
-	public Chara00046 (long lv, long hosei)
+	public Chara00046 (long lv, long hosei = 0)
 	{
 		// This card is the mirror of 45, with strength and defence base and growth swapped: 12/13
 		// against 13/12, and 5/6 against 6/5.

@@ -6,7 +6,7 @@ public class Chara00047 : CharaBase
 	/// Same rarity, cost, skill and drops as 45 and 46. It leans on magic, with base 13 and growth
 	/// 6.
 	/// </summary>
-	public Chara00047 (long lv, long hosei)
+	public Chara00047 (long lv, long hosei = 0)
 	{
 		zukanNo = 47;
 		

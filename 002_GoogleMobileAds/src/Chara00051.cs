@@ -5,7 +5,7 @@ public class Chara00051 : CharaBase
 	/// <summary>
 	/// Rarity 5 costs 20 here, not 25. Strength is its top stat at base 16 with growth 6.
 	/// </summary>
-	public Chara00051 (long lv, long hosei)
+	public Chara00051 (long lv, long hosei = 0)
 	{
 		zukanNo = 51;
 		

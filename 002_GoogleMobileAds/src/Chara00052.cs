@@ -5,7 +5,7 @@ public class Chara00052 : CharaBase
 	/// <summary>
 	/// Rarity 1 and cost 5, but its stat spread differs from the common 50 HP block.
 	/// </summary>
-	public Chara00052 (long lv, long hosei)
+	public Chara00052 (long lv, long hosei = 0)
 	{
 		zukanNo = 52;
 		

@@ -5,7 +5,7 @@ public class Chara00054 : CharaBase
 	/// <summary>
 	/// Speed base 18 with growth 8 gives 26 one level up, if growth is linear.
 	/// </summary>
-	public Chara00054 (long lv, long hosei)
+	public Chara00054 (long lv, long hosei = 0)
 	{
 		zukanNo = 54;
 		

@@ -5,7 +5,7 @@ public class Chara00057 : CharaBase
 	/// <summary>
 	/// Defence is its top stat, with base 18 and growth 7.
 	/// </summary>
-	public Chara00057 (long lv, long hosei)
+	public Chara00057 (long lv, long hosei = 0)
 	{
 		zukanNo = 57;
 		

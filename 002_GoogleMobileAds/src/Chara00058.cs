@@ -5,7 +5,7 @@ public class Chara00058 : CharaBase
 	/// <summary>
 	/// Rarity 1, but strength base 16 with growth 5 is far above the common block.
 	/// </summary>
-	public Chara00058 (long lv, long hosei)
+	public Chara00058 (long lv, long hosei = 0)
 	{
 		zukanNo = 58;
 		

@@ -5,7 +5,7 @@ public class Chara00059 : CharaBase
 	/// <summary>
 	/// Rarity 5 costs 25 here, while 51 at the same rarity costs 20.
 	/// </summary>
-	public Chara00059 (long lv, long hosei)
+	public Chara00059 (long lv, long hosei = 0)
 	{
 		zukanNo = 59;
 		

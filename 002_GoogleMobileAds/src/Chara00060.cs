@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Chara00060 : CharaBase
 {
-	public Chara00060 (long lv, long hosei)
+	public Chara00060 (long lv, long hosei = 0)
 	{
 		// HP is 1 with growth 0, so HP stays at 1 at every level unless hosei or enh changes it.
 		zukanNo = 60;

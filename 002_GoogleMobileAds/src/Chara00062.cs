@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Chara00062 : CharaBase
 {
-	public Chara00062 (long lv, long hosei)
+	public Chara00062 (long lv, long hosei = 0)
 	{
 		zukanNo = 62;
 		

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Chara00063 : CharaBase
 {
-    public Chara00063(long lv, long hosei)
+    public Chara00063(long lv, long hosei = 0)
     {
         this.zukanNo = 63;
         // Taken from the runtime type, so this always reads "Chara00063"; renaming the class

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Chara00064 : CharaBase
 {
-    public Chara00064(long lv, long hosei)
+    public Chara00064(long lv, long hosei = 0)
     {
         this.zukanNo = 64;
         // GetType().Name yields "Chara00064", so the class name itself is the stored identifier.

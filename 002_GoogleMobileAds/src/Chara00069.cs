@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Chara00069 : CharaBase
 {
-    public Chara00069(long lv, long hosei)
+    public Chara00069(long lv, long hosei = 0)
     {
         this.zukanNo = 69;
         // Always "Chara00069"; renaming the class changes the stored value.

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Chara00070 : CharaBase
 {
-    public Chara00070(long lv, long hosei)
+    public Chara00070(long lv, long hosei = 0)
     {
         this.zukanNo = 70;
         // The value comes from GetType(), so it always matches "Chara00070".

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Chara00072 : CharaBase
 {
-    public Chara00072(long lv, long hosei)
+    public Chara00072(long lv, long hosei = 0)
     {
         this.zukanNo = 72;
         // Derived from the runtime type, so it is always "Chara00072".

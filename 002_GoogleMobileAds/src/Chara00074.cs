@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Chara00074 : CharaBase
 {
-    public Chara00074(long lv, long hosei)
+    public Chara00074(long lv, long hosei = 0)
     {
         this.zukanNo = 74;
         // GetType().Name makes this always "Chara00074".

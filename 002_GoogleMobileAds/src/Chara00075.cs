@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Chara00075 : CharaBase
 {
-    public Chara00075(long lv, long hosei)
+    public Chara00075(long lv, long hosei = 0)
     {
         this.zukanNo = 75;
         // Always equals the class name "Chara00075".

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Chara00077 : CharaBase
 {
-    public Chara00077(long lv, long hosei)
+    public Chara00077(long lv, long hosei = 0)
     {
         this.zukanNo = 77;
         // Always "Chara00077"; renaming the class changes the stored value.

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Chara00078 : CharaBase
 {
-    public Chara00078(long lv, long hosei)
+    public Chara00078(long lv, long hosei = 0)
     {
         this.zukanNo = 78;
         // Always "Chara00078", taken from the type name.

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Chara00079 : CharaBase
 {
-    public Chara00079(long lv, long hosei)
+    public Chara00079(long lv, long hosei = 0)
     {
         this.zukanNo = 79;
         // GetType().Name fixes this at "Chara00079".

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Chara00080 : CharaBase
 {
-    public Chara00080(long lv, long hosei)
+    public Chara00080(long lv, long hosei = 0)
     {
         this.zukanNo = 80;
         // Always "Chara00080" while the class keeps this name.

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Chara00081 : CharaBase
 {
-    public Chara00081(long lv, long hosei)
+    public Chara00081(long lv, long hosei = 0)
     {
         this.zukanNo = 81;
         // Derived from the runtime type, so always "Chara00081".

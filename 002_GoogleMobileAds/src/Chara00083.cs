@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Chara00083 : CharaBase
 {
-    public Chara00083(long lv, long hosei)
+    public Chara00083(long lv, long hosei = 0)
     {
         this.zukanNo = 83;
         // GetType().Name makes this always "Chara00083".

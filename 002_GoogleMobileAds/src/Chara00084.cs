@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Chara00084 : CharaBase
 {
-    public Chara00084(long lv, long hosei)
+    public Chara00084(long lv, long hosei = 0)
     {
         this.zukanNo = 84;
         // Always "Chara00084" while the class name is unchanged.

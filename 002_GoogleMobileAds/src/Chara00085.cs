@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Chara00085 : CharaBase
 {
-    public Chara00085(long lv, long hosei)
+    public Chara00085(long lv, long hosei = 0)
     {
         this.zukanNo = 85;
         // Taken from the type, so always "Chara00085".

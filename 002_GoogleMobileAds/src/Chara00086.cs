@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Chara00086 : CharaBase
 {
-    public Chara00086(long lv, long hosei)
+    public Chara00086(long lv, long hosei = 0)
     {
         this.zukanNo = 86;
         // Always "Chara00086", derived from the class name.

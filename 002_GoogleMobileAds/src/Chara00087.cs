@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Chara00087 : CharaBase
 {
-    public Chara00087(long lv, long hosei)
+    public Chara00087(long lv, long hosei = 0)
     {
         this.zukanNo = 87;
         // GetType().Name keeps this at "Chara00087".

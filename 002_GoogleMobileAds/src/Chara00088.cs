@@ -10,7 +10,7 @@ public class Chara00088 : CharaBase
 	/// Level and correction value come from the caller and are stored as given; every stat below is
 	/// a fixed base value plus a per-level increment.
 	/// </summary>
-	public Chara00088 (long lv, long hosei)
+	public Chara00088 (long lv, long hosei = 0)
 	{
 		zukanNo = 88;
 		className = this.GetType().Name;

@@ -11,7 +11,7 @@ public class Chara00089 : CharaBase
 	/// Takes level and correction value from the caller; this monster has only two skills, unlike
 	/// three for most of its neighbours.
 	/// </summary>
-	public Chara00089(long lv, long hosei)
+	public Chara00089(long lv, long hosei = 0)
 	{
 		zukanNo = 89;
 		className = this.GetType().Name;

@@ -10,7 +10,7 @@ public class Chara00091 : CharaBase
 	/// Level and correction value are stored unchanged; this monster's base stats are fairly even,
 	/// with magic highest at 13.
 	/// </summary>
-	public Chara00091(long lv, long hosei)
+	public Chara00091(long lv, long hosei = 0)
 	{
 		zukanNo = 91;
 		className = this.GetType().Name;

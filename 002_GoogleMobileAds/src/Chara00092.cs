@@ -9,7 +9,7 @@ public class Chara00092 : CharaBase
 	/// <summary>
 	/// Defensive build: high base HP and defence, low speed and magic, and only two skills.
 	/// </summary>
-	public Chara00092(long lv, long hosei)
+	public Chara00092(long lv, long hosei = 0)
 	{
 		zukanNo = 92;
 		className = this.GetType().Name;

@@ -10,7 +10,7 @@ public class Chara00093 : CharaBase
 	/// Rarity 5 with cost 25; this monster has a much longer drop list than the others in this
 	/// range.
 	/// </summary>
-	public Chara00093(long lv, long hosei)
+	public Chara00093(long lv, long hosei = 0)
 	{
 		zukanNo = 93;
 		className = this.GetType().Name;

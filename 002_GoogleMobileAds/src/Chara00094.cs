@@ -10,7 +10,7 @@ public class Chara00094 : CharaBase
 	/// Level and correction value are stored unchanged; this monster has balanced strength and
 	/// defence.
 	/// </summary>
-	public Chara00094(long lv, long hosei)
+	public Chara00094(long lv, long hosei = 0)
 	{
 		zukanNo = 94;
 		className = this.GetType().Name;

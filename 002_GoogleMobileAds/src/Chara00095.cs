@@ -9,7 +9,7 @@ public class Chara00095 : CharaBase
 	/// <summary>
 	/// Lowest tier (rare 1, cost 5); HP is high and every other stat is flat at 5.
 	/// </summary>
-	public Chara00095(long lv, long hosei)
+	public Chara00095(long lv, long hosei = 0)
 	{
 		zukanNo = 95;
 		className = this.GetType().Name;

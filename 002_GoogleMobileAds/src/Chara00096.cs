@@ -10,7 +10,7 @@ public class Chara00096 : CharaBase
 	/// Shares its skills and growth shape with Chara00097; only rarity, cost, HP and the drop count
 	/// differ.
 	/// </summary>
-	public Chara00096(long lv, long hosei)
+	public Chara00096(long lv, long hosei = 0)
 	{
 		zukanNo = 96;
 		className = this.GetType().Name;

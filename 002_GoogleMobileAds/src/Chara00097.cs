@@ -10,7 +10,7 @@ public class Chara00097 : CharaBase
 	/// The larger form of Chara00096: it keeps the same skills and stat spread, with higher HP and
 	/// HP growth.
 	/// </summary>
-	public Chara00097(long lv, long hosei)
+	public Chara00097(long lv, long hosei = 0)
 	{
 		zukanNo = 97;
 		className = this.GetType().Name;

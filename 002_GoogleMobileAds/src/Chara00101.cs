@@ -9,7 +9,7 @@ public class Chara00101 : CharaBase
     /// Lowest tier with cost 4, the cheapest here; every non-HP base stat is 11 and every non-HP
     /// growth value is 3.
     /// </summary>
-    public Chara00101(long lv, long hosei)
+    public Chara00101(long lv, long hosei = 0)
     {
         zukanNo = 101;
         className = this.GetType().Name;

@@ -8,7 +8,7 @@ public class Chara00102 : CharaBase
     /// <summary>
     /// Rarity 1 with cost 6 and three skills; defence is its highest base stat at 13.
     /// </summary>
-    public Chara00102(long lv, long hosei)
+    public Chara00102(long lv, long hosei = 0)
     {
         zukanNo = 102;
         className = this.GetType().Name;

@@ -9,7 +9,7 @@ public class Chara00103 : CharaBase
     /// Cost 9 with rarity 2; speed and strength lead its stats. The first skill class is reused
     /// from an earlier range.
     /// </summary>
-    public Chara00103(long lv, long hosei)
+    public Chara00103(long lv, long hosei = 0)
     {
         zukanNo = 103;
         className = this.GetType().Name;

@@ -9,7 +9,7 @@ public class Chara00104 : CharaBase
     /// Magic-focused build: magic is the highest base stat and the highest growth value. It is one
     /// of two monsters here with four skills.
     /// </summary>
-    public Chara00104(long lv, long hosei)
+    public Chara00104(long lv, long hosei = 0)
     {
         zukanNo = 104;
         className = this.GetType().Name;

@@ -9,9 +9,9 @@ public class Chara00105 : CharaBase
     /// Low HP with the highest magic growth (6) in this set; it has two skills, the first reused
     /// from an earlier range.
     /// </summary>
-    public Chara00105(long lv, long hosei)
+    public Chara00105(long lv, long hosei = 0)
     {
-        zukanNo = 104;
+        zukanNo = 105;
         className = this.GetType().Name;
         name = "またんき";
         rare = 2;

@@ -396,7 +396,7 @@ public class CharaBox {
 	public void addCharaDataForPref(CharaBase chara){
 		//クラス名一覧の方を更新
 		SaveManager.switchSaveGroup (6);
-		string charaClassNames = SaveManager.secureLoadString ("charaClassNames");
+		string charaClassNames = SaveManager.secureLoadString ("charaClassNames", null);
 		// Assumes the list was already saved; a null value here would throw on Split.
 		string[] charaClassName = charaClassNames.Split (','); 
 		List<string> charaNames =  new List<string> (charaClassName);
@@ -479,7 +479,7 @@ public class CharaBox {
 		startLoad ();
 		charas = new List<CharaBase> ();
 		SaveManager.switchSaveGroup (6);
-		string charaClassNames = SaveManager.secureLoadString ("charaClassNames");
+		string charaClassNames = SaveManager.secureLoadString ("charaClassNames", null);
 		// First launch seeds and saves the starter list before any class names are instantiated.
 		if (charaClassNames == null) {
 			charaClassNames = "Chara00001,Chara00002,Chara00007";
@@ -533,7 +533,7 @@ public class CharaBox {
 		//hpの更新をかける前に保存
 		//前回保存日時
 		SaveManager.switchSaveGroup (0);
-		string lastTime = SaveManager.secureLoadString ("lastTime");
+		string lastTime = SaveManager.secureLoadString ("lastTime", null);
 		if (lastTime == null) {
 			lastTime = DateTime.Now.ToString ();
 			SaveManager.switchSaveGroup (0);
@@ -590,7 +590,7 @@ public class CharaBox {
 	public void updatePPData (){
 		//前回保存日時
 		SaveManager.switchSaveGroup (0);
-		string lastTime = SaveManager.secureLoadString ("lastTime_ForPP");
+		string lastTime = SaveManager.secureLoadString ("lastTime_ForPP", null);
 		if (lastTime == null) {
 			lastTime = DateTime.Now.ToString ();
 			SaveManager.secureSave ("lastTime_ForPP", DateTime.Now.ToString ());

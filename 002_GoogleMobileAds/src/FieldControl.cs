@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using Nostalgia;
 
 /// <summary>
 /// フィールド操作クラス

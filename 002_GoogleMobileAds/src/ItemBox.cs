@@ -42,7 +42,7 @@ public class ItemBox
             SaveManager.secureSave("items", itemsStr);
         }
         switch (item.itemType) {
-            case ItemBase.ITEM_TYPE_EQUIPMENT:
+            case ItemBase.ITEM_TYPE_MOCHIMONO:
                 SaveManager.secureSave(item.className + "_hosei", item.hosei);
                 break;
         }
@@ -115,7 +115,7 @@ public class ItemBox
         } else {
             switch (targetItem.itemType)
             {
-                case ItemBase.ITEM_TYPE_EQUIPMENT:
+                case ItemBase.ITEM_TYPE_MOCHIMONO:
                         targetItem.hosei = targetItem.hosei + 1;
                         item.hosei = targetItem.hosei;
                     this.updateItem(targetItem);

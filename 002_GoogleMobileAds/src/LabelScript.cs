@@ -14,7 +14,7 @@ public class LabelScript : MonoBehaviour
     void Start()
     {
 
-        SaveManager.switchSaveGroup(SaveManager.SAVE_GROUP_BASIC);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         string playerID = SaveManager.secureLoadString(saveKey, string.Empty);
         label.text = prefix + playerID + suffix;
 

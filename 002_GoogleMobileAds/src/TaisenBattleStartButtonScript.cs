@@ -83,7 +83,7 @@ public class TaisenBattleStartButtonScript : MonoBehaviour
     public void saveButsugiriCheckData()
     {
 
-        SaveManager.switchSaveGroup(SaveManager.SAVE_GROUP_BASIC);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         SaveManager.secureSave("ButsugiriDate", System.DateTime.Now.ToString("yyyy/MM/dd"));
         SaveManager.secureSave("ButsugiriTaisenLoseScore", CommonStatus.charaBox.getTaisenLoseScore());
         SaveManager.secureSave("ButsugiriTaisenMemberStrength", CommonStatus.charaBox.getTaisenMemberStrength());

@@ -31,7 +31,7 @@ public class TaisenCharaRecordScript : MonoBehaviour
             Destroy(oldAA);
         }
 
-        SaveManager.switchSaveGroup(SaveManager.SAVE_GROUP_BASIC);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         string memberClassName = SaveManager.secureLoadString("TaisenMember_" + memberIndex, string.Empty);
 
         if (string.Empty.Equals(memberClassName))
@@ -69,7 +69,7 @@ public class TaisenCharaRecordScript : MonoBehaviour
 
         string memberClassName = string.Empty;
 
-        SaveManager.switchSaveGroup(SaveManager.SAVE_GROUP_BASIC);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         SaveManager.secureSave("TaisenMember_" + memberIndex, memberClassName);
         SaveManager.saveExec();
 

@@ -17,7 +17,7 @@ public class TaisenMemberUpdateScript : MonoBehaviour
         CommonStatus.charaBox.taisenMember = new List<CharaBase>();
         for (int i = 0; i < 3; i++)
         {
-            SaveManager.switchSaveGroup(SaveManager.SAVE_GROUP_BASIC);
+            SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
             string memberClassName = SaveManager.secureLoadString("TaisenMember_" + i, string.Empty);
 
             if (string.Empty.Equals(memberClassName))

@@ -24,7 +24,7 @@ public class TaisenSelectCharaOKButtonScript : MonoBehaviour
     {
         if (!CommonStatus.charaBox.taisenMember.Exists(x => x.className.Equals(chara.className)))
         {
-            SaveManager.switchSaveGroup(SaveManager.SAVE_GROUP_BASIC);
+            SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
             SaveManager.secureSave("TaisenMember_" + memberIndex, chara.className);
             SaveManager.saveExec();
         }

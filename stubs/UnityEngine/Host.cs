@@ -17,6 +17,7 @@ namespace UnityEngine
 		static readonly List<Object> s_DestroyQueue = new List<Object>();
 		static readonly List<Routine> s_Routines = new List<Routine>();
 		static readonly Dictionary<string, MethodInfo> s_Methods = new Dictionary<string, MethodInfo>();
+		static readonly List<Action> s_Posted = new List<Action>();
 
 		/// <summary>Seconds one frame lasts on the clock that WaitForSeconds reads.</summary>
 		public static float frameSeconds = 1f / 60f;
@@ -85,6 +86,7 @@ namespace UnityEngine
 			s_Behaviours.Clear();
 			s_DestroyQueue.Clear();
 			s_Routines.Clear();
+			s_Posted.Clear();
 			SceneManager.Reset();
 			Input.Reset();
 			frameCount = 0;
@@ -278,11 +280,24 @@ namespace UnityEngine
 			return !mb.destroyed && mb.enabled && mb.gameObject.activeInHierarchy;
 		}
 
+		/// <summary>Runs the action at the start of the next frame, on the loop's thread (answers of
+		/// the stand-in services arrive this way).</summary>
+		public static void Post(Action action)
+		{
+			s_Posted.Add(action);
+		}
+
 		/// <summary>Runs one frame.</summary>
 		public static void Frame()
 		{
 			frameCount++;
 			time += frameSeconds;
+			var posted = s_Posted.ToArray();
+			s_Posted.Clear();
+			foreach (var action in posted)
+			{
+				action();
+			}
 			var behaviours = s_Behaviours.ToArray();
 			foreach (var mb in behaviours)
 			{

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+// 火炎草の指輪
+public class Item01003 : ItemBase
+{
+    public Item01003(long num)
+    {
+        this.className = this.GetType().Name;
+        this.num = num;
+        itemType = ITEM_TYPE_MOCHIMONO;
+        mochimonoType = MOCHIMONOTYPE_ITEM;
+        rare = 2;
+        cost = 6;
+        incHp = 10;
+        name = "火炎草の指輪";
+        setsumei = "装備品";
+        enh();
+    }
+}

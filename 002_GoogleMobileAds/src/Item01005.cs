@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class Item01005 : ItemBase
+{
+    public Item01005(long num)
+    {
+        this.className = this.GetType().Name;
+        this.num = num;
+        itemType = ITEM_TYPE_MOCHIMONO;
+        mochimonoType = MOCHIMONOTYPE_BOUGU;
+        rare = 2;
+        cost = 6;
+        incDef = 4;
+        name = "Item01005";
+        setsumei = "装備品";
+        enh();
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class Item01011 : ItemBase
+{
+    public Item01011(long num)
+    {
+        this.className = this.GetType().Name;
+        this.num = num;
+        itemType = ITEM_TYPE_MOCHIMONO;
+        mochimonoType = MOCHIMONOTYPE_BOUGU;
+        rare = 5;
+        cost = 15;
+        incDef = 10;
+        name = "Item01011";
+        setsumei = "装備品";
+        enh();
+    }
+}

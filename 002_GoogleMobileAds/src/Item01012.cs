@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class Item01012 : ItemBase
+{
+    public Item01012(long num)
+    {
+        this.className = this.GetType().Name;
+        this.num = num;
+        itemType = ITEM_TYPE_MOCHIMONO;
+        mochimonoType = MOCHIMONOTYPE_ITEM;
+        rare = 5;
+        cost = 15;
+        incHp = 25;
+        name = "Item01012";
+        setsumei = "装備品";
+        enh();
+    }
+}

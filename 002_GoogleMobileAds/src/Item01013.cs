@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class Item01013 : ItemBase
+{
+    public Item01013(long num)
+    {
+        this.className = this.GetType().Name;
+        this.num = num;
+        itemType = ITEM_TYPE_MOCHIMONO;
+        mochimonoType = MOCHIMONOTYPE_BUKI;
+        rare = 6;
+        cost = 18;
+        incStr = 12;
+        name = "Item01013";
+        setsumei = "装備品";
+        enh();
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class Item01014 : ItemBase
+{
+    public Item01014(long num)
+    {
+        this.className = this.GetType().Name;
+        this.num = num;
+        itemType = ITEM_TYPE_MOCHIMONO;
+        mochimonoType = MOCHIMONOTYPE_BOUGU;
+        rare = 6;
+        cost = 18;
+        incDef = 12;
+        name = "Item01014";
+        setsumei = "装備品";
+        enh();
+    }
+}

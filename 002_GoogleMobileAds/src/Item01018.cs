@@ -1,0 +1,19 @@
+using UnityEngine;
+
+// 火喰い鳥の尾
+public class Item01018 : ItemBase
+{
+    public Item01018(long num)
+    {
+        this.className = this.GetType().Name;
+        this.num = num;
+        itemType = ITEM_TYPE_MOCHIMONO;
+        mochimonoType = MOCHIMONOTYPE_BOUGU;
+        rare = 5;
+        cost = 15;
+        incDef = 10;
+        name = "火喰い鳥の尾";
+        setsumei = "装備品";
+        enh();
+    }
+}

@@ -1,0 +1,162 @@
+// Stand-in for the Google Mobile Ads SDK (the ad classes the scripts call). No ad network is
+// reached: an ad loads at once, and a rewarded video that is shown opens, rewards and closes.
+using System;
+using System.Collections.Generic;
+using GoogleMobileAds.Common;
+using UnityEngine;
+
+namespace GoogleMobileAds
+{
+	public class GoogleMobileAdsClientFactory
+	{
+		class MobileAdsClient : IMobileAdsClient
+		{
+			public void Initialize(string appId)
+			{
+				Debug.Log("MobileAds.Initialize " + appId);
+			}
+		}
+
+		public static IMobileAdsClient MobileAdsInstance()
+		{
+			return new MobileAdsClient();
+		}
+	}
+}
+
+namespace GoogleMobileAds.Api
+{
+	public class AdRequest
+	{
+		public const string TestDeviceSimulator = "SIMULATOR";
+
+		public List<string> TestDevices { get; private set; }
+
+		public class Builder
+		{
+			readonly List<string> _TestDevices = new List<string>();
+
+			public Builder AddTestDevice(string deviceId)
+			{
+				_TestDevices.Add(deviceId);
+				return this;
+			}
+
+			public AdRequest Build()
+			{
+				return new AdRequest { TestDevices = new List<string>(_TestDevices) };
+			}
+		}
+	}
+
+	public class AdSize
+	{
+		public static readonly AdSize Banner = new AdSize(320, 50);
+
+		public int Width { get; private set; }
+		public int Height { get; private set; }
+
+		public AdSize(int width, int height)
+		{
+			Width = width;
+			Height = height;
+		}
+	}
+
+	public class Reward : EventArgs
+	{
+		public string Type { get; set; }
+		public double Amount { get; set; }
+	}
+
+	/// <summary>Named by CustomNativeEventArgs; no native template ad is ever loaded here.</summary>
+	public class CustomNativeTemplateAd
+	{
+	}
+
+	public class BannerView
+	{
+		public BannerView(string adUnitId, AdSize adSize, AdPosition position)
+		{
+			AdUnitId = adUnitId;
+		}
+
+		public string AdUnitId { get; private set; }
+
+		public bool IsLoaded { get; private set; }
+
+		public void LoadAd(AdRequest request)
+		{
+			IsLoaded = true;
+		}
+
+		public void Destroy()
+		{
+			IsLoaded = false;
+		}
+	}
+
+	public class InterstitialAd
+	{
+		bool _Loaded;
+
+		public InterstitialAd(string adUnitId)
+		{
+		}
+
+		public void LoadAd(AdRequest request)
+		{
+			_Loaded = true;
+		}
+
+		public bool IsLoaded()
+		{
+			return _Loaded;
+		}
+
+		public void Destroy()
+		{
+			_Loaded = false;
+		}
+	}
+
+	public class RewardBasedVideoAd
+	{
+		public static readonly RewardBasedVideoAd Instance = new RewardBasedVideoAd();
+
+		bool _Loaded;
+
+		public event EventHandler<EventArgs> OnAdLoaded;
+		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+		public event EventHandler<EventArgs> OnAdOpening;
+		public event EventHandler<EventArgs> OnAdStarted;
+		public event EventHandler<Reward> OnAdRewarded;
+		public event EventHandler<EventArgs> OnAdClosed;
+		public event EventHandler<EventArgs> OnAdLeavingApplication;
+
+		public void LoadAd(AdRequest request, string adUnitId)
+		{
+			_Loaded = true;
+			OnAdLoaded?.Invoke(this, EventArgs.Empty);
+		}
+
+		public bool IsLoaded()
+		{
+			return _Loaded;
+		}
+
+		/// <summary>The video plays to its end at once: opening, started, rewarded, closed.</summary>
+		public void Show()
+		{
+			if (!_Loaded)
+			{
+				return;
+			}
+			_Loaded = false;
+			OnAdOpening?.Invoke(this, EventArgs.Empty);
+			OnAdStarted?.Invoke(this, EventArgs.Empty);
+			OnAdRewarded?.Invoke(this, new Reward { Type = "reward", Amount = 1 });
+			OnAdClosed?.Invoke(this, EventArgs.Empty);
+		}
+	}
+}
