@@ -279,7 +279,10 @@ public class PresentScript : MonoBehaviour
                             SaveManager.secureSave("lastDate_Present", today);
                             SaveManager.saveExec();
 
-                            CommonStatus.itemBox.loadIshiNumForShopTypeKakin(ishiRecieveCnt);
+                            if (ishiRecieveCnt > 0)
+                            {
+                                CommonStatus.itemBox.loadIshiNumForShopTypeKakin(ishiRecieveCnt);
+                            }
 
                             if (receiveCountFlg)
                             {

@@ -18,6 +18,8 @@ namespace UnityEngine
 		static readonly List<Routine> s_Routines = new List<Routine>();
 		static readonly Dictionary<string, MethodInfo> s_Methods = new Dictionary<string, MethodInfo>();
 		static readonly List<Action> s_Posted = new List<Action>();
+		static readonly List<MonoBehaviour> s_Loading = new List<MonoBehaviour>();
+		static int s_LoadDepth;
 
 		/// <summary>Seconds one frame lasts on the clock that WaitForSeconds reads.</summary>
 		public static float frameSeconds = 1f / 60f;
@@ -37,6 +39,12 @@ namespace UnityEngine
 			public MonoBehaviour owner;
 			public IEnumerator body;
 			public float resumeAt;
+		}
+
+		/// <summary>The objects at the top of the hierarchy, prefabs left out, in creation order.</summary>
+		public static GameObject[] Roots()
+		{
+			return s_Objects.FindAll(go => go.transform.parent == null && !go.isPrefab).ToArray();
 		}
 
 		internal static IEnumerable<GameObject> AllObjects()
@@ -87,6 +95,8 @@ namespace UnityEngine
 			s_DestroyQueue.Clear();
 			s_Routines.Clear();
 			s_Posted.Clear();
+			s_Loading.Clear();
+			s_LoadDepth = 0;
 			SceneManager.Reset();
 			Input.Reset();
 			frameCount = 0;
@@ -173,6 +183,48 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>
+		/// Builds objects as a scene load does: Awake and OnEnable of what the build adds run once it
+		/// is done, in the order the components were added, so that each finds the others.
+		/// </summary>
+		public static void Load(Action build)
+		{
+			s_LoadDepth++;
+			try
+			{
+				build();
+			}
+			finally
+			{
+				s_LoadDepth--;
+			}
+			if (s_LoadDepth == 0)
+			{
+				var loaded = s_Loading.ToArray();
+				s_Loading.Clear();
+				foreach (var mb in loaded)
+				{
+					if (!mb.destroyed && mb.gameObject.activeInHierarchy)
+					{
+						Wake(mb);
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// A prefab: an object kept out of the scene (inactive, kept across loads) whose clones are
+		/// active.
+		/// </summary>
+		public static GameObject CreatePrefab(string name)
+		{
+			var go = new GameObject(name);
+			go.SetActiveRaw(false);
+			go.isPrefab = true;
+			go.keptOnLoad = true;
+			return go;
+		}
+
 		internal static void ComponentAdded(Component c)
 		{
 			var mb = c as MonoBehaviour;
@@ -181,7 +233,11 @@ namespace UnityEngine
 				return;
 			}
 			s_Behaviours.Add(mb);
-			if (mb.gameObject.activeInHierarchy)
+			if (s_LoadDepth > 0)
+			{
+				s_Loading.Add(mb);
+			}
+			else if (mb.gameObject.activeInHierarchy)
 			{
 				Wake(mb);
 			}
@@ -221,7 +277,7 @@ namespace UnityEngine
 
 		internal static void ActivationChanged(GameObject go, bool active)
 		{
-			if (!go.activeSelf && active)
+			if ((!go.activeSelf && active) || (s_LoadDepth > 0 && active))
 			{
 				return;
 			}
@@ -362,7 +418,7 @@ namespace UnityEngine
 					}
 				}
 				s_Routines.RemoveAll(r => r.owner.destroyed);
-				SceneManager.Load(name);
+				Load(() => SceneManager.Load(name));
 			}
 		}
 	}

@@ -164,6 +164,7 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> components = new List<Component>();
 		internal bool keptOnLoad;
+		internal bool isPrefab;
 		bool _ActiveSelf = true;
 
 		public int layer;
@@ -592,7 +593,7 @@ namespace UnityEngine
 			{
 				if (pair.Key is GameObject original)
 				{
-					((GameObject)pair.Value).SetActiveRaw(original.activeSelf);
+					((GameObject)pair.Value).SetActiveRaw(original.activeSelf || original.isPrefab);
 				}
 			}
 			if (root.activeInHierarchy)
@@ -643,7 +644,7 @@ namespace UnityEngine
 			{
 				foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsNotSerialized || typeof(Delegate).IsAssignableFrom(f.FieldType) ||
+					if (f.IsNotSerialized || (typeof(Delegate).IsAssignableFrom(f.FieldType) && f.GetCustomAttribute<SerializeField>() == null) ||
 						(!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null && f.Name != "_Enabled"))
 					{
 						continue;
@@ -671,9 +672,15 @@ namespace UnityEngine
 				return true;
 			}
 			var type = value.GetType();
-			if (value is Delegate)
+			if (value is Delegate d)
 			{
-				return false;
+				// A listener wired in the editor calls the copy of its target.
+				Object target;
+				if (d.Target is Object owner && map.TryGetValue(owner, out target))
+				{
+					result = Delegate.CreateDelegate(d.GetType(), target, d.Method);
+				}
+				return true;
 			}
 			if (value is Array array)
 			{
@@ -701,7 +708,7 @@ namespace UnityEngine
 			}
 			if (type.IsSerializable)
 			{
-				var copy = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+				var copy = type.GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(type) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
 				CopySerialized(value, copy, map);
 				result = copy;
 				return true;

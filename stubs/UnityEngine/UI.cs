@@ -49,8 +49,13 @@ namespace UnityEngine.Events
 {
 	public delegate void UnityAction();
 
+	[System.Serializable]
 	public class UnityEvent
 	{
+		// Wired in a scene or prefab: copied to clones, pointing at the clones' components.
+		[SerializeField]
+		internal List<UnityAction> persistentCalls = new List<UnityAction>();
+
 		readonly List<UnityAction> _Listeners = new List<UnityAction>();
 
 		public void AddListener(UnityAction call)
@@ -60,10 +65,23 @@ namespace UnityEngine.Events
 
 		public void Invoke()
 		{
+			foreach (var listener in persistentCalls.ToArray())
+			{
+				listener();
+			}
 			foreach (var listener in _Listeners.ToArray())
 			{
 				listener();
 			}
+		}
+	}
+
+	/// <summary>What the editor does when a handler is wired to an event in a scene or prefab.</summary>
+	public static class UnityEventTools
+	{
+		public static void AddPersistentListener(UnityEvent unityEvent, UnityAction call)
+		{
+			unityEvent.persistentCalls.Add(call);
 		}
 	}
 }
@@ -199,6 +217,7 @@ namespace UnityEngine.UI
 
 	public class Button : Selectable
 	{
+		[System.Serializable]
 		public class ButtonClickedEvent : UnityEvent
 		{
 		}
@@ -208,6 +227,23 @@ namespace UnityEngine.UI
 
 	public class InputField : Selectable
 	{
-		public string text = "";
+		[SerializeField]
+		string _Text = "";
+
+		/// <summary>The Text child that shows what was typed.</summary>
+		public Text textComponent;
+
+		public string text
+		{
+			get { return _Text; }
+			set
+			{
+				_Text = value ?? "";
+				if (textComponent != null)
+				{
+					textComponent.text = _Text;
+				}
+			}
+		}
 	}
 }

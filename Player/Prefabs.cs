@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using static Player.Ui;
+
+namespace Player
+{
+	/// <summary>
+	/// The prefabs Resources.Load asks for, built once each (again after a reset) with the children,
+	/// components and button handlers their scripts look up.
+	/// </summary>
+	static partial class Prefabs
+	{
+		static readonly Dictionary<string, Action<GameObject>> s_Builders = new Dictionary<string, Action<GameObject>>();
+		static readonly Dictionary<string, GameObject> s_Built = new Dictionary<string, GameObject>();
+
+		static void Add(string path, Action<GameObject> build)
+		{
+			s_Builders[path] = build;
+			Resources.Register(path, () => new UnityEngine.Object[] { Get(path) });
+		}
+
+		static GameObject Get(string path)
+		{
+			GameObject prefab;
+			if (!s_Built.TryGetValue(path, out prefab) || prefab == null)
+			{
+				prefab = Host.CreatePrefab(path.Substring(path.LastIndexOf('/') + 1));
+				prefab.AddComponent<RectTransform>();
+				s_Builders[path](prefab);
+				s_Built[path] = prefab;
+			}
+			return prefab;
+		}
+
+		/// <summary>Character images ("AA/name") and blackboard texts: an image, blank art.</summary>
+		static UnityEngine.Object[] Fallback(string path, Type type)
+		{
+			if (typeof(GameObject).IsAssignableFrom(type) || type == typeof(UnityEngine.Object))
+			{
+				if (path.StartsWith("AA/") || path.StartsWith("School/Kokuban/"))
+				{
+					if (!s_Builders.ContainsKey(path))
+					{
+						s_Builders[path] = p => p.AddComponent<Image>().sprite = new Sprite { name = path };
+					}
+					return new UnityEngine.Object[] { Get(path) };
+				}
+			}
+			return null;
+		}
+
+		/// <summary>A popup: the root script, a background "XBG" holding the text and the button.</summary>
+		static void Popup(GameObject p, string kind, Func<TojiruPopupScript, UnityEngine.Events.UnityAction> handler)
+		{
+			var script = p.AddComponent<TojiruPopupScript>();
+			var bg = Obj(kind + "BG", p);
+			Txt(kind + "Text", bg);
+			Btn(kind + "Button", bg, handler(script), "OK");
+		}
+
+		public static void Register()
+		{
+			Resources.fallback = Fallback;
+			Add("Syorityu/Syorityu", p => Txt("Text", p, "処理中…"));
+			Add("Popup/TojiruPopup", p => Popup(p, "TojiruPopup", s => s.push));
+			Add("Popup/DBErrorPopup", p => Popup(p, "DBErrorPopup", s => s.pushForDBError));
+			Add("Popup/RetryPopup", p => Popup(p, "RetryPopup", s => s.pushRetry));
+			Add("Popup/UpdatePopup", p => Popup(p, "UpdatePopup", s => s.pushUpdate));
+			Add("Popup/YesNoPopup", p =>
+			{
+				p.AddComponent<YesNoPopupScript>();
+				var bg = Obj("YesNoPopupBG", p);
+				Txt("YesNoPopupText", bg);
+				Btn("YesNoPopupYesButton", bg, null, "はい");
+				Btn("YesNoPopupNoButton", bg, null, "いいえ");
+			});
+			Add("Setting/CheckError", p =>
+			{
+				Txt("ErrorText", p);
+				p.AddComponent<DestoryTimeLimit>().time = 120;
+			});
+			Add("Present/PresentBoad", p =>
+			{
+				var script = p.AddComponent<PresentBoadScript>();
+				Txt("PresentText", p);
+				Btn("CloseButton", p, script.closeButtonPush, "とじる");
+			});
+			Add("FieldEvent/News", p =>
+			{
+				var script = p.AddComponent<FieldEventCreatePrafabParamScript>();
+				script.prefabParent = p;
+				Txt("NewsText", p, "お知らせ\nモナモン ver." + CommonStatus.appVer);
+				Btn("CloseButton", p, script.destoryPrefabAndEventEnd, "とじる");
+			});
+			Add("Temochi/CharaRecord", p =>
+			{
+				Txt("CharaText", p);
+				Obj("CharaImage", p);
+				BtnWith<TemochiYousuButtonScript>("YousuButton", p, s => s.push, "ようす").sceneName = "Yousu";
+			});
+			Add("Yousu/ExpText", p => p.AddComponent<Text>());
+			Add("Yousu/LevelUp", p => p.AddComponent<Text>().text = "LEVEL UP!");
+			Add("Yousu/WazaPopup", p =>
+			{
+				var script = p.AddComponent<WazaPopupScript>();
+				Obj("WazaList", p);
+				Btn("CloseButton", p, script.closeButtonPush, "とじる");
+			});
+			Add("Yousu/WazaRecord", p =>
+			{
+				Txt("WazaName", p);
+				Txt("WazaSetsumei", p);
+			});
+			Add("Yousu/MochimonoPopup", p =>
+			{
+				var script = p.AddComponent<MochimonoPopupScript>();
+				Obj("MochimonoList", p);
+				Btn("CloseButton", p, script.pushCloseButton, "とじる");
+			});
+			Add("Yousu/MochimonoRecord", p =>
+			{
+				var script = p.AddComponent<MochimonoRecordScript>();
+				Txt("MochimonoTypeText", p);
+				Img("MochimonoImage", p);
+				Txt("MochimonoName", p);
+				Txt("MochimonoSetsumei", p);
+				Btn("SelectButton", p, script.mochimonoSelectButtonPush, "変更");
+				Btn("HazusuButton", p, script.mochimonoHazusuButtonPush, "外す");
+			});
+			Add("Yousu/MochimonoSelectPopup", p =>
+			{
+				var script = p.AddComponent<MochimonoSelectPopupScript>();
+				Obj("MochimonoSelectList", p);
+				Btn("CancelButton", p, script.puchCancelButton, "キャンセル");
+			});
+			Add("Yousu/MochimonoSelectRecord", p =>
+			{
+				var script = p.AddComponent<MochimonoSelectRecordScript>();
+				Img("MochimonoSelectImage", p);
+				Txt("MochimonoSelectNameText", p);
+				Txt("MochimonoSelectSetsumeiText", p);
+				Btn("SelectButton", p, script.pushSelectButton, "選ぶ");
+			});
+			Add("CommonPopup/TargetCharaListPopup", p =>
+			{
+				var script = p.AddComponent<TargetCharaListPopupScript>();
+				script.listObject = Obj("TargetCharaList", p);
+				Btn("CloseButton", p, script.closeButtonPush, "とじる");
+			});
+			Add("CommonPopup/TargetCharaRecord", p =>
+			{
+				var script = p.AddComponent<TargetCharaRecordScript>();
+				Txt("TargetCharaName", p);
+				Txt("TargetCharaStatusText", p);
+				Btn("TargetCharaUseButton", p, script.useButtonPush, "使う");
+				Btn("TargetCharaSoubiButton", p, script.soubiButtonPush, "装備");
+			});
+			Add("ItemList/ItemRecord", p =>
+			{
+				Img("ItemImage", p);
+				Txt("ItemText", p);
+				Btn("UseButton", p, null, "使う");
+			});
+		}
+	}
+}
