@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using Player;
+using UnityEngine;
+
+namespace Game.Tests
+{
+	/// <summary>
+	/// One run of the console player on its own data folder: typed commands in, the screen out.
+	/// </summary>
+	public sealed class Session : IDisposable
+	{
+		public readonly string dataPath;
+		readonly StringWriter _Output = new StringWriter();
+		public GamePlayer player { get; private set; }
+
+		public Session(string dataPath = null)
+		{
+			this.dataPath = dataPath ?? Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+			Environment.SetEnvironmentVariable("GAME_DATA_PATH", this.dataPath);
+			Debug.writer = TextWriter.Null;
+			Host.rethrow = true;
+			UnityEngine.Random.InitState(1);
+			player = new GamePlayer(_Output);
+		}
+
+		/// <summary>Runs the lines and returns what they printed.</summary>
+		public string Run(params string[] lines)
+		{
+			_Output.GetStringBuilder().Clear();
+			foreach (var line in lines)
+			{
+				player.Command(line);
+			}
+			return _Output.ToString();
+		}
+
+		public string Show()
+		{
+			return GamePlayer.Show();
+		}
+
+		/// <summary>From the splash through the title into the main menu, presents handed out.</summary>
+		public Session ToMainMenu()
+		{
+			Run("frames 12", "click StartButton", "frames 10");
+			return this;
+		}
+
+		/// <summary>Starts the player again on the same save.</summary>
+		public Session Restart()
+		{
+			Host.Reset();
+			return new Session(dataPath);
+		}
+
+		public static string Load(int group, string key)
+		{
+			SaveManager.switchSaveGroup(group);
+			return SaveManager.secureLoadString(key, null);
+		}
+
+		public void Dispose()
+		{
+			Host.Reset();
+			if (Directory.Exists(dataPath))
+			{
+				Directory.Delete(dataPath, true);
+			}
+		}
+	}
+}
