@@ -270,6 +270,16 @@ namespace Player
 			{
 				shown.Add("sprite " + sprite.sprite.name);
 			}
+			var animator = go.GetComponent<Animator>();
+			if (animator != null)
+			{
+				shown.Add("anim " + animator.state);
+			}
+			if (animator != null || sprite != null)
+			{
+				var p = go.transform.position;
+				shown.Add(string.Format(CultureInfo.InvariantCulture, "at ({0:0.00}, {1:0.00})", p.x, p.y));
+			}
 			var button = go.GetComponent<Button>();
 			if (button != null)
 			{

@@ -34,9 +34,21 @@ namespace Player
 			return prefab;
 		}
 
-		/// <summary>Character images ("AA/name") and blackboard texts: an image, blank art.</summary>
+		/// <summary>
+		/// Character images ("AA/name") and blackboard texts: an image, blank art; character chip
+		/// sheets ("CharaChip/…"): 16 blank slices.
+		/// </summary>
 		static UnityEngine.Object[] Fallback(string path, Type type)
 		{
+			if (type == typeof(Sprite) && path.StartsWith("CharaChip/"))
+			{
+				var slices = new UnityEngine.Object[16];
+				for (int i = 0; i < slices.Length; i++)
+				{
+					slices[i] = new Sprite { name = path + "_" + i };
+				}
+				return slices;
+			}
 			if (typeof(GameObject).IsAssignableFrom(type) || type == typeof(UnityEngine.Object))
 			{
 				if (path.StartsWith("AA/") || path.StartsWith("School/Kokuban/"))
@@ -156,6 +168,30 @@ namespace Player
 				Txt("TargetCharaStatusText", p);
 				Btn("TargetCharaUseButton", p, script.useButtonPush, "使う");
 				Btn("TargetCharaSoubiButton", p, script.soubiButtonPush, "装備");
+			});
+			Add("BoukenSelectChara/CharaRecord", p =>
+			{
+				Txt("CharaText", p);
+				Obj("CharaImage", p);
+				var buttons = Obj("Buttons", p);
+				BtnWith<BoukenSelectCharaOKButtonScript>("SelectButton", buttons, s => s.push, "えらぶ").sceneName = "Bouken";
+				BtnWith<BoukenSelectCharaSyousaiButtonScript>("SyousaiButton", buttons, s => s.push, "くわしく").sceneName = "Yousu";
+			});
+			Add("FieldChange/FieldStartAnime", p => p.AddComponent<FieldStartAnimeScript>());
+			Add("FieldChange/FieldChangeAnime", p => p.AddComponent<FieldChangeAnimeScript>());
+			Add("Encount/EncountMask", p => p.AddComponent<Image>().sprite = new Sprite { name = "Encount/EncountMask" });
+			Add("FieldEvent/FieldMessage", p =>
+			{
+				Btn("MessageFrame", p, null);
+				Img("MessageCharaImg", Obj("MessageCharaImgFrame", p));
+				Txt("MessageText", p);
+			});
+			Add("FieldEvent/Aisyouzu", p =>
+			{
+				var script = p.AddComponent<FieldEventCreatePrafabParamScript>();
+				script.prefabParent = p;
+				Img("AisyouImage", p).sprite = new Sprite { name = "FieldEvent/Aisyouzu" };
+				Btn("CloseButton", p, script.destoryPrefabAndEventEnd, "とじる");
 			});
 			Add("ItemList/ItemRecord", p =>
 			{

@@ -21,6 +21,10 @@ namespace Player
 			{ "Yousu", Yousu },
 			{ "School", School },
 			{ "Item", Item },
+			{ "Bouken", Bouken },
+			{ "BoukenSelectChara", BoukenSelectChara },
+			{ "Field00003", Field00003 },
+			{ "Field00002", Field00002 },
 		};
 
 		public static readonly string[] Names = new List<string>(s_Scenes.Keys).ToArray();

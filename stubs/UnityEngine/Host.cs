@@ -98,6 +98,7 @@ namespace UnityEngine
 			s_Loading.Clear();
 			s_LoadDepth = 0;
 			SceneManager.Reset();
+			Physics2D.Reset();
 			Input.Reset();
 			frameCount = 0;
 			time = 0f;
@@ -366,6 +367,10 @@ namespace UnityEngine
 					mb.started = true;
 					Send(mb, "Start");
 				}
+			}
+			if (SceneManager.pending == null)
+			{
+				Physics2D.Simulate();
 			}
 			foreach (var mb in behaviours)
 			{
