@@ -193,6 +193,58 @@ namespace Player
 				Img("AisyouImage", p).sprite = new Sprite { name = "FieldEvent/Aisyouzu" };
 				Btn("CloseButton", p, script.destoryPrefabAndEventEnd, "とじる");
 			});
+			foreach (var effect in new[] { "PPBusoku", "Miss", "Fluct", "BigDamage", "SmallDamage", "Kyusyo" })
+			{
+				var label = effect;
+				Add("Battle/" + effect, p =>
+				{
+					Txt("Text", p, label);
+					p.AddComponent<DestoryTimeLimit>().time = 30;
+				});
+			}
+			Add("Battle/Irekae/IrekaeList", p =>
+			{
+				var script = p.AddComponent<IrekaeListScript>();
+				Obj("IrekaeListBox", p);
+				Btn("IrekaeBackButton", p, script.backButtonPush, "もどる");
+			});
+			Add("Battle/Irekae/IrekaeRecord", p =>
+			{
+				Txt("IrekaeCharaStatus", p);
+				Obj("IrekaeCharaImage", p);
+				BtnWith<IrekaeCharaButtonScript>("IrekaeCharaButton", p, s => s.push, "こうたい").gameObject.AddComponent<Image>();
+			});
+			Add("Battle/GiveupPopup", p =>
+			{
+				var script = p.AddComponent<GiveupPopupButtonScript>();
+				Txt("GiveupPopupText", p, "こうさんしますか？");
+				Btn("YesButton", p, script.yes, "はい");
+				Btn("NoButton", p, script.no, "いいえ");
+			});
+			Add("Battle/ItemPopup/BattleItemListPopup", p =>
+			{
+				Add<BattleItemListScript>("BattleItemList", p);
+				BtnWith<DestroyTargetScript>("CloseButton", p, s => s.destroyTarget, "とじる").target = p;
+			});
+			Add("Battle/ItemPopup/BattleItemPopupRecord", p =>
+			{
+				var script = p.AddComponent<BattleItemRecordScript>();
+				Img("ItemImage", p);
+				Txt("ItemText", p);
+				Btn("UseButton", p, script.pushUseButton, "使う");
+			});
+			Add("Battle/ItemPopup/BattleItemTargetPopup", p =>
+			{
+				Add<BattleItemTargetListScript>("BattleItemTargetList", p);
+				BtnWith<DestroyTargetScript>("CloseButton", p, s => s.destroyTarget, "とじる").target = p;
+			});
+			Add("Battle/ItemPopup/BattleItemTargetRecord", p =>
+			{
+				var script = p.AddComponent<BattleItemTargetRecordScript>();
+				Txt("BattleItemTargetStatus", p);
+				Obj("BattleItemTargetImage", p);
+				Btn("SelectButton", p, script.pushSelectButton, "えらぶ");
+			});
 			Add("ItemList/ItemRecord", p =>
 			{
 				Img("ItemImage", p);

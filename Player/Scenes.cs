@@ -25,6 +25,7 @@ namespace Player
 			{ "BoukenSelectChara", BoukenSelectChara },
 			{ "Field00003", Field00003 },
 			{ "Field00002", Field00002 },
+			{ "Battle", Battle },
 		};
 
 		public static readonly string[] Names = new List<string>(s_Scenes.Keys).ToArray();

@@ -731,6 +731,7 @@ public class BattleEnemyScript : MonoBehaviour
                         {
                             dropItemAnimeFlg = true;
                             dropItemAnimeTimeCnt = 0;
+                            messageScript.messageInput(chara.name + " は " + dropItem.name + " をドロップした！");
                         }
                     }
 

@@ -12,6 +12,7 @@ public class Item00050 : ItemBase
         targetType = TARGET_TYPE_MIKATA;
         battleUseOK = true;
         power = 50;
+        skill = new Skill00111();
         rare = 1;
         name = "ストロベリーサイダー";
         setsumei = "HPを50回復する";

@@ -67,6 +67,11 @@ namespace UnityEngine.Events
 		{
 			foreach (var listener in persistentCalls.ToArray())
 			{
+				// A handler whose component was destroyed is skipped.
+				if (listener.Target is Object target && target == null)
+				{
+					continue;
+				}
 				listener();
 			}
 			foreach (var listener in _Listeners.ToArray())
