@@ -245,6 +245,50 @@ namespace Player
 				Obj("BattleItemTargetImage", p);
 				Btn("SelectButton", p, script.pushSelectButton, "えらぶ");
 			});
+			Add("Gacha/GachaSyousai", p =>
+			{
+				var script = p.AddComponent<GachaSyousaiScript>();
+				Txt("Title", p);
+				Txt("Naiyou", p);
+				Obj("GachaSyousaiList", Obj("Scroll", p));
+				Btn("CloseButton", p, script.closeButtonPush, "とじる");
+			});
+			Add("Gacha/GachaSyousaiRecord", p => p.AddComponent<Text>());
+			Add("Common/Syutyusen/Syutyusen", p => p.AddComponent<Image>().sprite = new Sprite { name = "Common/Syutyusen/Syutyusen" });
+			Add("Shop/ShopListRecord", p =>
+			{
+				var script = p.AddComponent<ShopRecordScript>();
+				Img("ItemImage", p);
+				Txt("ItemText", p);
+				Txt("SetsumeiText", p);
+				var buy = Btn("BuyButton", p, script.buyButtonPush).gameObject;
+				Txt("BuyButtonText", buy, "購入");
+				Img("IshiImage", buy);
+				Txt("IshiNumText", buy);
+				Txt("MoneyText", buy);
+			});
+			Add("ItemGousei/RecipeListRecord", p =>
+			{
+				var script = p.AddComponent<ItemGouseiRecipeRecordScript>();
+				script.itemImage = Img("ItemImage", p);
+				script.itemText = Txt("ItemText", p);
+				script.setsumeiText = Txt("SetsumeiText", p);
+				Btn("GouseiButton", p, script.pushGouseiButton, "合成");
+			});
+			Add("ItemGousei/GouseiPopup", p =>
+			{
+				var script = p.AddComponent<GouseiPopupScript>();
+				script.popupTitleText = Txt("PopupTitleText", p);
+				script.materialList = Obj("MaterialList", p);
+				script.gouseiButton = Btn("GouseiButton", p, script.pushGouseiButton);
+				script.gouseiButtonText = Txt("GouseiButtonText", script.gouseiButton.gameObject);
+				BtnWith<DestroyTargetScript>("CloseButton", p, s => s.destroyTarget, "とじる").target = p;
+			});
+			Add("ItemGousei/MaterialRecord", p =>
+			{
+				Img("MaterialImage", p);
+				Txt("MaterialText", p);
+			});
 			Add("ItemList/ItemRecord", p =>
 			{
 				Img("ItemImage", p);

@@ -26,6 +26,12 @@ namespace Player
 			{ "Field00003", Field00003 },
 			{ "Field00002", Field00002 },
 			{ "Battle", Battle },
+			{ "Gacha", Gacha },
+			{ "GachaLot", GachaLot },
+			{ "GachaLotForItem", GachaLotForItem },
+			{ "Shop", Shop },
+			{ "ItemGousei", ItemGousei },
+			{ "KoukokuRoom", KoukokuRoom },
 		};
 
 		public static readonly string[] Names = new List<string>(s_Scenes.Keys).ToArray();

@@ -9,9 +9,9 @@ public class Item01001 : ItemBase
         this.num = num;
         itemType = ITEM_TYPE_MOCHIMONO;
         mochimonoType = MOCHIMONOTYPE_ITEM;
-        rare = 3;
-        cost = 9;
-        incHp = 15;
+        rare = 2;
+        cost = 6;
+        incHp = 10;
         name = "炎の指輪";
         setsumei = "装備品";
         enh();

@@ -8,9 +8,9 @@ public class Item01005 : ItemBase
         this.num = num;
         itemType = ITEM_TYPE_MOCHIMONO;
         mochimonoType = MOCHIMONOTYPE_BOUGU;
-        rare = 2;
-        cost = 6;
-        incDef = 4;
+        rare = 3;
+        cost = 9;
+        incDef = 6;
         name = "Item01005";
         setsumei = "装備品";
         enh();

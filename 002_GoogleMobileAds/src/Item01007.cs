@@ -8,9 +8,9 @@ public class Item01007 : ItemBase
         this.num = num;
         itemType = ITEM_TYPE_MOCHIMONO;
         mochimonoType = MOCHIMONOTYPE_BOUGU;
-        rare = 4;
-        cost = 12;
-        incDef = 8;
+        rare = 6;
+        cost = 18;
+        incDef = 12;
         name = "Item01007";
         setsumei = "装備品";
         enh();

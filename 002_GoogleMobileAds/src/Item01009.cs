@@ -8,9 +8,9 @@ public class Item01009 : ItemBase
         this.num = num;
         itemType = ITEM_TYPE_MOCHIMONO;
         mochimonoType = MOCHIMONOTYPE_ITEM;
-        rare = 2;
-        cost = 6;
-        incHp = 10;
+        rare = 3;
+        cost = 9;
+        incHp = 15;
         name = "Item01009";
         setsumei = "装備品";
         enh();

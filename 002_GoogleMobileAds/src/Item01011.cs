@@ -8,9 +8,9 @@ public class Item01011 : ItemBase
         this.num = num;
         itemType = ITEM_TYPE_MOCHIMONO;
         mochimonoType = MOCHIMONOTYPE_BOUGU;
-        rare = 5;
-        cost = 15;
-        incDef = 10;
+        rare = 6;
+        cost = 18;
+        incDef = 12;
         name = "Item01011";
         setsumei = "装備品";
         enh();

@@ -8,9 +8,9 @@ public class Item01012 : ItemBase
         this.num = num;
         itemType = ITEM_TYPE_MOCHIMONO;
         mochimonoType = MOCHIMONOTYPE_ITEM;
-        rare = 5;
-        cost = 15;
-        incHp = 25;
+        rare = 7;
+        cost = 21;
+        incHp = 35;
         name = "Item01012";
         setsumei = "装備品";
         enh();

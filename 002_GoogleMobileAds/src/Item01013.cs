@@ -8,9 +8,9 @@ public class Item01013 : ItemBase
         this.num = num;
         itemType = ITEM_TYPE_MOCHIMONO;
         mochimonoType = MOCHIMONOTYPE_BUKI;
-        rare = 6;
-        cost = 18;
-        incStr = 12;
+        rare = 7;
+        cost = 21;
+        incStr = 14;
         name = "Item01013";
         setsumei = "装備品";
         enh();

@@ -8,9 +8,9 @@ public class Item01014 : ItemBase
         this.num = num;
         itemType = ITEM_TYPE_MOCHIMONO;
         mochimonoType = MOCHIMONOTYPE_BOUGU;
-        rare = 6;
-        cost = 18;
-        incDef = 12;
+        rare = 5;
+        cost = 15;
+        incDef = 10;
         name = "Item01014";
         setsumei = "装備品";
         enh();

@@ -9,9 +9,9 @@ public class Item01015 : ItemBase
         this.num = num;
         itemType = ITEM_TYPE_MOCHIMONO;
         mochimonoType = MOCHIMONOTYPE_BUKI;
-        rare = 7;
-        cost = 21;
-        incStr = 14;
+        rare = 5;
+        cost = 15;
+        incStr = 10;
         name = "ヒノカグツチの掌";
         setsumei = "装備品";
         enh();

@@ -9,9 +9,9 @@ public class Item01016 : ItemBase
         this.num = num;
         itemType = ITEM_TYPE_MOCHIMONO;
         mochimonoType = MOCHIMONOTYPE_ITEM;
-        rare = 7;
-        cost = 21;
-        incHp = 35;
+        rare = 5;
+        cost = 15;
+        incHp = 25;
         name = "ヒノカグツチの息";
         setsumei = "装備品";
         enh();

@@ -9,9 +9,9 @@ public class Item01017 : ItemBase
         this.num = num;
         itemType = ITEM_TYPE_MOCHIMONO;
         mochimonoType = MOCHIMONOTYPE_ITEM;
-        rare = 6;
-        cost = 18;
-        incHp = 30;
+        rare = 4;
+        cost = 12;
+        incHp = 20;
         name = "火喰い鳥の羽";
         setsumei = "装備品";
         enh();

@@ -9,9 +9,9 @@ public class Item01018 : ItemBase
         this.num = num;
         itemType = ITEM_TYPE_MOCHIMONO;
         mochimonoType = MOCHIMONOTYPE_BOUGU;
-        rare = 5;
-        cost = 15;
-        incDef = 10;
+        rare = 4;
+        cost = 12;
+        incDef = 8;
         name = "火喰い鳥の尾";
         setsumei = "装備品";
         enh();

@@ -207,7 +207,15 @@ namespace UnityEngine.UI
 
 	public class Text : MaskableGraphic
 	{
-		public string text = "";
+		[SerializeField]
+		string _Text = "";
+
+		/// <summary>Null is kept as the empty text, as in Unity.</summary>
+		public string text
+		{
+			get { return _Text; }
+			set { _Text = value ?? ""; }
+		}
 	}
 
 	public class Image : MaskableGraphic

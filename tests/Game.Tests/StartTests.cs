@@ -125,16 +125,16 @@ namespace Game.Tests
 				s.Run("click WazaPopup/CloseButton", "click MochimonoButton", "frames 2", "click MochimonoRecord0/SelectButton", "frames 2", "click MochimonoSelectRecord/SelectButton", "frames 2");
 				Assert.Contains("MochimonoRecord0/MochimonoName  \"Item01008\"", s.Show());
 				Assert.Equal("Chara00002", Session.Load(8, "Item01008_owner"));
-				CommonStatus.itemBox.addItem(new Item01015(1));
-				CommonStatus.itemBox.addItem(new Item01016(1));
+				CommonStatus.itemBox.addItem(new Item01013(1));
+				CommonStatus.itemBox.addItem(new Item01012(1));
 				s.Run("click MochimonoRecord0/SelectButton", "frames 2", "click MochimonoSelectRecord/SelectButton", "frames 2");
-				Assert.Contains("MochimonoRecord0/MochimonoName  \"ヒノカグツチの掌\"", s.Show());
+				Assert.Contains("MochimonoRecord0/MochimonoName  \"Item01013\"", s.Show());
 				Assert.Equal(string.Empty, Session.Load(8, "Item01008_owner") ?? string.Empty);
 				// 21 + 21 is over the cap of 40.
 				s.Run("click MochimonoRecord2/SelectButton", "frames 2", "click MochimonoSelectRecord/SelectButton", "frames 1");
 				Assert.Contains("コストオーバーのため、装備できません！", s.Show());
 				s.Run("click MochimonoSelectPopup/CancelButton", "click MochimonoRecord0/HazusuButton", "frames 2");
-				Assert.DoesNotContain("ヒノカグツチの掌", s.Show());
+				Assert.DoesNotContain("Item01013", s.Show());
 				Assert.Empty(CommonStatus.charaBox.selectChara.items);
 			}
 		}

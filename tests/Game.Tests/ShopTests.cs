@@ -1,0 +1,161 @@
+using System;
+using System.IO;
+using System.Linq;
+using NCMB;
+using Player;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>Gacha, shop, item synthesis, rewarded ads and sharing.</summary>
+	public class ShopTests
+	{
+		static NCMBObject UserData()
+		{
+			NCMBObject row = null;
+			new NCMBQuery<NCMBObject>("UserData").Find((rows, e) => row = rows.Single());
+			return row;
+		}
+
+		static long Stones()
+		{
+			return (long)UserData()["IshiNum"];
+		}
+
+		static void SetStones(int n)
+		{
+			var row = UserData();
+			row["IshiNum"] = n;
+			row.Save(null);
+		}
+
+		static ItemBase Owned(string className)
+		{
+			return CommonStatus.itemBox.items.Find(i => i.className == className);
+		}
+
+		static string Shared(Session s, params string[] lines)
+		{
+			var console = Console.Out;
+			var output = new StringWriter();
+			Console.SetOut(output);
+			try
+			{
+				s.Run(lines);
+			}
+			finally
+			{
+				Console.SetOut(console);
+			}
+			return output.ToString();
+		}
+
+		[Fact]
+		public void TheCharacterGachaSpendsFiveStonesForACharacter()
+		{
+			using (var s = new Session().ToMainMenu())
+			{
+				GachaSelectButtontScript.index = 0;
+				s.Run("click GachaButton", "frames 2");
+				Assert.Contains("TenkouseiGacha/GachaButton", s.Show());
+				var before = CommonStatus.charaBox.charas.Count;
+				s.Run("click GachaButton", "click YesNoPopupYesButton", "frames 6");
+				Assert.Equal(15, Stones());
+				Assert.Contains("scene: GachaLot", s.Show());
+				var drawn = GachaLotScript.lotCharas[0];
+				Assert.Contains("CharaNameText  \"" + drawn.name + "\"", s.Show());
+				Assert.Contains("CharaRareText  \"" + new string('★', drawn.rare) + "\"", s.Show());
+				Assert.Contains("CharaNewText  \"NEW!\"", s.Show());
+				Assert.Equal(before + 1, CommonStatus.charaBox.charas.Count);
+				Assert.DoesNotContain("ModoruButton", s.Show());
+				var share = Shared(s, "frames 400", "click TweetButton", "frames 70");
+				Assert.Contains("Share: " + drawn.name + "をGET！！", share);
+				Assert.Contains(".png", share);
+				s.Run("click ModoruButton", "frames 2");
+				// A duplicate raises the character's correction value instead.
+				CommonStatus.charaBox.addCharaData((CharaBase)Activator.CreateInstance(drawn.GetType(), 1L, 0L));
+				Assert.Equal(1, CommonStatus.charaBox.charas.Find(c => c.className == drawn.className).hosei);
+				SetStones(4);
+				s.Run("click GachaButton", "click YesNoPopupYesButton", "frames 6");
+				Assert.Contains("ムーンストーンが不足しています", s.Show());
+				Assert.Contains("scene: Gacha", s.Show());
+				Assert.Equal(4, Stones());
+			}
+		}
+
+		[Fact]
+		public void TheItemGachaDrawsEquipmentAndADuplicateRaisesItsCorrection()
+		{
+			using (var s = new Session().ToMainMenu())
+			{
+				GachaSelectButtontScript.index = 0;
+				s.Run("click GachaButton", "frames 2", "click RightButton");
+				Assert.Contains("ItemGacha/GachaButton", s.Show());
+				Assert.DoesNotContain("TenkouseiGacha", s.Show());
+				s.Run("click GachaButton", "click YesNoPopupYesButton", "frames 6");
+				Assert.Contains("scene: GachaLotForItem", s.Show());
+				var drawn = GachaLotForItemScript.lotItems[0];
+				Assert.StartsWith("Item010", drawn.className);
+				Assert.Contains("Result/nameText  \"" + drawn.name + "\"", s.Show());
+				Assert.Equal(1, Owned(drawn.className).num);
+				var share = Shared(s, "frames 400", "click TweetButton", "frames 70");
+				Assert.Contains("Share: " + drawn.name, share);
+				CommonStatus.itemBox.addItem((ItemBase)Activator.CreateInstance(drawn.GetType(), 1L));
+				Assert.Equal(1, Owned(drawn.className).hosei);
+				s.Run("click ModoruButton", "frames 2");
+				Assert.Contains("ItemGacha/GachaButton", s.Show());
+			}
+		}
+
+		[Fact]
+		public void TheGachaContentsListEveryEntryByRarity()
+		{
+			using (var s = new Session().ToMainMenu())
+			{
+				GachaSelectButtontScript.index = 0;
+				s.Run("click GachaButton", "frames 2", "click RightButton", "click SyousaiButton", "frames 2");
+				var rows = s.Show().Split('\n').Where(l => l.Contains("GachaSyousaiRecord(Clone)")).ToArray();
+				Assert.Equal(18, rows.Length);
+				Assert.Contains(rows, r => r.EndsWith("\"★5　ヒノカグツチの掌\""));
+				Assert.Contains("\"★7　", rows[0]);
+				Assert.Contains("★1", rows.Last());
+			}
+		}
+
+		[Fact]
+		public void TheShopSellsForStonesAndMoneyGoesThroughTheStore()
+		{
+			using (var s = new Session().ToMainMenu())
+			{
+				s.Run("click ShopButton", "frames 3");
+				Assert.Equal(9, s.Show().Split('\n').Count(l => l.Contains("ShopListRecord/ItemText")));
+				s.Run("click ShopListRecord#8/BuyButton", "frames 4");
+				Assert.Contains("購入が完了しました", s.Show());
+				Assert.Equal(19, Stones());
+				Assert.Equal(18, Owned("Item00050").num);
+				SetStones(30);
+				for (int i = 0; i < 3; i++)
+				{
+					s.Run("click TojiruPopupButton", "click ShopListRecord#9/BuyButton", "frames 4");
+				}
+				Assert.Contains("最大数に達しているため", s.Show());
+				Assert.Equal(2, Owned("Item00002").num);
+				Assert.Equal(10, Stones());
+				// Stone packs are bought with money from the store, which does not take it here.
+				s.Run("click TojiruPopupButton", "click ShopListRecord/BuyButton", "frames 4");
+				Assert.Contains("購入できませんでした", s.Show());
+				Assert.Equal(10, Stones());
+				Billing.AppStore.ApproveNextPurchaseForTest();
+				s.Run("click TojiruPopupButton", "click ShopListRecord#2/BuyButton", "frames 6");
+				Assert.Contains("ムーンストーンが10個増えました", s.Show());
+				Assert.Equal(20, Stones());
+				Assert.Contains("Canvas/Ishi/IshiNum  \"x20\"", s.Show());
+				Assert.Equal("", Session.Load(0, "buyingProductId") ?? "");
+				NCMBObject hist = null;
+				new NCMBQuery<NCMBObject>("BuyIshiHist").Find((rows, e) => hist = rows.Last());
+				Assert.Equal(10L, hist["BuyIshiNum"]);
+			}
+		}
+	}
+}
