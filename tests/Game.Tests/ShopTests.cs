@@ -157,5 +157,65 @@ namespace Game.Tests
 				Assert.Equal(10L, hist["BuyIshiNum"]);
 			}
 		}
+
+		[Fact]
+		public void SynthesisNeedsEveryMaterialAndTurnsThemIntoTheProduct()
+		{
+			using (var s = new Session().ToMainMenu())
+			{
+				s.Run("click ItemGouseiButton", "frames 3");
+				Assert.Equal(2, s.Show().Split('\n').Count(l => l.Contains("RecipeListRecord/ItemText")));
+				s.Run("click TypeRare5", "frames 2");
+				var five = s.Show().Split('\n').Where(l => l.Contains("RecipeListRecord/ItemText")).ToArray();
+				Assert.Equal(2, five.Length);
+				Assert.Contains(five, l => l.Contains("ヒノカグツチの掌"));
+				s.Run("click TypeRare1", "frames 2", "click RecipeListRecord/GouseiButton", "frames 2");
+				Assert.Contains("PopupTitleText  \"ストロベリーサイダー のレシピ\"", s.Show());
+				Assert.Contains("MaterialText  \"みかん\\n必要 x5\\n所持 x0\"", s.Show());
+				Assert.Contains("GouseiPopup(Clone)/GouseiButton  [button, not interactable]", s.Show());
+				s.Run("click GouseiPopup(Clone)/CloseButton", "frames 1");
+				CommonStatus.itemBox.addItem(new Item10005(6));
+				CommonStatus.itemBox.addItem(new Item10102(3));
+				CommonStatus.itemBox.addItem(new Item10101(1));
+				s.Run("click RecipeListRecord/GouseiButton", "frames 2");
+				Assert.Contains("MaterialText  \"みかん\\n必要 x5\\n所持 x6\"", s.Show());
+				s.Run("click GouseiPopup(Clone)/GouseiButton", "click YesNoPopupYesButton", "frames 2");
+				Assert.Equal(9, Owned("Item00050").num);
+				Assert.Equal(1, Owned("Item10005").num);
+				Assert.Equal(0, Owned("Item10102").num);
+				Assert.Equal("0", Session.Load(8, "Item10101_num"));
+			}
+		}
+
+		[Fact]
+		public void RewardedVideosHealRefillAndGiveFragmentsWithinTheirDailyCaps()
+		{
+			using (var s = new Session().ToMainMenu())
+			{
+				var team = CommonStatus.charaBox.boukenMember = CommonStatus.charaBox.charas.Take(2).ToList();
+				team[0].hp = 1;
+				team[1].skills[0].pp = 0;
+				s.Run("click KoukokuRoomButton", "frames 2", "click HPKaihukuButton", "frames 2");
+				Assert.Contains("冒険メンバーのHPが全回復した！", s.Show());
+				Assert.Equal(team[0].maxHp, team[0].hp);
+				Assert.Equal(1, CommonStatus.getHPKaihukuRewardCnt());
+				s.Run("click TojiruPopupButton", "click PPKaihukuButton", "frames 2");
+				Assert.Contains("冒険メンバーのPPが全回復した！", s.Show());
+				Assert.Equal(team[1].skills[0].ppMax, team[1].skills[0].pp);
+				for (int i = 1; i <= 5; i++)
+				{
+					s.Run("click TojiruPopupButton", "click MoonStoneButton", "frames 5");
+				}
+				Assert.Contains("ムーンストーン1個をGET！", s.Show());
+				Assert.Equal(0, Owned("Item00003").num);
+				Assert.Equal(21, Stones());
+				CommonStatus.saveHPKaihukuRewardCnt(21);
+				s.Run("click HPKaihukuButton", "frames 1");
+				Assert.Contains("本日の視聴回数は20回を超えました！", s.Show());
+				Assert.Contains("playing: MainMenuBGM", s.Show());
+				s.Run("click ModoruButton", "frames 2");
+				Assert.Contains("scene: MainMenu", s.Show());
+			}
+		}
 	}
 }
