@@ -289,6 +289,72 @@ namespace Player
 				Img("MaterialImage", p);
 				Txt("MaterialText", p);
 			});
+			Add("Zukan/ZukanCharaRecord", p =>
+			{
+				var script = p.AddComponent<ZukanCharaRecordScript>();
+				Txt("NoText", p);
+				Txt("CharaNameText", p);
+				Btn("SyousaiButton", p, script.pushSyousaiButton, "くわしく");
+			});
+			Add("Zukan/ZukanCharaSyousaiPopup", p =>
+			{
+				Obj("AA", p);
+				var box = Obj("TextBox", p);
+				Txt("StatusText", box);
+				Txt("StatusLabel", box);
+				Txt("StatusBar", box);
+				Btn("WazaButton", p, null, "技");
+				Btn("DropItemButton", p, null, "ドロップ");
+				BtnWith<DestroyTargetScript>("CloseButton", p, s => s.destroyTarget, "とじる").target = p;
+			});
+			Add("Zukan/DropItemPopup", p =>
+			{
+				Txt("DropPopupTitle", p);
+				Txt("DropPopupText", p);
+				BtnWith<DestroyTargetScript>("CloseButton", p, s => s.destroyTarget, "とじる").target = p;
+			});
+			Add("Ranking/Record", p =>
+			{
+				Txt("RankText", p);
+				Txt("PlayerNameText", p);
+				Txt("ScoreText", p);
+			});
+			Add("Keijiban/KeijibanRecord", p =>
+			{
+				var script = p.AddComponent<KeijibanRecordScript>();
+				Txt("KeijibanText", p);
+				Btn("CreateButton", p, script.sureSakuseiPush, "スレを立てる");
+				Btn("KaisyuButton", p, script.sureKaisyuPush, "回収");
+				Txt("ResuCount", p);
+			});
+			Add("Keijiban/SureCreatePopup", p =>
+			{
+				var script = p.AddComponent<SureCreatePopupScript>();
+				script.title = Obj("Title", p);
+				Input("InputField", script.title);
+				script.naiyou = Obj("Naiyou", p);
+				Input("InputField", script.naiyou);
+				Btn("SakuseiButton", p, script.sakuseiPush, "作成");
+				Btn("CloseButton", p, script.closePush, "とじる");
+			});
+			Add("Keijiban/SureRyokuZouka", p =>
+			{
+				Txt("Text", p, "スレ力アップ！");
+				p.AddComponent<DestoryTimeLimit>().time = 60;
+			});
+			Add("TaisenSelectChara/CharaRecord", p =>
+			{
+				Txt("CharaText", p);
+				Obj("CharaImage", p);
+				var buttons = Obj("Buttons", p);
+				BtnWith<TaisenSelectCharaOKButtonScript>("SelectButton", buttons, s => s.push, "えらぶ").sceneName = "Taisen";
+				BtnWith<TaisenSelectCharaSyousaiButtonScript>("SyousaiButton", buttons, s => s.push, "くわしく").sceneName = "Yousu";
+			});
+			Add("Taisen/ErrMes", p =>
+			{
+				p.AddComponent<Text>();
+				p.AddComponent<DestoryTimeLimit>().time = 120;
+			});
 			Add("ItemList/ItemRecord", p =>
 			{
 				Img("ItemImage", p);

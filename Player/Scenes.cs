@@ -32,6 +32,13 @@ namespace Player
 			{ "Shop", Shop },
 			{ "ItemGousei", ItemGousei },
 			{ "KoukokuRoom", KoukokuRoom },
+			{ "Zukan", Zukan },
+			{ "ZukanRanking", ZukanRanking },
+			{ "Ranking", Ranking },
+			{ "Keijiban", Keijiban },
+			{ "Taisen", Taisen },
+			{ "TaisenSelectChara", TaisenSelectChara },
+			{ "TaisenResult", TaisenResult },
 		};
 
 		public static readonly string[] Names = new List<string>(s_Scenes.Keys).ToArray();

@@ -43,7 +43,7 @@ public class RankingListScript : MonoBehaviour
                 sortKey = "Score";
                 break;
             case KIND_WIN:
-                sortKey = "Win";
+                sortKey = "WinCnt";
                 break;
             case KIND_STRENGTH:
                 sortKey = "Strength";

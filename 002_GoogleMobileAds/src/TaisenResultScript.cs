@@ -155,7 +155,9 @@ public class TaisenResultScript : MonoBehaviour
                             }
                             else
                             {
+                                SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
                                 SaveManager.secureSave("ButsugiriTaisenLoseScore", 0);
+                                SaveManager.saveExec();
 
                                 resultBox.SetActive(true);
                                 endLoad();
@@ -239,7 +241,9 @@ public class TaisenResultScript : MonoBehaviour
             }
             else
             {
+                SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
                 SaveManager.secureSave("ButsugiriTaisenLoseScore",0);
+                SaveManager.saveExec();
                 resultBox.SetActive(true);
                 endLoad();
             }

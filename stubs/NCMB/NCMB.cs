@@ -53,6 +53,8 @@ namespace NCMB
 				foreach (var c in document.RootElement.EnumerateObject())
 				{
 					classes[c.Name] = c.Value.EnumerateArray().Select(row => row.EnumerateObject().ToDictionary(f => f.Name, f => FromJson(f.Value))).ToList();
+					// Seed rows get their ids when first loaded, so that saving one updates it.
+					classes[c.Name].ForEach(row => row.TryAdd("objectId", Guid.NewGuid().ToString("N")));
 				}
 			}
 			return classes;

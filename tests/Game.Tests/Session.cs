@@ -60,12 +60,24 @@ namespace Game.Tests
 			return SaveManager.secureLoadString(key, null);
 		}
 
+		/// <summary>The value as its group's file holds it (what was committed), not as memory has it.</summary>
+		public string Committed(int group, string key)
+		{
+			Environment.SetEnvironmentVariable("GAME_DATA_PATH", dataPath + "-elsewhere");
+			Load(group, key);
+			Environment.SetEnvironmentVariable("GAME_DATA_PATH", dataPath);
+			return Load(group, key);
+		}
+
 		public void Dispose()
 		{
 			Host.Reset();
-			if (Directory.Exists(dataPath))
+			foreach (var path in new[] { dataPath, dataPath + "-elsewhere" })
 			{
-				Directory.Delete(dataPath, true);
+				if (Directory.Exists(path))
+				{
+					Directory.Delete(path, true);
+				}
 			}
 		}
 	}
