@@ -1,7 +1,6 @@
 // Stand-in for the Google Mobile Ads SDK (the ad classes the scripts call). No ad network is
 // reached: an ad loads at once, and a rewarded video that is shown opens, rewards and closes.
 using System;
-using System.Collections.Generic;
 using GoogleMobileAds.Common;
 using UnityEngine;
 
@@ -26,41 +25,28 @@ namespace GoogleMobileAds
 
 namespace GoogleMobileAds.Api
 {
+	/// <summary>No ad network is asked, so the test devices a request names change nothing.</summary>
 	public class AdRequest
 	{
 		public const string TestDeviceSimulator = "SIMULATOR";
 
-		public List<string> TestDevices { get; private set; }
-
 		public class Builder
 		{
-			readonly List<string> _TestDevices = new List<string>();
-
 			public Builder AddTestDevice(string deviceId)
 			{
-				_TestDevices.Add(deviceId);
 				return this;
 			}
 
 			public AdRequest Build()
 			{
-				return new AdRequest { TestDevices = new List<string>(_TestDevices) };
+				return new AdRequest();
 			}
 		}
 	}
 
 	public class AdSize
 	{
-		public static readonly AdSize Banner = new AdSize(320, 50);
-
-		public int Width { get; private set; }
-		public int Height { get; private set; }
-
-		public AdSize(int width, int height)
-		{
-			Width = width;
-			Height = height;
-		}
+		public static readonly AdSize Banner = new AdSize();
 	}
 
 	public class Reward : EventArgs
@@ -78,10 +64,7 @@ namespace GoogleMobileAds.Api
 	{
 		public BannerView(string adUnitId, AdSize adSize, AdPosition position)
 		{
-			AdUnitId = adUnitId;
 		}
-
-		public string AdUnitId { get; private set; }
 
 		public bool IsLoaded { get; private set; }
 

@@ -127,11 +127,6 @@ namespace UnityEngine
 			return method;
 		}
 
-		internal static bool HasMessage(MonoBehaviour mb, string name)
-		{
-			return Find(mb.GetType(), name) != null;
-		}
-
 		internal static void Send(MonoBehaviour mb, string name, object argument = null)
 		{
 			var m = Find(mb.GetType(), name);

@@ -42,7 +42,6 @@ namespace UnityEngine
 		public Material sharedMaterial;
 		public int sortingLayerID;
 		public int sortingOrder;
-		public bool enabled = true;
 		internal MaterialPropertyBlock propertyBlock;
 
 		public void SetPropertyBlock(MaterialPropertyBlock properties)
@@ -92,19 +91,12 @@ namespace UnityEngine
 
 	public sealed class Material : Object
 	{
-		readonly Dictionary<int, Color> _Colors = new Dictionary<int, Color>();
-
 		public Texture mainTexture;
 
+		/// <summary>Nothing sets a material colour here, so each is the default white.</summary>
 		public Color GetColor(int nameID)
 		{
-			Color color;
-			return _Colors.TryGetValue(nameID, out color) ? color : Color.white;
-		}
-
-		public void SetColor(int nameID, Color color)
-		{
-			_Colors[nameID] = color;
+			return Color.white;
 		}
 	}
 
@@ -115,12 +107,6 @@ namespace UnityEngine
 		public void SetColor(int nameID, Color value)
 		{
 			_Colors[nameID] = value;
-		}
-
-		public Color GetColor(int nameID)
-		{
-			Color color;
-			return _Colors.TryGetValue(nameID, out color) ? color : new Color(0f, 0f, 0f, 0f);
 		}
 	}
 

@@ -153,7 +153,7 @@ namespace Game.Tests
 			using (var s = Fight(new Chara00064(1, 0), 0, 1))
 			{
 				s.Run("click IrekaeButton", "frames 2");
-				Assert.Contains("IrekaeCharaButton/Text  \"戦闘中\"", s.Show().Replace("IrekaeCharaButton  [button \"戦闘中\"]", "IrekaeCharaButton/Text  \"戦闘中\""));
+				Assert.Contains("IrekaeCharaButton  [button \"戦闘中\"]", s.Show());
 				s.Run("click IrekaeRecord(Clone)#2/IrekaeCharaButton", "frames 1");
 				Assert.Equal("Chara00002", Mikata().chara.className);
 				Assert.True(WaitFor(s, "てきの オコジョ"));

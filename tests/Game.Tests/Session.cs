@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using NCMB;
 using Player;
 using UnityEngine;
 
@@ -38,6 +41,37 @@ namespace Game.Tests
 		public string Show()
 		{
 			return GamePlayer.Show();
+		}
+
+		/// <summary>The lines of the screen that hold the text.</summary>
+		public string[] Lines(string part)
+		{
+			return Show().Split('\n').Where(l => l.Contains(part)).ToArray();
+		}
+
+		/// <summary>Runs the lines and returns what the stand-ins printed meanwhile (shares, device calls).</summary>
+		public string Printed(params string[] lines)
+		{
+			var console = Console.Out;
+			var output = new StringWriter();
+			Console.SetOut(output);
+			try
+			{
+				Run(lines);
+			}
+			finally
+			{
+				Console.SetOut(console);
+			}
+			return output.ToString();
+		}
+
+		/// <summary>The backend's rows of a class.</summary>
+		public static List<NCMBObject> Rows(string className)
+		{
+			var found = new List<NCMBObject>();
+			new NCMBQuery<NCMBObject>(className).Find((rows, e) => found = rows);
+			return found;
 		}
 
 		/// <summary>From the splash through the title into the main menu, presents handed out.</summary>

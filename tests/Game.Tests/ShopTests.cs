@@ -13,9 +13,7 @@ namespace Game.Tests
 	{
 		static NCMBObject UserData()
 		{
-			NCMBObject row = null;
-			new NCMBQuery<NCMBObject>("UserData").Find((rows, e) => row = rows.Single());
-			return row;
+			return Session.Rows("UserData").Single();
 		}
 
 		static long Stones()
@@ -33,22 +31,6 @@ namespace Game.Tests
 		static ItemBase Owned(string className)
 		{
 			return CommonStatus.itemBox.items.Find(i => i.className == className);
-		}
-
-		static string Shared(Session s, params string[] lines)
-		{
-			var console = Console.Out;
-			var output = new StringWriter();
-			Console.SetOut(output);
-			try
-			{
-				s.Run(lines);
-			}
-			finally
-			{
-				Console.SetOut(console);
-			}
-			return output.ToString();
 		}
 
 		[Fact]
@@ -69,7 +51,7 @@ namespace Game.Tests
 				Assert.Contains("CharaNewText  \"NEW!\"", s.Show());
 				Assert.Equal(before + 1, CommonStatus.charaBox.charas.Count);
 				Assert.DoesNotContain("ModoruButton", s.Show());
-				var share = Shared(s, "frames 400", "click TweetButton", "frames 70");
+				var share = s.Printed("frames 400", "click TweetButton", "frames 70");
 				Assert.Contains("Share: " + drawn.name + "をGET！！", share);
 				Assert.Contains(".png", share);
 				s.Run("click ModoruButton", "frames 2");
@@ -99,7 +81,7 @@ namespace Game.Tests
 				Assert.StartsWith("Item010", drawn.className);
 				Assert.Contains("Result/nameText  \"" + drawn.name + "\"", s.Show());
 				Assert.Equal(1, Owned(drawn.className).num);
-				var share = Shared(s, "frames 400", "click TweetButton", "frames 70");
+				var share = s.Printed("frames 400", "click TweetButton", "frames 70");
 				Assert.Contains("Share: " + drawn.name, share);
 				CommonStatus.itemBox.addItem((ItemBase)Activator.CreateInstance(drawn.GetType(), 1L));
 				Assert.Equal(1, Owned(drawn.className).hosei);
@@ -115,7 +97,7 @@ namespace Game.Tests
 			{
 				GachaSelectButtontScript.index = 0;
 				s.Run("click GachaButton", "frames 2", "click RightButton", "click SyousaiButton", "frames 2");
-				var rows = s.Show().Split('\n').Where(l => l.Contains("GachaSyousaiRecord(Clone)")).ToArray();
+				var rows = s.Lines("GachaSyousaiRecord(Clone)");
 				Assert.Equal(18, rows.Length);
 				Assert.Contains(rows, r => r.EndsWith("\"★5　ヒノカグツチの掌\""));
 				Assert.Contains("\"★7　", rows[0]);
@@ -129,7 +111,7 @@ namespace Game.Tests
 			using (var s = new Session().ToMainMenu())
 			{
 				s.Run("click ShopButton", "frames 3");
-				Assert.Equal(9, s.Show().Split('\n').Count(l => l.Contains("ShopListRecord/ItemText")));
+				Assert.Equal(9, s.Lines("ShopListRecord/ItemText").Length);
 				s.Run("click ShopListRecord#8/BuyButton", "frames 4");
 				Assert.Contains("購入が完了しました", s.Show());
 				Assert.Equal(19, Stones());
@@ -152,8 +134,7 @@ namespace Game.Tests
 				Assert.Equal(20, Stones());
 				Assert.Contains("Canvas/Ishi/IshiNum  \"x20\"", s.Show());
 				Assert.Equal("", Session.Load(0, "buyingProductId") ?? "");
-				NCMBObject hist = null;
-				new NCMBQuery<NCMBObject>("BuyIshiHist").Find((rows, e) => hist = rows.Last());
+				var hist = Session.Rows("BuyIshiHist").Last();
 				Assert.Equal(10L, hist["BuyIshiNum"]);
 			}
 		}
@@ -164,9 +145,9 @@ namespace Game.Tests
 			using (var s = new Session().ToMainMenu())
 			{
 				s.Run("click ItemGouseiButton", "frames 3");
-				Assert.Equal(2, s.Show().Split('\n').Count(l => l.Contains("RecipeListRecord/ItemText")));
+				Assert.Equal(2, s.Lines("RecipeListRecord/ItemText").Length);
 				s.Run("click TypeRare5", "frames 2");
-				var five = s.Show().Split('\n').Where(l => l.Contains("RecipeListRecord/ItemText")).ToArray();
+				var five = s.Lines("RecipeListRecord/ItemText");
 				Assert.Equal(2, five.Length);
 				Assert.Contains(five, l => l.Contains("ヒノカグツチの掌"));
 				s.Run("click TypeRare1", "frames 2", "click RecipeListRecord/GouseiButton", "frames 2");

@@ -25,18 +25,6 @@ namespace Game.Tests
 			row.Save(null);
 		}
 
-		static List<NCMBObject> Rows(string className)
-		{
-			var found = new List<NCMBObject>();
-			new NCMBQuery<NCMBObject>(className).Find((rows, e) => found = rows);
-			return found;
-		}
-
-		static string[] Lines(Session s, string part)
-		{
-			return s.Show().Split('\n').Where(l => l.Contains(part)).ToArray();
-		}
-
 		[Fact]
 		public void TheCollectionBookShowsFoundAndDefeatedCharacters()
 		{
@@ -49,16 +37,16 @@ namespace Game.Tests
 				ZukanFunc.write(new Chara00064(1, 0), "CollectedCharas");
 				s.Run("click ZukanButton", "frames 3");
 				Assert.Contains("ToubatsuText  \"発見：2\\n討伐：1\"", s.Show());
-				Assert.Equal(100, Lines(s, "ZukanCharaRecord(Clone)/NoText").Length);
-				Assert.Single(Lines(s, "SyousaiButton"));
-				Assert.Equal(98, Lines(s, "CharaNameText  \"？？？\"").Length);
+				Assert.Equal(100, s.Lines("ZukanCharaRecord(Clone)/NoText").Length);
+				Assert.Single(s.Lines("SyousaiButton"));
+				Assert.Equal(98, s.Lines("CharaNameText  \"？？？\"").Length);
 				s.Run("click SyousaiButton", "frames 1");
 				Assert.Contains("StatusText  \"名前：　オコジョ", s.Show());
 				s.Run("click WazaButton", "frames 2");
 				Assert.Contains("WazaPopup(Clone)/WazaList/WazaRecord/WazaName", s.Show());
 				s.Run("click WazaPopup(Clone)/CloseButton", "click DropItemButton", "frames 1");
 				Assert.Contains("DropPopupTitle  \"オコジョ が落とすアイテム\"", s.Show());
-				var zukan = Rows("ZukanData").Single();
+				var zukan = Session.Rows("ZukanData").Single();
 				Assert.Equal(1L, zukan["CollectedCharasNum"]);
 				Assert.Equal(2L, zukan["FoundCharasNum"]);
 			}
@@ -73,7 +61,7 @@ namespace Game.Tests
 				Row("ZukanData", ("PlayerID", "banned-player-0001"), ("PlayerName", "ずる"), ("CollectedCharasNum", 99), ("FoundCharasNum", 99));
 				Row("ZukanData", ("PlayerID", "p2"), ("PlayerName", "二位"), ("CollectedCharasNum", 12), ("FoundCharasNum", 20));
 				s.Run("click ZukanRankingButton", "frames 6");
-				var names = Lines(s, "PlayerNameText");
+				var names = s.Lines("PlayerNameText");
 				Assert.Equal(2, names.Length);
 				Assert.Contains("一位", names[0]);
 				Assert.Contains("RankText  \"2\"", s.Show());
@@ -92,12 +80,12 @@ namespace Game.Tests
 				Row("TaisenScoreData", ("PlayerID", "p3"), ("PlayerName", "C"), ("Date", Today), ("Score", 200), ("WinCnt", 1), ("Strength", 300));
 				Row("TaisenScoreData", ("PlayerID", "p4"), ("PlayerName", "old"), ("Date", "2000/01/01"), ("Score", 9999), ("WinCnt", 99), ("Strength", 9999));
 				s.Run("click RankingButton", "frames 6");
-				var score = Lines(s, "ScoreRanking/").Where(l => l.Contains("RankText")).Select(l => l.Substring(l.IndexOf('"'))).ToArray();
+				var score = s.Lines("ScoreRanking/").Where(l => l.Contains("RankText")).Select(l => l.Substring(l.IndexOf('"'))).ToArray();
 				Assert.Equal(new[] { "\"1\"", "\"1\"", "\"2\"" }, score);
-				var wins = Lines(s, "WinRanking/").Where(l => l.Contains("PlayerNameText")).ToArray();
+				var wins = s.Lines("WinRanking/").Where(l => l.Contains("PlayerNameText")).ToArray();
 				Assert.Equal(3, wins.Length);
 				Assert.Contains("\"B\"", wins[0]);
-				var strength = Lines(s, "StrengthRanking/").Where(l => l.Contains("ScoreText")).ToArray();
+				var strength = s.Lines("StrengthRanking/").Where(l => l.Contains("ScoreText")).ToArray();
 				Assert.Contains("\"900\"", strength[0]);
 				Assert.DoesNotContain("old", s.Show());
 			}
@@ -109,25 +97,25 @@ namespace Game.Tests
 			using (var s = new Session().ToMainMenu())
 			{
 				s.Run("click KeijibanButton", "frames 3");
-				Assert.Single(Lines(s, "CreateButton"));
+				Assert.Single(s.Lines("CreateButton"));
 				Assert.Contains("SureRyoku  \"スレ力： 1\"", s.Show());
 				s.Run("click CreateButton", "frames 1", "type Naiyou/InputField 本文", "click SakuseiButton", "frames 1");
 				Assert.Contains("タイトルを入れてね", s.Show());
 				s.Run("click TojiruPopupButton", "type Title/InputField モナモン攻略", "click SakuseiButton", "frames 3");
 				Assert.Contains("keijibanRecord0/KeijibanText  \"モナモン攻略", s.Show());
 				Assert.Contains("ResuCount  \"1 レス\"", s.Show());
-				Assert.Single(Rows("SureData"));
+				Assert.Single(Session.Rows("SureData"));
 				SaveManager.switchSaveGroup(0);
 				SaveManager.secureSave("lastTime_keijiban0", DateTime.Now.AddMinutes(-1005).ToString());
 				SaveManager.saveExec();
 				CommonStatus.itemBox.addItem(new Item00002(1));
 				s.Run("click BackButton", "frames 2", "click KeijibanButton", "frames 3");
-				Assert.Equal(2, Lines(s, "KeijibanText").Length + Lines(s, "CreateButton").Length - 0);
+				Assert.Single(s.Lines("keijibanRecord1/CreateButton"));
 				Assert.Contains("ResuCount  \"1006 レス\"", s.Show());
 				s.Run("click KaisyuButton", "frames 2");
 				Assert.Equal(2, CommonStatus.sureRyoku);
 				Assert.Contains("SureRyoku  \"スレ力： 2\"", s.Show());
-				Assert.Equal(2, Lines(s, "CreateButton").Length);
+				Assert.Equal(2, s.Lines("CreateButton").Length);
 			}
 		}
 
@@ -195,7 +183,7 @@ namespace Game.Tests
 				Assert.Contains("scene: Battle", s.Show());
 				Assert.Contains("EnemyPlayerName  \"対戦相手 ＞＞ライバル\"", s.Show());
 				Assert.Equal(new[] { "Chara00064", "Chara00065", "Chara00066" }, CommonStatus.charaBox.taisenEnemys.Select(c => c.className));
-				var mine = Rows("TaisenData").Single(r => (string)r["PlayerID"] == CommonStatus.getId());
+				var mine = Session.Rows("TaisenData").Single(r => (string)r["PlayerID"] == CommonStatus.getId());
 				Assert.Equal(Session.Load(0, "TaisenMember_0"), mine["ClassName0"]);
 				Assert.Contains("こうさん", s.Show());
 				Assert.NotNull(Session.Load(0, "ButsugiriTaisenLoseScore"));
@@ -205,17 +193,12 @@ namespace Game.Tests
 				Assert.DoesNotContain("Canvas/Win", s.Show());
 				Assert.Contains("今日のスコア 0 pt", s.Show());
 				Assert.Equal("0", s.Committed(0, "ButsugiriTaisenLoseScore"));
-				var share = new StringWriter();
-				var console = Console.Out;
-				Console.SetOut(share);
-				s.Run("click TweetButton", "frames 70");
-				Console.SetOut(console);
-				Assert.Contains("Share: 対戦で負けてしまった！", share.ToString());
+				Assert.Contains("Share: 対戦で負けてしまった！", s.Printed("click TweetButton", "frames 70"));
 				// A win adds the rivals' strength to today's score.
 				TaisenResultScript.win = true;
 				SceneChanger.goScene("TaisenResult");
 				s.Run("frames 6");
-				var score = Rows("TaisenScoreData").Single();
+				var score = Session.Rows("TaisenScoreData").Single();
 				Assert.Equal(CommonStatus.charaBox.getTaisenWinScore(), score["Score"]);
 				Assert.Equal(1L, score["WinCnt"]);
 				Assert.Equal(1L, score["LoseCnt"]);
@@ -228,18 +211,13 @@ namespace Game.Tests
 		{
 			using (var s = ToTaisen())
 			{
-				var admin = Rows("AdminData").Single();
+				var admin = Session.Rows("AdminData").Single();
 				admin["Value"] = "9.99";
 				admin.Save(null);
 				s.Run("click TaisenStartButton", "frames 8");
 				Assert.Contains("scene: Taisen", s.Show());
 				Assert.Contains("UpdatePopupText  \"アプリの最新版があります", s.Show());
-				var output = new StringWriter();
-				var console = Console.Out;
-				Console.SetOut(output);
-				s.Run("click UpdatePopupButton");
-				Console.SetOut(console);
-				Assert.Contains("AndroidJavaClass jp.ne.donuts.storeopener.StoreOpener.Open()", output.ToString());
+				Assert.Contains("AndroidJavaClass jp.ne.donuts.storeopener.StoreOpener.Open()", s.Printed("click UpdatePopupButton"));
 			}
 		}
 	}

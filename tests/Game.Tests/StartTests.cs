@@ -12,9 +12,7 @@ namespace Game.Tests
 	{
 		static NCMBObject UserData()
 		{
-			NCMBObject row = null;
-			new NCMBQuery<NCMBObject>("UserData").Find((rows, e) => row = rows.Single());
-			return row;
+			return Session.Rows("UserData").Single();
 		}
 
 		[Fact]
@@ -87,7 +85,7 @@ namespace Game.Tests
 					s.Run(bad, "click NameSaveButton");
 					Assert.Equal("名無し", CommonStatus.getPlayerName());
 				}
-				Assert.Equal(2, s.Show().Split('\n').Count(l => l.Contains("CheckError(Clone)")));
+				Assert.Equal(2, s.Lines("CheckError(Clone)").Length);
 				s.Run("type NameInput 12345", "click NameSaveButton");
 				Assert.Equal("12345", CommonStatus.getPlayerName());
 				s.Run("type NameInput モナー", "click NameSaveButton");
@@ -111,7 +109,7 @@ namespace Game.Tests
 			using (var s = new Session().ToMainMenu())
 			{
 				s.Run("click TemochiButton", "frames 2");
-				Assert.Equal(4, s.Show().Split('\n').Count(l => l.EndsWith("YousuButton  [button \"ようす\"]")));
+				Assert.Equal(4, s.Lines("YousuButton  [button \"ようす\"]").Length);
 				s.Run("click YousuButton#2", "frames 2");
 				Assert.Contains("Canvas/Title  \"しぃ のようす\"", s.Show());
 				CommonStatus.sureRyoku = 6;
