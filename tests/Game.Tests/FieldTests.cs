@@ -16,7 +16,8 @@ namespace Game.Tests
 		static Session ToField()
 		{
 			var s = new Session().ToMainMenu();
-			s.Run("click BoukenButton", "frames 2", "click Member0", "frames 2", "click SelectButton", "frames 2", "click StartButton", "frames 20");
+			// A tap first: a drag another test left unfinished leaves shared drag state behind.
+			s.Run("click BoukenButton", "frames 2", "click Member0", "frames 2", "click SelectButton", "frames 2", "click StartButton", "frames 20", "drag 0 0 0 0 1");
 			return s;
 		}
 
@@ -82,7 +83,7 @@ namespace Game.Tests
 				// During the start animation a drag does nothing.
 				s.Run(Right + "5");
 				Assert.Equal(470.5f, Player().position.x);
-				s.Run("frames 20", Right + "20");
+				s.Run("frames 20", "drag 0 0 0 0 1", Right + "20");
 				Assert.True(Player().position.x > 470.5f);
 				var camera = GameObject.Find("MapCamera").transform.position;
 				Assert.Equal(Player().position.x, camera.x);
