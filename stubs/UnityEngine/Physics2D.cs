@@ -226,13 +226,14 @@ namespace UnityEngine
 				}
 			}
 			var shapes = colliders.ConvertAll(c => c.WorldPaths());
+			var bodies = colliders.ConvertAll(c => c.body);
 			var now = new Dictionary<(int, int), Contact>();
 			for (int i = 0; i < colliders.Count; i++)
 			{
 				for (int j = i + 1; j < colliders.Count; j++)
 				{
 					Collider2D a = colliders[i], b = colliders[j];
-					Rigidbody2D ra = a.body, rb = b.body;
+					Rigidbody2D ra = bodies[i], rb = bodies[j];
 					bool movingA = ra != null && ra.bodyType != RigidbodyType2D.Static;
 					bool movingB = rb != null && rb.bodyType != RigidbodyType2D.Static;
 					bool trigger = a.isTrigger || b.isTrigger;
