@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Nostalgia;
 using Nostalgia.Field;
 using UnityEngine;
@@ -93,7 +94,7 @@ namespace Player
 			control.playerAnim = player.AddComponent<Animator>();
 			var body = player.AddComponent<PolygonCollider2D>();
 			body.pathCount = 1;
-			body.SetPath(0, new[] { new Vector2(-0.4f, -0.4f), new Vector2(0.4f, -0.4f), new Vector2(0.4f, 0.4f), new Vector2(-0.4f, 0.4f) });
+			body.SetPath(0, new[] { new Vector2(-0.3f, -0.3f), new Vector2(0.3f, -0.3f), new Vector2(0.3f, 0.3f), new Vector2(-0.3f, 0.3f) });
 			player.AddComponent<Rigidbody2D>();
 			var aye = new GameObject("AyeAtari");
 			aye.transform.SetParent(player.transform, false);
@@ -122,6 +123,9 @@ namespace Player
 			s_Wall = s_FieldTiles.Add(false);
 			s_Door = s_FieldTiles.Add<GoSceneTileScript>(false, t => t.nextSceneName = "MainMenu");
 			s_Ledge = s_FieldTiles.Add<CharaJumpMoveTileScript>(false, t => t.moveDirect = CharaJumpMoveTileScript.MOVE_DIRECT_DOWN);
+			// The ledge is its top edge, so the jump's 0.8 carries the hero clear of it.
+			s_Ledge.SetTileCollider(typeof(TilePolygonCollider));
+			((TilePolygonCollider)s_Ledge.tileCollider).points = new List<Vector2> { new Vector2(-0.5f, 0.4f), new Vector2(0.5f, 0.4f), new Vector2(0.5f, 0.5f), new Vector2(-0.5f, 0.5f) };
 			s_ToField00002 = s_FieldTiles.Add<GoFieldTileScript>(true, t => { t.nextSceneName = "Field00002"; t.nextX = 2.5f; t.nextY = 6.5f; t.direct = CommonStatus.DIRECT_RIGHT; });
 			s_ToField00003 = s_FieldTiles.Add<GoFieldTileScript>(true, t => { t.nextSceneName = "Field00003"; t.nextX = 473.5f; t.nextY = 9.5f; t.direct = CommonStatus.DIRECT_LEFT; });
 			s_Conveyor = s_FieldTiles.Add<CharaMoveTileScript>(true, t => { t.moveDirect = CharaMoveTileScript.MOVE_DIRECT_RIGHT; t.moveSpd = 0.05f; });
@@ -190,7 +194,7 @@ namespace Player
 			var block = new GameObject("PushBlock").AddComponent<FieldPushScript>();
 			block.transform.position = origin + new Vector3(11.5f, 12.5f, 0f);
 			block.pushDirect = FieldPushScript.PUSH_DIRECT_UP;
-			block.pushMoveSpd = 0.05f;
+			block.pushMoveSpd = 0.1f;
 			block.moveValue = 1f;
 			block.gameObject.AddComponent<Rigidbody2D>();
 			block.gameObject.AddComponent<BoxCollider2D>().size = new Vector2(0.9f, 0.9f);

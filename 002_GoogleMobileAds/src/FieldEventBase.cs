@@ -111,7 +111,7 @@ public class FieldEventBase {
         fieldControl.stop = true;
         // Stop input and clear held buttons so a press that started the event does not move the
         // player.
-        fieldControl.relese();
+        fieldControl.releaseTap();
 
         //メッセージがあれば実行  
         messageExec();

@@ -1,7 +1,8 @@
 // Stand-in for Unity's 2D physics: colliders keep their shapes, and each frame a plain overlap test
-// of the enabled colliders raises OnTrigger*2D / OnCollision*2D (no collision response: nothing is
-// pushed apart). As in Unity, a pair needs a non-static Rigidbody2D, a collision a dynamic one, and
-// colliders on the same body never meet.
+// of the enabled colliders raises OnTrigger*2D / OnCollision*2D. As in Unity, a pair needs a
+// non-static Rigidbody2D, a collision a dynamic one, and colliders on the same body never meet.
+// The plainest collision response: a dynamic body whose solid collider overlaps another solid
+// collider goes back to where it last stood clear, if that place is still clear.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -103,6 +104,8 @@ namespace UnityEngine
 	public sealed class Rigidbody2D : Component
 	{
 		public RigidbodyType2D bodyType;
+		internal Vector3 clearPosition;
+		internal bool cleared;
 	}
 
 	public class Collision2D
@@ -215,6 +218,48 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>A solid collider of the body overlaps a solid collider of another body or of none.</summary>
+		static bool Blocked(Rigidbody2D rb, List<Collider2D> colliders, List<Rigidbody2D> bodies, List<List<Vector2[]>> shapes)
+		{
+			for (int i = 0; i < colliders.Count; i++)
+			{
+				if (bodies[i] != rb || colliders[i].isTrigger)
+				{
+					continue;
+				}
+				var own = colliders[i].WorldPaths();
+				for (int j = 0; j < colliders.Count; j++)
+				{
+					if (bodies[j] != rb && !colliders[j].isTrigger && Overlap(own, shapes[j]))
+					{
+						return true;
+					}
+				}
+			}
+			return false;
+		}
+
+		static void Separate(List<Collider2D> colliders, List<Rigidbody2D> bodies, List<List<Vector2[]>> shapes)
+		{
+			foreach (var rb in bodies.Where(b => b != null && b.bodyType == RigidbodyType2D.Dynamic).Distinct().ToList())
+			{
+				var position = rb.transform.position;
+				if (!Blocked(rb, colliders, bodies, shapes))
+				{
+					rb.clearPosition = position;
+					rb.cleared = true;
+				}
+				else if (rb.cleared)
+				{
+					rb.transform.position = rb.clearPosition;
+					if (Blocked(rb, colliders, bodies, shapes))
+					{
+						rb.transform.position = position;
+					}
+				}
+			}
+		}
+
 		internal static void Simulate()
 		{
 			var colliders = new List<Collider2D>();
@@ -246,6 +291,7 @@ namespace UnityEngine
 					now[key] = new Contact { a = a, b = b, trigger = trigger };
 				}
 			}
+			Separate(colliders, bodies, shapes);
 			foreach (var pair in now)
 			{
 				var phase = s_Contacts.ContainsKey(pair.Key) ? "Stay" : "Enter";

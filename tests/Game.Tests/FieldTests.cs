@@ -100,13 +100,10 @@ namespace Game.Tests
 				Assert.Contains("anim モナーSFAnim at (466.50, 9.50)", s.Show());
 				s.Run("drag 320 500 340 500 3");
 				Assert.Contains("anim モナーSRAnim at (466.50, 9.50)", s.Show());
-				s.Run(Right + "20");
-				var x = Player().position.x;
-				Assert.True(x > 466.5f && x < 468f);
-				s.Run(Down + "20");
-				Assert.True(Player().position.y < 9.5f);
+				// A long drag down ends at the bottom wall (row 0): the hero's edge stops within one step of it.
+				s.Run(Down + "200");
+				Assert.InRange(Player().position.y, 1.3f, 1.36f);
 				Assert.Contains("anim モナーSFAnim", s.Show());
-				s.Run(Left + "10", Up + "10");
 				var camera = GameObject.Find("MapCamera").GetComponent<FieldCameraScript>();
 				s.Run("pinch 200 20");
 				Assert.True(camera.cameraZoom > 0f);
@@ -126,14 +123,14 @@ namespace Game.Tests
 		{
 			using (var s = ToField())
 			{
-				// The ledge below (14..17, 6) jumps when faced downwards.
+				// The ledge below (14..17, 6), its top edge, jumps when faced downwards.
 				Place(470.5f, 7.6f);
 				s.Run(Down + "20");
 				var control = Player().GetComponent<FieldControl>();
 				Assert.Equal(40, control.jumpTime);
 				s.Run("frames 45");
-				// Contact came within one step (0.06) above 7.4; the jump carries 0.8 further down.
-				Assert.InRange(Player().position.y, 6.53f, 6.61f);
+				// The hero stopped within one step (0.06) above 7.3; the jump carries 0.8 further down.
+				Assert.InRange(Player().position.y, 6.5f, 6.56f);
 				Assert.False(Player().GetComponent<PolygonCollider2D>().isTrigger);
 				// After a jump the finger must leave the screen once before the next move.
 				s.Run("drag 0 0 0 0 1");
@@ -146,8 +143,8 @@ namespace Game.Tests
 				Place(466.5f, 11.3f);
 				s.Run(Up + "15", "frames 30");
 				Assert.True(block.position.y > 13f);
-				// The door in the top wall leads out.
-				Place(466.5f, 13.5f);
+				// The door in the top wall leads out, past the block that now stands.
+				Place(466.5f, 14.5f);
 				s.Run(Up + "30", "frames 2");
 				Assert.Contains("scene: MainMenu", s.Show());
 				s.Run("click BoukenButton", "frames 2", "click StartButton", "frames 20");
@@ -173,18 +170,25 @@ namespace Game.Tests
 		{
 			using (var s = ToField())
 			{
-				Place(468.8f, 11.5f);
-				s.Run("frames 2");
+				// Walking into しぃ starts her talk; she stops the hero.
+				Place(468.2f, 11.5f);
+				s.Run(Right + "15");
 				var control = Player().GetComponent<FieldControl>();
 				Assert.True(control.stop);
 				Assert.Contains("FieldMessage(Clone)/MessageText", s.Show());
+				var stopped = Player().position;
+				Assert.InRange(stopped.x, 468.74f, 468.8f);
 				for (int i = 0; i < 5 && GamePlayer.FindActive("MessageFrame") != null; i++)
 				{
 					s.Run("click MessageFrame", "frames 1");
 				}
 				Assert.False(control.stop);
 				Assert.DoesNotContain("FieldMessage", s.Show());
-				Place(464.3f, 9.5f);
+				// The talk cleared the held finger: the hero stands still and does not walk into her again.
+				s.Run("frames 10");
+				Assert.Equal(stopped, Player().position);
+				Assert.DoesNotContain("FieldMessage", s.Show());
+				Place(464.1f, 9.5f);
 				s.Run("frames 2");
 				Assert.Contains("モナモンの最新情報が載ってるモナ", s.Show());
 				s.Run("click MessageFrame", "frames 1");
