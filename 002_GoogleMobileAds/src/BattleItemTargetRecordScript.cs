@@ -108,8 +108,10 @@ public class BattleItemTargetRecordScript : MonoBehaviour
             item.skill.itemName = item.name;
             item.skill.itemFlg = true;
             // For the active fighter the item becomes its chosen skill and is resolved inside the
-            // normal turn order.
+            // normal turn order; one is spent now, as useExec does.
             mikataScript.skill = item.skill;
+            item.num--;
+            item.saveNum();
             battleNextAction();
         }
         //効果を使用する

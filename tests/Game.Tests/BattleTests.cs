@@ -144,6 +144,19 @@ namespace Game.Tests
 				s.Run("click TojiruPopupButton", "frames 1");
 				Assert.DoesNotContain("BattleItemListPopup", s.Show());
 				Assert.True(WaitFor(s, "てきの オコジョ"));
+				// On the active fighter the item is his move in the turn (at level 3 he moves first), and one is spent too.
+				for (int i = 0; i < 600 && BattleNoClickScript.noClick; i++)
+				{
+					s.Run("frames 1");
+				}
+				var fighter = Mikata().chara;
+				Strong(fighter, 3);
+				fighter.hp = 1;
+				s.Run("click ItemButton", "frames 2", "click BattleItemPopupRecord(Clone)/UseButton", "frames 2", "click BattleItemTargetRecord(Clone)/SelectButton");
+				Assert.True(WaitFor(s, "名無しは ストロベリーサイダーをつかった！"));
+				Assert.True(WaitFor(s, "てきの オコジョ"));
+				Assert.True(fighter.hp > 1);
+				Assert.Equal("6", s.Committed(8, "Item00050_num"));
 			}
 		}
 

@@ -207,6 +207,40 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void APvpBattleCutOffCountsAsALossAtTheNextStart()
+		{
+			using (var s = ToTaisen())
+			{
+				Rival("rival-1", "ライバル", 10);
+				s.Run("click TaisenStartButton", "frames 8");
+				Assert.Contains("scene: Battle", s.Show());
+				var lose = CommonStatus.charaBox.getTaisenLoseScore();
+				var strength = CommonStatus.charaBox.getTaisenMemberStrength();
+				var score = new NCMBObject("TaisenScoreData");
+				score["PlayerID"] = CommonStatus.getId();
+				score["Date"] = Today;
+				score["Score"] = 1000L;
+				score["WinCnt"] = 2L;
+				score["LoseCnt"] = 0L;
+				score.Save(null);
+				// The app ends mid-battle; each later start looks once.
+				for (int i = 0; i < 2; i++)
+				{
+					using (var again = s.Restart())
+					{
+						again.Run("frames 14");
+						var row = Session.Rows("TaisenScoreData").Single();
+						Assert.Equal(1000 + lose, row["Score"]);
+						Assert.Equal(1L, row["LoseCnt"]);
+						Assert.Equal(2L, row["WinCnt"]);
+						Assert.Equal(strength, row["Strength"]);
+						Assert.Equal("0", again.Committed(0, "ButsugiriTaisenLoseScore"));
+					}
+				}
+			}
+		}
+
+		[Fact]
 		public void AnOutdatedAppIsSentToTheStore()
 		{
 			using (var s = ToTaisen())
