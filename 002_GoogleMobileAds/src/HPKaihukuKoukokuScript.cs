@@ -108,6 +108,7 @@ public class HPKaihukuKoukokuScript : MonoBehaviour {
             if (rewardViewed == true) {
                 //リワードを初期化
                 rewardViewed = false;
+                pushFlg = false;
                 AudioScript.startBGM();
                 housyu();
             }

@@ -108,6 +108,7 @@ public class MoonStoneRewardKoukokuScript : MonoBehaviour {
             if (rewardViewed == true) {
                 //リワードを初期化
                 rewardViewed = false;
+                pushFlg = false;
                 AudioScript.startBGM();
                 housyu();
             }

@@ -102,6 +102,7 @@ public class PPKaihukuKoukokuScript : MonoBehaviour
             if (rewardViewed == true) {
                 //リワードを初期化
                 rewardViewed = false;
+                pushFlg = false;
                 AudioScript.startBGM();
                 housyu();
             }

@@ -136,7 +136,7 @@ public class RankingListScript : MonoBehaviour
                 if (objectList.Count != 0)
                 {
                     int hyoujiRank = 0;
-                    long beforeStrength = 0;
+                    long beforeStrength = long.MinValue;
 
 
 

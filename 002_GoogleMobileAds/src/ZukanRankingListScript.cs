@@ -108,7 +108,7 @@ public class ZukanRankingListScript : MonoBehaviour
                 if (objectList.Count != 0)
                 {
                     int hyoujiRank = 0;
-                    long beforeStrength = 0;
+                    long beforeStrength = long.MinValue;
 
 
 

@@ -180,9 +180,13 @@ namespace Game.Tests
 				Assert.Contains("冒険メンバーのHPが全回復した！", s.Show());
 				Assert.Equal(team[0].maxHp, team[0].hp);
 				Assert.Equal(1, CommonStatus.getHPKaihukuRewardCnt());
+				// The next video grants only its own button's reward.
+				team[0].hp = 1;
 				s.Run("click TojiruPopupButton", "click PPKaihukuButton", "frames 2");
 				Assert.Contains("冒険メンバーのPPが全回復した！", s.Show());
 				Assert.Equal(team[1].skills[0].ppMax, team[1].skills[0].pp);
+				Assert.Equal(1, team[0].hp);
+				Assert.Equal(1, CommonStatus.getHPKaihukuRewardCnt());
 				for (int i = 1; i <= 5; i++)
 				{
 					s.Run("click TojiruPopupButton", "click MoonStoneButton", "frames 5");

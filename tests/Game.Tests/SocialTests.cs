@@ -75,15 +75,16 @@ namespace Game.Tests
 		{
 			using (var s = new Session().ToMainMenu())
 			{
-				Row("TaisenScoreData", ("PlayerID", "p1"), ("PlayerName", "A"), ("Date", Today), ("Score", 500), ("WinCnt", 3), ("Strength", 900));
-				Row("TaisenScoreData", ("PlayerID", "p2"), ("PlayerName", "B"), ("Date", Today), ("Score", 500), ("WinCnt", 7), ("Strength", 100));
-				Row("TaisenScoreData", ("PlayerID", "p3"), ("PlayerName", "C"), ("Date", Today), ("Score", 200), ("WinCnt", 1), ("Strength", 300));
+				Row("TaisenScoreData", ("PlayerID", "p1"), ("PlayerName", "A"), ("Date", Today), ("Score", 0), ("WinCnt", 3), ("Strength", 900));
+				Row("TaisenScoreData", ("PlayerID", "p2"), ("PlayerName", "B"), ("Date", Today), ("Score", 0), ("WinCnt", 7), ("Strength", 100));
+				Row("TaisenScoreData", ("PlayerID", "p3"), ("PlayerName", "C"), ("Date", Today), ("Score", 0), ("WinCnt", 3), ("Strength", 300));
 				Row("TaisenScoreData", ("PlayerID", "p4"), ("PlayerName", "old"), ("Date", "2000/01/01"), ("Score", 9999), ("WinCnt", 99), ("Strength", 9999));
 				s.Run("click RankingButton", "frames 6");
-				var score = s.Lines("ScoreRanking/").Where(l => l.Contains("RankText")).Select(l => l.Substring(l.IndexOf('"'))).ToArray();
-				Assert.Equal(new[] { "\"1\"", "\"1\"", "\"2\"" }, score);
+				Func<string, string[]> ranks = list => s.Lines(list + "/").Where(l => l.Contains("RankText")).Select(l => l.Substring(l.IndexOf('"'))).ToArray();
+				// A top value of 0 is rank 1 too.
+				Assert.Equal(new[] { "\"1\"", "\"1\"", "\"1\"" }, ranks("ScoreRanking"));
+				Assert.Equal(new[] { "\"1\"", "\"2\"", "\"2\"" }, ranks("WinRanking"));
 				var wins = s.Lines("WinRanking/").Where(l => l.Contains("PlayerNameText")).ToArray();
-				Assert.Equal(3, wins.Length);
 				Assert.Contains("\"B\"", wins[0]);
 				var strength = s.Lines("StrengthRanking/").Where(l => l.Contains("ScoreText")).ToArray();
 				Assert.Contains("\"900\"", strength[0]);
