@@ -31,7 +31,7 @@ namespace Player
 			BtnWith<BattleTatakauButtonScript>("TatakauButton", menu, s => s.push, "たたかう");
 			BtnWith<BattleIrekaeButtonScript>("IrekaeButton", menu, s => s.push, "いれかえ");
 			BtnWith<BattleItemButtonScript>("ItemButton", menu, s => s.push, "アイテム");
-			BtnWith<BattleGiveupButtonScript>("GiveupButton", menu, s => s.push, "にげる");
+			BtnWith<BattleGiveupButtonScript>("GiveupButton", menu, s => s.push, "");
 			var noClick = Add<BattleNoClickScript>("NoClick", canvas);
 			noClick.noClickBoad = Obj("NoClickBoad", noClick.gameObject);
 			Add<BattleEnemyPlayerNameScript>("EnemyPlayerName", canvas).gameObject.AddComponent<Text>();

@@ -7,14 +7,10 @@ namespace Nostalgia
 	/// </summary>
 	public class TileComponent : ScriptableObject
 	{
-		[SerializeField]
-		Tile _Tile;
-
 		public static TileComponent Create(System.Type type, Tile tile)
 		{
 			var component = (TileComponent)CreateInstance(type);
 			component.hideFlags |= HideFlags.HideInHierarchy;
-			component._Tile = tile;
 			return component;
 		}
 	}

@@ -11,14 +11,24 @@ namespace DataFunc
     /// </summary>
     public static class Enc
     {
-        static readonly byte[] s_Key = SHA256.HashData(Encoding.UTF8.GetBytes("SaveManager.secureSave"));
-        static readonly byte[] s_IV = MD5.HashData(Encoding.UTF8.GetBytes("SaveManager.secureLoad"));
+        static readonly byte[] key = hash(SHA256.Create(), "SaveManager.secureSave");
+        static readonly byte[] iv = hash(MD5.Create(), "SaveManager.secureLoad");
 
-        static Aes Create()
+        static byte[] hash(HashAlgorithm algorithm, string text)
         {
-            var aes = Aes.Create();
-            aes.Key = s_Key;
-            return aes;
+            using (algorithm)
+            {
+                return algorithm.ComputeHash(Encoding.UTF8.GetBytes(text));
+            }
+        }
+
+        static byte[] transform(bool encrypt, byte[] data)
+        {
+            using (Aes aes = Aes.Create())
+            using (ICryptoTransform cryptor = encrypt ? aes.CreateEncryptor(key, iv) : aes.CreateDecryptor(key, iv))
+            {
+                return cryptor.TransformFinalBlock(data, 0, data.Length);
+            }
         }
 
         public static string EncryptString(string text)
@@ -27,10 +37,7 @@ namespace DataFunc
             {
                 return text;
             }
-            using (var aes = Create())
-            {
-                return Convert.ToBase64String(aes.EncryptCbc(Encoding.UTF8.GetBytes(text), s_IV));
-            }
+            return Convert.ToBase64String(transform(true, Encoding.UTF8.GetBytes(text)));
         }
 
         public static string DecryptString(string cipherText)
@@ -39,10 +46,7 @@ namespace DataFunc
             {
                 return cipherText;
             }
-            using (var aes = Create())
-            {
-                return Encoding.UTF8.GetString(aes.DecryptCbc(Convert.FromBase64String(cipherText), s_IV));
-            }
+            return Encoding.UTF8.GetString(transform(false, Convert.FromBase64String(cipherText)));
         }
     }
 }

@@ -9,7 +9,7 @@ using NCMB;
 public class GameStartScript : MonoBehaviour {
 
     /// <summary>
-    /// A paid stone purchase not yet credited is being credited again.
+    /// Cleared by ItemBox when a paid stone purchase is credited.
     /// </summary>
     public static bool buyingRetry;
 

@@ -10,23 +10,23 @@ namespace SaveDataExtend
     /// </summary>
     public abstract class SaveGroup<T>
     {
-        static string s_Path;
-        static Dictionary<string, string> s_Values;
+        static string filePath;
+        static Dictionary<string, string> groupValues;
 
         static Dictionary<string, string> values {
             get {
-                var path = Path.Combine(Application.persistentDataPath, typeof(T).Name + ".sav");
-                if (s_Values == null || s_Path != path) {
-                    s_Path = path;
-                    s_Values = new Dictionary<string, string>();
+                string path = Path.Combine(Application.persistentDataPath, typeof(T).Name + ".sav");
+                if (groupValues == null || filePath != path) {
+                    filePath = path;
+                    groupValues = new Dictionary<string, string>();
                     if (File.Exists(path)) {
-                        foreach (var line in File.ReadAllLines(path)) {
-                            var tab = line.IndexOf('\t');
-                            s_Values[line.Substring(0, tab)] = line.Substring(tab + 1);
+                        foreach (string line in File.ReadAllLines(path)) {
+                            int tab = line.IndexOf('\t');
+                            groupValues[line.Substring(0, tab)] = line.Substring(tab + 1);
                         }
                     }
                 }
-                return s_Values;
+                return groupValues;
             }
         }
 
@@ -43,11 +43,11 @@ namespace SaveDataExtend
         /// Commits the group's values to its file.
         /// </summary>
         public static void Save() {
-            var lines = new List<string>();
-            foreach (var pair in values) {
+            List<string> lines = new List<string>();
+            foreach (KeyValuePair<string, string> pair in values) {
                 lines.Add(pair.Key + "\t" + pair.Value);
             }
-            File.WriteAllLines(s_Path, lines);
+            File.WriteAllLines(filePath, lines);
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace SaveDataExtend
         /// </summary>
         public static void Clear() {
             values.Clear();
-            File.Delete(s_Path);
+            File.Delete(filePath);
         }
     }
 }

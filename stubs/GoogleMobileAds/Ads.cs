@@ -51,8 +51,6 @@ namespace GoogleMobileAds.Api
 
 	public class Reward : EventArgs
 	{
-		public string Type { get; set; }
-		public double Amount { get; set; }
 	}
 
 	/// <summary>Named by CustomNativeEventArgs; no native template ad is ever loaded here.</summary>
@@ -66,40 +64,27 @@ namespace GoogleMobileAds.Api
 		{
 		}
 
-		public bool IsLoaded { get; private set; }
-
 		public void LoadAd(AdRequest request)
 		{
-			IsLoaded = true;
 		}
 
 		public void Destroy()
 		{
-			IsLoaded = false;
 		}
 	}
 
 	public class InterstitialAd
 	{
-		bool _Loaded;
-
 		public InterstitialAd(string adUnitId)
 		{
 		}
 
 		public void LoadAd(AdRequest request)
 		{
-			_Loaded = true;
-		}
-
-		public bool IsLoaded()
-		{
-			return _Loaded;
 		}
 
 		public void Destroy()
 		{
-			_Loaded = false;
 		}
 	}
 
@@ -138,7 +123,7 @@ namespace GoogleMobileAds.Api
 			_Loaded = false;
 			OnAdOpening?.Invoke(this, EventArgs.Empty);
 			OnAdStarted?.Invoke(this, EventArgs.Empty);
-			OnAdRewarded?.Invoke(this, new Reward { Type = "reward", Amount = 1 });
+			OnAdRewarded?.Invoke(this, new Reward());
 			OnAdClosed?.Invoke(this, EventArgs.Empty);
 		}
 	}

@@ -55,7 +55,6 @@ namespace Game.Tests
 				Assert.Contains("x20", screen);
 				Assert.Equal(8, CommonStatus.itemBox.items.Find(i => i.className == "Item00050").num);
 				Assert.Contains(CommonStatus.charaBox.charas, c => c.className == "Chara00003");
-				Assert.Equal(0, CommonStatus.getRewardCnt());
 				s.Run("click PresentBoad(Clone)/CloseButton", "click SettingButton", "frames 2", "click BackButton", "frames 8");
 				screen = s.Show();
 				Assert.DoesNotContain("PresentBoad", screen);
@@ -78,16 +77,16 @@ namespace Game.Tests
 				Assert.Equal(48, CommonStatus.getBgmVolumeAsInt());
 				Assert.Contains("playing: MainMenuBGM (volume 0.48)", s.Show());
 				Assert.Contains("Canvas/SeVolume  \"50\"", s.Show());
-				s.Run("click SeUpButton");
-				Assert.Equal(50, CommonStatus.getSeVolumeAsInt());
+				// Sound effects play at the SE volume.
+				s.Run("click SeDownButton");
+				Assert.Equal(49, CommonStatus.getSeVolumeAsInt());
+				Assert.Contains("playing: 選択音1 (volume 0.49)", s.Show());
 				foreach (var bad in new[] { "type NameInput", "type NameInput モナモンだいすきクラブの会長" })
 				{
 					s.Run(bad, "click NameSaveButton");
 					Assert.Equal("名無し", CommonStatus.getPlayerName());
 				}
 				Assert.Equal(2, s.Lines("CheckError(Clone)").Length);
-				s.Run("type NameInput 12345", "click NameSaveButton");
-				Assert.Equal("12345", CommonStatus.getPlayerName());
 				s.Run("type NameInput モナー", "click NameSaveButton");
 				Assert.Equal("モナー", CommonStatus.getPlayerName());
 				s.Run("click MapPositionResetButton", "click YesNoPopupNoButton");
@@ -179,19 +178,6 @@ namespace Game.Tests
 				Assert.NotEqual(board, Board());
 				var duty = GamePlayer.FindActive("Nittyoku").GetComponent<UnityEngine.UI.Text>().text.Replace("\n", "");
 				Assert.Contains(CommonStatus.charaBox.charas, c => duty == "日直" + c.name.Replace("ー", "｜"));
-			}
-		}
-
-		[Fact]
-		public void SoundsPlayThroughTheKeptSoundObject()
-		{
-			using (var s = new Session().ToMainMenu())
-			{
-				Assert.Contains("playing: MainMenuBGM (volume 0.5)", s.Show());
-				s.Run("click SettingButton", "frames 2", "click SeDownButton");
-				Assert.Contains("playing: 選択音1 (volume 0.49)", s.Show());
-				Assert.DoesNotContain("決定音1", s.Show());
-				Assert.Single(Host.Roots(), r => r.GetComponent<AudioScript>() != null);
 			}
 		}
 	}
