@@ -239,12 +239,13 @@ namespace UnityEngine
 			return false;
 		}
 
-		static void Separate(List<Collider2D> colliders, List<Rigidbody2D> bodies, List<List<Vector2[]>> shapes)
+		/// <summary>The bodies in solid contacts go back to their last clear place; the others are clear where they stand.</summary>
+		static void Separate(HashSet<Rigidbody2D> inSolidContact, List<Collider2D> colliders, List<Rigidbody2D> bodies, List<List<Vector2[]>> shapes)
 		{
 			foreach (var rb in bodies.Where(b => b != null && b.bodyType == RigidbodyType2D.Dynamic).Distinct().ToList())
 			{
 				var position = rb.transform.position;
-				if (!Blocked(rb, colliders, bodies, shapes))
+				if (!inSolidContact.Contains(rb))
 				{
 					rb.clearPosition = position;
 					rb.cleared = true;
@@ -273,6 +274,7 @@ namespace UnityEngine
 			var shapes = colliders.ConvertAll(c => c.WorldPaths());
 			var bodies = colliders.ConvertAll(c => c.body);
 			var now = new Dictionary<(int, int), Contact>();
+			var inSolidContact = new HashSet<Rigidbody2D>();
 			for (int i = 0; i < colliders.Count; i++)
 			{
 				for (int j = i + 1; j < colliders.Count; j++)
@@ -289,9 +291,14 @@ namespace UnityEngine
 					}
 					var key = a.GetInstanceID() < b.GetInstanceID() ? (a.GetInstanceID(), b.GetInstanceID()) : (b.GetInstanceID(), a.GetInstanceID());
 					now[key] = new Contact { a = a, b = b, trigger = trigger };
+					if (!trigger)
+					{
+						inSolidContact.Add(ra);
+						inSolidContact.Add(rb);
+					}
 				}
 			}
-			Separate(colliders, bodies, shapes);
+			Separate(inSolidContact, colliders, bodies, shapes);
 			foreach (var pair in now)
 			{
 				var phase = s_Contacts.ContainsKey(pair.Key) ? "Stay" : "Enter";

@@ -217,13 +217,7 @@ namespace Game.Tests
 				Assert.Contains("scene: Battle", s.Show());
 				var lose = CommonStatus.charaBox.getTaisenLoseScore();
 				var strength = CommonStatus.charaBox.getTaisenMemberStrength();
-				var score = new NCMBObject("TaisenScoreData");
-				score["PlayerID"] = CommonStatus.getId();
-				score["Date"] = Today;
-				score["Score"] = 1000L;
-				score["WinCnt"] = 2L;
-				score["LoseCnt"] = 0L;
-				score.Save(null);
+				Row("TaisenScoreData", ("PlayerID", CommonStatus.getId()), ("Date", Today), ("Score", 1000L), ("WinCnt", 2L), ("LoseCnt", 0L));
 				// The app ends mid-battle; each later start looks once.
 				for (int i = 0; i < 2; i++)
 				{
