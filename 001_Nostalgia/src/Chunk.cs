@@ -294,7 +294,7 @@ namespace Nostalgia
                 }
 
                 // animation, animationMaxFrameIndex
-                var vec1 = new Vector2(animation, tile.GetPartsWidth() / texH);
+                var vec1 = new Vector2(animation, tile.GetPartsWidth() / texW);
                 var vec2 = new Vector2(tile.animationFrameRate, 0);
 
                 var baseColor = tile.color;

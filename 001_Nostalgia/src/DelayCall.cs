@@ -39,12 +39,13 @@ namespace Nostalgia
 
 		void Update()
 		{
-			// Queued functions run once on the next Update, then the queue is cleared; functions
-			// added while it runs are cleared too.
+			// Queued functions run once on the next Update; the queue is cleared before they run,
+			// so functions added while it runs wait for the next Update.
 			if (_DelayCall != null)
 			{
-				_DelayCall();
+				var delayCall = _DelayCall;
 				_DelayCall = null;
+				delayCall();
 			}
 		}
 	}

@@ -1601,10 +1601,9 @@ namespace Nostalgia
 					for (int x = left.x; x <= right.x; ++x)
 					{
 						Point2 p = new Point2(x, center.y);
-						// RemoveTile gets !autoTiling: with autoTiling off, neighbours are fixed
-						// per removal; with it on, all cleared cells are collected and fixed once
-						// at the end.
-						if (RemoveTile(p, !autoTiling) || autoTiling)
+						// RemoveTile fixes no neighbours: with autoTiling on, all cleared cells are
+						// collected and fixed once at the end; with it off, shapes stay.
+						if (RemoveTile(p, false) || autoTiling)
 						{
 							_FilledCells.Add(p);
 							changed = true;
@@ -2077,8 +2076,12 @@ namespace Nostalgia
 							for (int i = 0; i < cellCount; i++)
 							{
 								var cell = _Cells[i];
-								// Assumes the chunk for each legacy cell already exists.
+								// The chunk for a legacy cell is made when it does not exist yet.
 								var chunk = GetChunk(cell);
+								if (chunk == null)
+								{
+									chunk = AddChunk(Chunk.CellToChunkPos(cell));
+								}
 								chunk.AddCell(cell);
 							}
 							_Cells.Clear();

@@ -174,9 +174,9 @@ namespace Nostalgia
 
 					using (new ProfilerScope("Clipper.Execute"))
 					{
-						// The union uses even-odd fill, so overlapping shapes from one tile can
-						// cancel out where they cover each other an even number of times.
-						_Clipper.Execute(ClipperLib.ClipType.ctUnion, _Solution, ClipperLib.PolyFillType.pftEvenOdd);
+						// The union uses non-zero fill, so overlapping shapes from one tile merge
+						// into one outline.
+						_Clipper.Execute(ClipperLib.ClipType.ctUnion, _Solution, ClipperLib.PolyFillType.pftNonZero);
 					}
 				}
 

@@ -23,7 +23,7 @@ namespace Nostalgia
 				{
 					// 併用できないのでこのコンポーネントを破棄する
 					Debug.LogError("Can't add the Component for SortingLayer Component already exists!", gameObject);
-					GameObject.Destroy(this);
+					ComponentUtility.DestroyImmediate(this);
 					return;
 				}
 			}

@@ -16,7 +16,7 @@ namespace Nostalgia.ClipperLib
 
 	public enum PolyFillType
 	{
-		pftEvenOdd = FillRule.EvenOdd,
+		pftNonZero = FillRule.NonZero,
 	}
 
 	/// <summary>
