@@ -104,7 +104,7 @@ public class AlphaMinusScript : MonoBehaviour {
                 alpha -= alphaSpd;
                 
                 // When the fade-out finishes, looping restarts from the initial alpha; otherwise
-                // alpha is clamped to 0 and updates stop.
+                // alpha is clamped to 0, shown, and updates stop.
                 if (alpha < 0)
                 {
                     if (roop)
@@ -115,6 +115,7 @@ public class AlphaMinusScript : MonoBehaviour {
                     else
                     {
                         alpha = 0;
+                        setColor(alpha);
                         endFlg = true;
                         if (endDestroy)
                         {
@@ -127,8 +128,8 @@ public class AlphaMinusScript : MonoBehaviour {
             case MODE_VISIBLE:
                 alpha += alphaSpd;
 
-                // When the fade-in finishes, looping restarts from 0. Otherwise alpha is reset to
-                // the initial value, not 1; the last frame shown is the one before.
+                // When the fade-in finishes, looping restarts from 0. Otherwise alpha is clamped
+                // to 1, shown, and updates stop.
                 if (alpha >= 1)
                 {
                     if (roop)
@@ -138,7 +139,8 @@ public class AlphaMinusScript : MonoBehaviour {
                     }
                     else
                     {
-                        alpha = roopInitAlpha;
+                        alpha = 1;
+                        setColor(alpha);
 
                         endFlg = true;
                         if (endDestroy)

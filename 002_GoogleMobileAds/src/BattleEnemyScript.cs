@@ -555,10 +555,15 @@ public class BattleEnemyScript : MonoBehaviour
                 messageScript.messageInput(skill.effectMsg);
                 mikataScript.updateNameText();
             }
-            else if (enemyEffMsgMotion)
+            else
             {
-                messageScript.messageInput(skill.effectMsgForMe);
-                this.updateNameText();
+                // With no effect on the target, the effect on the user is tried at once.
+                enemyEffMsgMotion = skill.effectForMe(chara, mikataScript.chara);
+                if (enemyEffMsgMotion)
+                {
+                    messageScript.messageInput(skill.effectMsgForMe);
+                    this.updateNameText();
+                }
             }
 
             // 状態変化がなかった場合、入力待ちへ

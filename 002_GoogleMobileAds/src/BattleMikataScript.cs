@@ -599,6 +599,8 @@ public class BattleMikataScript : MonoBehaviour {
                 enemyScript.updateNameText();
             } else
             {
+                // With no effect on the target, the effect on the user is tried at once.
+                mikataEffMsgMotion = skill.effectForMe(chara, enemyScript.chara);
                 if (mikataEffMsgMotion)
                 {
                     messageScript.messageInput(skill.effectMsgForMe);
@@ -957,8 +959,8 @@ public class BattleMikataScript : MonoBehaviour {
     }
 
     /// <summary>
-    /// Returns whether the fighter was down and clears death once a swap is offered, so each faint
-    /// is handled only once.
+    /// Returns whether the fighter was down and clears death once a swap is offered or the battle
+    /// ends, so each faint is handled only once.
     /// </summary>
     public bool deathJude()
     {
@@ -972,6 +974,7 @@ public class BattleMikataScript : MonoBehaviour {
 
             if (unDeathCharas.Count == 0)
             {
+                death = false;
                 battleEnd();
             }
             else

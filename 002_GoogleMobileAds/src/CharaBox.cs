@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
+using System.Globalization;
 using NCMB;
 
 /// <summary>
@@ -181,6 +182,10 @@ public class CharaBox {
 							objectList[0]["Mochimono" + i + "Hosei" + j] = item.hosei;
 							j++;
 						}
+						// Items the member no longer holds are cleared, up to the three that rivals read.
+						for(; j < 3; j++){
+							objectList[0]["Mochimono" + i + "ClassName" + j] = string.Empty;
+						}
 
 						i++;
 					}
@@ -255,10 +260,8 @@ public class CharaBox {
 					}
 					createEnemysDataForDBStep2(notEqualPlayerIds);
 				}else{
-					// An empty ban list is treated as an error, so matching stops here rather than
-					// proceeding with no exclusions.
-					createUpdateErrorMessage("【予期せぬエラー】\ncreateEnemysDataForDBStep1");
-					endLoad();
+					// With nobody banned, matching goes on with no exclusions.
+					createEnemysDataForDBStep2(new List<string>());
 				}
 			}
 		});
@@ -535,14 +538,14 @@ public class CharaBox {
 		SaveManager.switchSaveGroup (0);
 		string lastTime = SaveManager.secureLoadString ("lastTime", null);
 		if (lastTime == null) {
-			lastTime = DateTime.Now.ToString ();
+			lastTime = DateTime.Now.ToString (CultureInfo.InvariantCulture);
 			SaveManager.switchSaveGroup (0);
-			SaveManager.secureSave ("lastTime", DateTime.Now.ToString ());
+			SaveManager.secureSave ("lastTime", DateTime.Now.ToString (CultureInfo.InvariantCulture));
 		}
 		
-		// lastTime is written and parsed with DateTime's current-culture format, so a culture
-		// change between saves can make Parse fail.
-		TimeSpan ts = DateTime.Now - DateTime.Parse ( lastTime );
+		// lastTime is written and parsed in the invariant culture, so a change of the device's
+		// culture between saves still reads it.
+		TimeSpan ts = DateTime.Now - DateTime.Parse ( lastTime, CultureInfo.InvariantCulture );
 		double totalSec = ts.TotalSeconds;
 		long totalMin = (long)totalSec /60 ;
 		
@@ -562,7 +565,7 @@ public class CharaBox {
 		SaveManager.switchSaveGroup (0);
 		// The timestamp is reset even when nobody needed healing, so idle time is never carried
 		// over.
-		SaveManager.secureSave ("lastTime", DateTime.Now.ToString ());
+		SaveManager.secureSave ("lastTime", DateTime.Now.ToString (CultureInfo.InvariantCulture));
 		SaveManager.saveExec ();
 		
 	}
@@ -592,12 +595,12 @@ public class CharaBox {
 		SaveManager.switchSaveGroup (0);
 		string lastTime = SaveManager.secureLoadString ("lastTime_ForPP", null);
 		if (lastTime == null) {
-			lastTime = DateTime.Now.ToString ();
-			SaveManager.secureSave ("lastTime_ForPP", DateTime.Now.ToString ());
+			lastTime = DateTime.Now.ToString (CultureInfo.InvariantCulture);
+			SaveManager.secureSave ("lastTime_ForPP", DateTime.Now.ToString (CultureInfo.InvariantCulture));
 			SaveManager.saveExec ();
 		}
 		
-		TimeSpan ts = DateTime.Now - DateTime.Parse ( lastTime );
+		TimeSpan ts = DateTime.Now - DateTime.Parse ( lastTime, CultureInfo.InvariantCulture );
 		double totalSec = ts.TotalSeconds;
 		long totalMin = (long)totalSec /60 ;
 		if (totalMin < 10)//10分は経過しないと回復しない
@@ -624,7 +627,7 @@ public class CharaBox {
 		
 		//次回保存するやつを記録
 		SaveManager.switchSaveGroup (0);
-		SaveManager.secureSave ("lastTime_ForPP", DateTime.Now.ToString ());
+		SaveManager.secureSave ("lastTime_ForPP", DateTime.Now.ToString (CultureInfo.InvariantCulture));
 		SaveManager.saveExec ();
 	}
 	

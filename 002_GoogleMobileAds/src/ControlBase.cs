@@ -282,12 +282,13 @@ public class ControlBase : MonoBehaviour
 	public void mouseControl()
 	{		
 		// After stopSceneRelese, input is ignored until the button comes up, so a held press
-		// cannot leak into the next screen.
+		// cannot leak into the next screen; the release then resets the drag.
 		if (stopSceneReleseFlg)
 		{
 			if (Input.GetMouseButtonUp(0))
 			{
 				stopSceneReleseFlg = false;
+				releaseTap();
 			}
 			return;
 		}
@@ -332,6 +333,7 @@ public class ControlBase : MonoBehaviour
 		if(Input.touchCount == 1 && stopSceneReleseFlg){
 			if((Input.GetTouch(0).phase == TouchPhase.Ended) || (Input.GetTouch(0).phase == TouchPhase.Canceled)){
 				stopSceneReleseFlg = false;
+				releaseTap();
 			}
 			return;
 		}

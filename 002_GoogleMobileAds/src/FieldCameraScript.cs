@@ -23,12 +23,12 @@ public class FieldCameraScript : MonoBehaviour {
 
         cameraTarget = GameObject.Find("Player");
 
-        // When this flag is set, the offset is taken from the camera's scene placement. Otherwise
-        // the inspector buffer values are used as they are.
+        // When this flag is set, the offset is the camera's scene placement relative to the
+        // player. Otherwise the inspector buffer values are used as they are.
         if (cameraPositionBufUsePreview) {
-            cameraXBuf = cameraObject.transform.position.x;
-            cameraYBuf = cameraObject.transform.position.y;
-            cameraZBuf = cameraObject.transform.position.z;
+            cameraXBuf = cameraObject.transform.position.x - cameraTarget.transform.position.x;
+            cameraYBuf = cameraObject.transform.position.y - cameraTarget.transform.position.y;
+            cameraZBuf = cameraObject.transform.position.z - cameraTarget.transform.position.z;
         }
 
         cameraZoom = 0;

@@ -61,10 +61,12 @@ public class FieldPlayerFootAtariScript : MonoBehaviour {
         }
         if (col.gameObject.name.Equals("イベントマップ")) {
             Debug.Log("OnTriggerEnter2D イベントマップ Hit");
-            // Tile lookup without a null check; a non-tile hit here throws.
-            GoFieldTileScript tileScript = col.GetTile().GetComponent<GoFieldTileScript>();
-            if (tileScript != null) {
-                tileScript.goNextScene();
+            // A hit with no tile at the contact point has no tile scene exit.
+            if (col.GetTile() != null) {
+                GoFieldTileScript tileScript = col.GetTile().GetComponent<GoFieldTileScript>();
+                if (tileScript != null) {
+                    tileScript.goNextScene();
+                }
             }
         }
 

@@ -7,7 +7,7 @@ using GoogleMobileAds.Api;
 /// Shows a rewarded video and fully heals the party's HP. The reward is applied from Update, not
 /// inside the ad callback.
 /// </summary>
-public class HPKaihukuKoukokuScript : MonoBehaviour {
+public class HPKaihukuKoukokuScript : MonoBehaviour, IRewardBasedVideoHandlers {
     public bool pushFlg = false;
     //リワード動画
     private RewardBasedVideoAd rewardBasedVideo;
@@ -78,6 +78,11 @@ public class HPKaihukuKoukokuScript : MonoBehaviour {
 
     }
 
+    void OnDestroy()
+    {
+        RewardBasedVideoHandlers.remove(rewardBasedVideo, this);
+    }
+
     //リワード表示
     public void pushAds()
     {
@@ -140,6 +145,8 @@ public class HPKaihukuKoukokuScript : MonoBehaviour {
 
     public void HandleRewardBasedVideoClosed(object sender, System.EventArgs args)
     {
+        // The music stopped for the video comes back whether or not it rewarded.
+        AudioScript.startBGM();
         // The next ad is requested after one closes, ready for the following press.
         if (!rewardBasedVideo.IsLoaded())
         {

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using NCMB;
 using System;
+using System.Globalization;
 
 public class ItemBox
 {
@@ -509,12 +510,12 @@ public class ItemBox
             SaveManager.switchSaveGroup(0);
             string lastTime_ForItemSkillPP = SaveManager.secureLoadString("lastTime_ForItemSkillPP", null);
             if (lastTime_ForItemSkillPP == null) {
-                lastTime_ForItemSkillPP = DateTime.Now.ToString();
-                SaveManager.secureSave("lastTime_ForItemSkillPP", DateTime.Now.ToString());
+                lastTime_ForItemSkillPP = DateTime.Now.ToString(CultureInfo.InvariantCulture);
+                SaveManager.secureSave("lastTime_ForItemSkillPP", DateTime.Now.ToString(CultureInfo.InvariantCulture));
                 SaveManager.saveExec();
             }
 
-            TimeSpan span = DateTime.Now - DateTime.Parse(lastTime_ForItemSkillPP);
+            TimeSpan span = DateTime.Now - DateTime.Parse(lastTime_ForItemSkillPP, CultureInfo.InvariantCulture);
             double span2 = span.TotalSeconds;
             long minute = (long)(span2 / 60);
 
@@ -533,7 +534,7 @@ public class ItemBox
             }
 
             SaveManager.switchSaveGroup(0);
-            SaveManager.secureSave("lastTime_ForItemSkillPP", DateTime.Now.ToString());
+            SaveManager.secureSave("lastTime_ForItemSkillPP", DateTime.Now.ToString(CultureInfo.InvariantCulture));
             SaveManager.saveExec();
         
     }

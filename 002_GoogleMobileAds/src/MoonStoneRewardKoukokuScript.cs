@@ -7,7 +7,7 @@ using GoogleMobileAds.Api;
 /// Shows a rewarded video that grants one moonstone fragment. Once five are held, five fragments
 /// are traded for one moonstone.
 /// </summary>
-public class MoonStoneRewardKoukokuScript : MonoBehaviour {
+public class MoonStoneRewardKoukokuScript : MonoBehaviour, IRewardBasedVideoHandlers {
 
     public bool pushFlg = false;
     public string ios_Reward;
@@ -77,6 +77,11 @@ public class MoonStoneRewardKoukokuScript : MonoBehaviour {
             rewardBasedVideo.OnAdLeavingApplication += this.HandleRewardBasedVideoLeftApplication;
             rewardBasedEventHandlersSet = true;
         }
+    }
+
+    void OnDestroy()
+    {
+        RewardBasedVideoHandlers.remove(rewardBasedVideo, this);
     }
 
     //リワード表示
@@ -163,6 +168,8 @@ public class MoonStoneRewardKoukokuScript : MonoBehaviour {
 
     public void HandleRewardBasedVideoClosed(object sender, System.EventArgs args)
     {
+        // The music stopped for the video comes back whether or not it rewarded.
+        AudioScript.startBGM();
         if (!rewardBasedVideo.IsLoaded())
         {
             RequestRewardBasedVideo();

@@ -41,6 +41,7 @@ public class MoveStartScript : MonoBehaviour {
 
 		if (right || left) {
 			this.GetComponent<RectTransform>().anchoredPosition3D = new Vector3(startX,posY,posZ);
+			posX = startX;
 		}
 
 		if (up || down) {

@@ -6,7 +6,7 @@ using GoogleMobileAds.Api;
 /// <summary>
 /// Shows a rewarded video and fully heals the party's PP, applied from Update.
 /// </summary>
-public class PPKaihukuKoukokuScript : MonoBehaviour
+public class PPKaihukuKoukokuScript : MonoBehaviour, IRewardBasedVideoHandlers
 {
     public bool pushFlg = false;
     //リワード動画
@@ -76,6 +76,11 @@ public class PPKaihukuKoukokuScript : MonoBehaviour
         }
     }
 
+    void OnDestroy()
+    {
+        RewardBasedVideoHandlers.remove(rewardBasedVideo, this);
+    }
+
     //リワード表示
     public void pushAds()
     {
@@ -136,6 +141,8 @@ public class PPKaihukuKoukokuScript : MonoBehaviour
 
     public void HandleRewardBasedVideoClosed(object sender, System.EventArgs args)
     {
+        // The music stopped for the video comes back whether or not it rewarded.
+        AudioScript.startBGM();
         if (!rewardBasedVideo.IsLoaded()) {
             RequestRewardBasedVideo();
         }

@@ -195,10 +195,15 @@ public class PresentScript : MonoBehaviour
                                 print("nowTime " + nowTime.ToString());
                                 print("giveDateStart " + giveDateStart);
                                 print("giveDateEnd " + giveDateEnd);
-                                DateTime dateStart = DateTime.Parse(giveDateStart);
-                                DateTime dateEnd = DateTime.Parse(giveDateEnd);
+                                DateTime dateStart;
+                                DateTime dateEnd;
+                                if (!DateTime.TryParse(giveDateStart, out dateStart) || !DateTime.TryParse(giveDateEnd, out dateEnd))
+                                {
+                                    Debug.Log("presentId " + presentid + " 不完全レコードのためスキップ");
+                                    continue;
+                                }
 
-                                if (dateStart.CompareTo(nowTime) < 0 && dateEnd.CompareTo(nowTime) > 0 || dateEnd.CompareTo(nowTime) == 0)
+                                if (dateStart.CompareTo(nowTime) <= 0 && dateEnd.CompareTo(nowTime) > 0 || dateEnd.CompareTo(nowTime) == 0)
                                 {
                                     //時間はOK
                                     //なにもしない

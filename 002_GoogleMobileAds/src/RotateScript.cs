@@ -26,12 +26,10 @@ public class RotateScript : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// The start values go straight into the quaternion components with w fixed at 0, not as
-		// Euler angles.
-		transform.localRotation = new Quaternion(startRotateX
+		// The start values are Euler angles in degrees.
+		transform.localRotation = Quaternion.Euler(new Vector3(startRotateX
 		                                        ,startRotateY
-		                                        ,startRotateZ
-		                                        ,0);
+		                                        ,startRotateZ));
 	}
 	
 	// Update is called once per frame

@@ -685,7 +685,7 @@ public abstract class SkillBase {
 		{
 			return false;
 		}
-		if (target.ail != 0)
+		if (me.ail != 0)
 		{
 			return false;
 		}
@@ -696,19 +696,19 @@ public abstract class SkillBase {
 			switch (effectTypeForMe)
 			{
 				case EFFECT_TYPE_MAHI:
-					effectMsgForMe = target.name + " は まひ した！！";
+					effectMsgForMe = me.name + " は まひ した！！";
 					me.ail = 1;
 					break;
 				case EFFECT_TYPE_DOKU:
-					effectMsgForMe = target.name + " は どく を あびた！！";
+					effectMsgForMe = me.name + " は どく を あびた！！";
 					me.ail = 2;
 					break;
 				case EFFECT_TYPE_KISEI:
-					effectMsgForMe = target.name + " に 何かが 寄生した！！";
+					effectMsgForMe = me.name + " に 何かが 寄生した！！";
 					me.ail = 3;
 					break;
 				case EFFECT_TYPE_SEKIKA:
-					effectMsgForMe = target.name + " は 石化 した！！";
+					effectMsgForMe = me.name + " は 石化 した！！";
 					me.ail = 4;
 					break;
 			}

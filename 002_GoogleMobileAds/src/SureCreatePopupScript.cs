@@ -53,7 +53,7 @@ public class SureCreatePopupScript : MonoBehaviour {
         print(saveDt2);
         SaveManager.secureSave("keijibanData" + target.index + "_createDate", saveDt2.ToString());
         //最終更新時刻（これが更新時刻を兼ねている）
-        SaveManager.secureSave("lastTime_keijiban" + target.index, System.DateTime.Now.ToString());
+        SaveManager.secureSave("lastTime_keijiban" + target.index, System.DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture));
         SaveManager.saveExec();
 
         target.updateInfo();
@@ -81,6 +81,7 @@ public class SureCreatePopupScript : MonoBehaviour {
             if (expection != null)
             {
                 //エラー発生時
+                TojiruPopupScript.createDBError("【通信エラー】\n電波の良いところでゲームを行ってください。\nタイトルに戻ります。");
             }
             else
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -25,14 +26,14 @@ public class TimerScript : MonoBehaviour {
             if (title.Equals(string.Empty) || lastTime.Equals(string.Empty)) {
                 continue;
             }
-            DateTime last = DateTime.Parse(lastTime);
+            DateTime last = DateTime.Parse(lastTime, CultureInfo.InvariantCulture);
             int resu = (int)((DateTime.Now - last).TotalMinutes / RESU_MINUTES);
             if (resu <= 0) {
                 continue;
             }
             int resuCount = SaveManager.secureLoadInt("keijibanData" + i + "_resuCount", 1);
             SaveManager.secureSave("keijibanData" + i + "_resuCount", resuCount + resu);
-            SaveManager.secureSave("lastTime_keijiban" + i, last.AddMinutes(resu * RESU_MINUTES).ToString());
+            SaveManager.secureSave("lastTime_keijiban" + i, last.AddMinutes(resu * RESU_MINUTES).ToString(CultureInfo.InvariantCulture));
         }
         SaveManager.saveExec();
     }

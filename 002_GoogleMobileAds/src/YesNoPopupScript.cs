@@ -50,9 +50,11 @@ public class YesNoPopupScript : MonoBehaviour {
         GameObject yesBtn = popupBG.transform.Find("YesNoPopupYesButton").gameObject;
         yesBtn.AddComponent<Button>();
         yesBtn.GetComponent<Button>().onClick.AddListener(yesAct);
+        yesBtn.GetComponent<Button>().onClick.AddListener(obj.GetComponent<YesNoPopupScript>().close);
 
         GameObject noBtn = popupBG.transform.Find("YesNoPopupNoButton").gameObject;
         noBtn.AddComponent<Button>();
         noBtn.GetComponent<Button>().onClick.AddListener(noAct);
+        noBtn.GetComponent<Button>().onClick.AddListener(obj.GetComponent<YesNoPopupScript>().close);
     }
 }

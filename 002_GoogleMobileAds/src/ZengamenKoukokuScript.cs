@@ -37,6 +37,7 @@ public class ZengamenKoukokuScript : MonoBehaviour {
         adUnitId = Android_Interstitial;
 #endif
         _interstitial = new InterstitialAd(adUnitId);
+        _interstitial.OnAdClosed += HandleAdClosed;
         AdRequest request = new AdRequest.Builder()
             .AddTestDevice("SIMULATOR")      // シミュレータ
             .AddTestDevice("TEST_DEVICE_ID_0") // Test Device 0

@@ -73,8 +73,11 @@ namespace GoogleMobileAds.Api
 		}
 	}
 
+	/// <summary>Nothing here shows an interstitial, so it never closes.</summary>
 	public class InterstitialAd
 	{
+		public event EventHandler<EventArgs> OnAdClosed;
+
 		public InterstitialAd(string adUnitId)
 		{
 		}

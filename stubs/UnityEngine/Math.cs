@@ -109,7 +109,7 @@ namespace UnityEngine
 
 		internal static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
 
-		internal static Quaternion Euler(Vector3 degrees)
+		public static Quaternion Euler(Vector3 degrees)
 		{
 			double r = Math.PI / 360.0;
 			double cx = Math.Cos(degrees.x * r), sx = Math.Sin(degrees.x * r);

@@ -74,6 +74,17 @@ namespace Game.Tests
 			return found;
 		}
 
+		/// <summary>A row in the backend, as another player or an admin saves it.</summary>
+		public static void Row(string className, params (string key, object value)[] fields)
+		{
+			var row = new NCMBObject(className);
+			foreach (var field in fields)
+			{
+				row[field.key] = field.value;
+			}
+			row.Save(null);
+		}
+
 		/// <summary>From the splash through the title into the main menu, presents handed out.</summary>
 		public Session ToMainMenu()
 		{

@@ -6,6 +6,7 @@ using NCMB;
 using Player;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Session;
 
 namespace Game.Tests
 {
@@ -13,17 +14,6 @@ namespace Game.Tests
 	public class SocialTests
 	{
 		static readonly string Today = DateTime.Now.ToString("yyyy/MM/dd");
-
-		/// <summary>Another player's row in the backend.</summary>
-		static void Row(string className, params (string key, object value)[] fields)
-		{
-			var row = new NCMBObject(className);
-			foreach (var field in fields)
-			{
-				row[field.key] = field.value;
-			}
-			row.Save(null);
-		}
 
 		[Fact]
 		public void TheCollectionBookShowsFoundAndDefeatedCharacters()
@@ -162,9 +152,9 @@ namespace Game.Tests
 				("ClassName2", "Chara00066"), ("Lv2", 1), ("Hosei2", 0));
 		}
 
-		static Session ToTaisen()
+		static Session ToTaisen(string dataPath = null)
 		{
-			var s = new Session().ToMainMenu();
+			var s = new Session(dataPath).ToMainMenu();
 			s.Run("click TaisenButton", "frames 2");
 			Member(s, 0, 1);
 			Member(s, 1, 1);
@@ -180,12 +170,15 @@ namespace Game.Tests
 				Rival("banned-player-0001", "ずる", 1);
 				Rival("rival-1", "ライバル", 10);
 				Rival("rival-2", "つよすぎ", 100000);
+				// The last upload was made while the first member held an item.
+				Row("TaisenData", ("PlayerID", CommonStatus.getId()), ("Mochimono0ClassName0", "Item01001"));
 				s.Run("click TaisenStartButton", "frames 8");
 				Assert.Contains("scene: Battle", s.Show());
 				Assert.Contains("EnemyPlayerName  \"対戦相手 ＞＞ライバル\"", s.Show());
 				Assert.Equal(new[] { "Chara00064", "Chara00065", "Chara00066" }, CommonStatus.charaBox.taisenEnemys.Select(c => c.className));
 				var mine = Session.Rows("TaisenData").Single(r => (string)r["PlayerID"] == CommonStatus.getId());
 				Assert.Equal(Session.Load(0, "TaisenMember_0"), mine["ClassName0"]);
+				Assert.Equal("", mine["Mochimono0ClassName0"]);
 				Assert.Contains("こうさん", s.Show());
 				Assert.NotNull(Session.Load(0, "ButsugiriTaisenLoseScore"));
 				s.Run("click GiveupButton", "frames 2", "click YesButton", "frames 6");
@@ -210,7 +203,16 @@ namespace Game.Tests
 		[Fact]
 		public void APvpBattleCutOffCountsAsALossAtTheNextStart()
 		{
-			using (var s = ToTaisen())
+			// Nobody has been banned yet.
+			var dataPath = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dataPath);
+			using (var seed = new StreamReader(typeof(NCMBObject).Assembly.GetManifestResourceStream("NCMB.seed.json")))
+			{
+				var store = System.Text.Json.Nodes.JsonNode.Parse(seed.ReadToEnd()).AsObject();
+				store.Remove("BanList");
+				File.WriteAllText(Path.Combine(dataPath, "ncmb-store.json"), store.ToJsonString());
+			}
+			using (var s = ToTaisen(dataPath))
 			{
 				Rival("rival-1", "ライバル", 10);
 				s.Run("click TaisenStartButton", "frames 8");

@@ -48,17 +48,24 @@ namespace Game.Tests
 		[Fact]
 		public void PresentsComeOnceADay()
 		{
-			using (var s = new Session().ToMainMenu())
+			var today = System.DateTime.Now.ToString("yyyy/MM/dd");
+			var first = new Session();
+			// A present from today on, and one whose start date does not read as a date.
+			Session.Row("PresentData", ("PresentId", "Today"), ("GiveDateStart", today), ("GiveDateEnd", "2099/12/31"), ("TargetUserId", "none"), ("ClassName", ""), ("ProcessCode", "P00001"), ("Num", 1), ("Message", "きょうから"));
+			Session.Row("PresentData", ("PresentId", "Broken"), ("GiveDateStart", "いつか"), ("GiveDateEnd", "2099/12/31"), ("TargetUserId", "none"), ("ClassName", ""), ("ProcessCode", "P00001"), ("Num", 1), ("Message", "こわれた"));
+			using (var s = first.ToMainMenu())
 			{
 				var screen = s.Show();
 				Assert.Contains("PresentBoad(Clone)/PresentText  \"ムーンストーン5個をプレゼント！", screen);
-				Assert.Contains("x20", screen);
+				Assert.Contains("きょうから", screen);
+				Assert.DoesNotContain("こわれた", screen);
+				Assert.Contains("x21", screen);
 				Assert.Equal(8, CommonStatus.itemBox.items.Find(i => i.className == "Item00050").num);
 				Assert.Contains(CommonStatus.charaBox.charas, c => c.className == "Chara00003");
 				s.Run("click PresentBoad(Clone)/CloseButton", "click SettingButton", "frames 2", "click BackButton", "frames 8");
 				screen = s.Show();
 				Assert.DoesNotContain("PresentBoad", screen);
-				Assert.Contains("x20", screen);
+				Assert.Contains("x21", screen);
 				s.Run("click BonusButton", "click NewsButton", "frames 1");
 				Assert.Contains("今日は受け取り済みです", s.Show());
 				Assert.Contains("News(Clone)/CloseButton", s.Show());
