@@ -1110,7 +1110,7 @@ namespace Nostalgia
 			// the set; each cell is regenerated at most once. With aroundOnly, the set's own cells
 			// are left as placed (PutStamp keeps stamp parts).
 			bool changed = false;
-			HashSet<Point2> prround = new HashSet<Point2>();
+			HashSet<Point2> around = new HashSet<Point2>();
 			foreach (var point in points)
 			{
 				var cell = GetCell(point);
@@ -1135,12 +1135,12 @@ namespace Nostalgia
 						// twice.
 						if (IsCellContains(p) && !points.Contains(p))
 						{
-							prround.Add(p);
+							around.Add(p);
 						}
 					}
 				}
 			}
-			foreach (var point in prround)
+			foreach (var point in around)
 			{
 				var cell = GetCell(point);
 				if (cell != null)
@@ -3107,8 +3107,8 @@ namespace Nostalgia
 					chunk.ChangeEnable(enable);
 				}
 			}
-			int mapColliderrCount = _MapColliders.Count;
-			for (int i = 0; i < mapColliderrCount; ++i)
+			int mapColliderCount = _MapColliders.Count;
+			for (int i = 0; i < mapColliderCount; ++i)
 			{
 				var mapCollider = _MapColliders[i];
 				if (mapCollider != null)
