@@ -42,7 +42,7 @@ public class BoukenCharaRecordScript : MonoBehaviour
         }
 
         //チェンジモードに戻して読み込み
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         // An empty string stored for the slot means no member is assigned to it.
         string memberClassName = SaveManager.secureLoadString("BoukenMember_" + memberIndex, string.Empty);
         if (string.Empty.Equals(memberClassName))
@@ -77,7 +77,7 @@ public class BoukenCharaRecordScript : MonoBehaviour
     public void hazusuButtonPush()
     {
         AudioScript.startSE_Submit1();
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         //空にする
         SaveManager.secureSave("BoukenMember_" + memberIndex, string.Empty);    
         SaveManager.saveExec();

@@ -20,7 +20,7 @@ public class BoukenMainScript : MonoBehaviour
         for (int i = 0; i < 6; i++)
         {
             //チェンジモードに戻して読み込み
-            SaveManager.switchSaveGroup(0);
+            SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
             string memberClassName = SaveManager.secureLoadString("BoukenMember_" + i, string.Empty);
             if (string.Empty.Equals(memberClassName))
             {

@@ -34,7 +34,7 @@ public class BoukenSelectCharaOKButtonScript : MonoBehaviour
         if (!CommonStatus.charaBox.boukenMember.Exists(x => x.className.Equals(chara.className)))
         {
             //選択したメンバーのClassNameを保存する
-            SaveManager.switchSaveGroup(0);
+            SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
             SaveManager.secureSave("BoukenMember_" + memberIndex, chara.className);
             SaveManager.saveExec();    
         }

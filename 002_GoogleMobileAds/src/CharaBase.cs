@@ -460,7 +460,7 @@ public class CharaBase
 				}
 		
 				//キャラクターの持っているEXPを読み込む
-				SaveManager.switchSaveGroup(6);
+				SaveManager.switchSaveGroup(SaveManager.SG_CHARABOX);
 				// The stored value replaces the in-memory exp, so the save data is the source of
 				// truth for the running total.
 				exp = SaveManager.secureLoadLong(className + "_exp", 0L);
@@ -483,7 +483,7 @@ public class CharaBase
 		//PPロード
 		public void loadPP()
 		{
-				SaveManager.switchSaveGroup(6);
+				SaveManager.switchSaveGroup(SaveManager.SG_CHARABOX);
 				foreach(SkillBase skillFor in skills) {
 						// A skill with no saved value starts at its full ppMax.
 						skillFor.pp = SaveManager.secureLoadInt(className + "_" + skillFor.className + "_pp", skillFor.ppMax);
@@ -493,7 +493,7 @@ public class CharaBase
 		//PPセーブ
 		public void savePP()
 		{
-				SaveManager.switchSaveGroup(6);
+				SaveManager.switchSaveGroup(SaveManager.SG_CHARABOX);
 				foreach(SkillBase skillFor in skills) {
 						SaveManager.secureSave(className + "_" + skillFor.className + "_pp", skillFor.pp);
 				}
@@ -504,7 +504,7 @@ public class CharaBase
 		//LVロード
 		public void loadLv()
 		{
-				SaveManager.switchSaveGroup(6);
+				SaveManager.switchSaveGroup(SaveManager.SG_CHARABOX);
 				long lvn = SaveManager.secureLoadLong(className + "_lv", 1L);
 				lv = lvn;
 		}
@@ -512,7 +512,7 @@ public class CharaBase
 		//LVセーブ
 		public void saveLv()
 		{
-				SaveManager.switchSaveGroup(6);
+				SaveManager.switchSaveGroup(SaveManager.SG_CHARABOX);
 				SaveManager.secureSave(className + "_lv", lv);
 				SaveManager.saveExec();
 		}
@@ -521,7 +521,7 @@ public class CharaBase
 		//補正ロード
 		public void loadHosei()
 		{
-				SaveManager.switchSaveGroup(6);
+				SaveManager.switchSaveGroup(SaveManager.SG_CHARABOX);
 				long hoseiValue = SaveManager.secureLoadLong(className + "_hosei", 0L);
 				hosei = hoseiValue;
 		}
@@ -529,7 +529,7 @@ public class CharaBase
 		//補正セーブ
 		public void saveHosei()
 		{
-				SaveManager.switchSaveGroup(6);
+				SaveManager.switchSaveGroup(SaveManager.SG_CHARABOX);
 				SaveManager.secureSave(className + "_hosei", hosei);
 				SaveManager.saveExec();
 		}
@@ -538,7 +538,7 @@ public class CharaBase
 		//HPロード
 		public void loadHp()
 		{
-				SaveManager.switchSaveGroup(6);
+				SaveManager.switchSaveGroup(SaveManager.SG_CHARABOX);
 				// With no saved HP the character starts at maxHp, so maxHp must be computed before
 				// this load.
 				long hpValue = SaveManager.secureLoadLong(className + "_hp", maxHp);
@@ -552,7 +552,7 @@ public class CharaBase
 		//HPセーブ
 		public void saveHp()
 		{
-				SaveManager.switchSaveGroup(6);
+				SaveManager.switchSaveGroup(SaveManager.SG_CHARABOX);
 				SaveManager.secureSave(className + "_hp", hp);
 				SaveManager.saveExec();
 		}
@@ -561,14 +561,14 @@ public class CharaBase
 		//EXPロード
 		public void loadExp()
 		{
-				SaveManager.switchSaveGroup(6);
+				SaveManager.switchSaveGroup(SaveManager.SG_CHARABOX);
 				long expValue = SaveManager.secureLoadLong(className + "_exp", 0L);
 				exp = expValue;
 		}
 		//EXPセーブ
 		public void saveExp()
 		{
-				SaveManager.switchSaveGroup(6);
+				SaveManager.switchSaveGroup(SaveManager.SG_CHARABOX);
 				SaveManager.secureSave(className + "_exp", exp);
 				SaveManager.saveExec();
 		}
@@ -581,7 +581,7 @@ public class CharaBase
 		{
 					
 				exp = 0L;
-				SaveManager.switchSaveGroup(6);
+				SaveManager.switchSaveGroup(SaveManager.SG_CHARABOX);
 				// The level is read back from the save data before incrementing, so an unsaved
 				// in-memory lv is discarded.
 				lv = SaveManager.secureLoadLong(className + "_lv", 1L);
@@ -595,7 +595,7 @@ public class CharaBase
 		//補正値＋１
 		public void hoseiUp()
 		{
-				SaveManager.switchSaveGroup(6);
+				SaveManager.switchSaveGroup(SaveManager.SG_CHARABOX);
 				// Like levelUp, this starts from the saved value, not the in-memory hosei.
 				hosei = SaveManager.secureLoadLong(className + "_hosei", 0L);
 				hosei++;

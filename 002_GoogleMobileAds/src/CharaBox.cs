@@ -408,7 +408,7 @@ public class CharaBox {
 			Debug.Log ( chara.name + "をcharaClassNamesに追加しました。");
 			charaClassNames = charaClassNames + "," + chara.className;
 			Debug.Log ( chara.name + "追加後：" + charaClassNames);
-			SaveManager.switchSaveGroup(6);
+			SaveManager.switchSaveGroup(SaveManager.SG_CHARABOX);
 			SaveManager.secureSave("charaClassNames",charaClassNames);
 			SaveManager.saveExec();
 			charas.Add (chara);

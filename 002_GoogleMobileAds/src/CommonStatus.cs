@@ -155,7 +155,7 @@ public class CommonStatus{
     {
         // Every accessor switches to its save group first because the group is shared state; group
         // 0 holds settings and counters, group 1 holds map data.
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         float loadValue = SaveManager.secureLoadFloat("BGM_Volume", 0.5f);
         loadValue *= 100;
         int intValue = (int)loadValue;
@@ -167,7 +167,7 @@ public class CommonStatus{
 
     public static float getBgmVolumeAsFloat()
     {
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         float loadValue = SaveManager.secureLoadFloat("BGM_Volume", 0.5f);
 
         return loadValue;
@@ -184,7 +184,7 @@ public class CommonStatus{
         Debug.Log("saveValueBefore " + saveValueBefore + " intValue " + value);
         saveValueBefore /= 100;
 
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         SaveManager.secureSave("BGM_Volume", saveValueBefore);
         SaveManager.saveExec();
         Debug.Log("saveValue " + saveValueBefore + " intValue " + value);
@@ -196,7 +196,7 @@ public class CommonStatus{
     /// </summary>
     public static int getSeVolumeAsInt()
     {
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         float loadValue = SaveManager.secureLoadFloat("SE_Volume", 0.5f);
         loadValue *= 100;
         int intValue = (int)loadValue;
@@ -208,7 +208,7 @@ public class CommonStatus{
 
     public static float getSeVolumeAsFloat()
     {
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         float loadValue = SaveManager.secureLoadFloat("SE_Volume", 0.5f);
 
         return loadValue;
@@ -225,7 +225,7 @@ public class CommonStatus{
         float saveValue = value;
         saveValue /= 100;
 
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         SaveManager.secureSave("SE_Volume", saveValue);
         SaveManager.saveExec();
         Debug.Log("saveValue " + saveValue + " intValue " + value);
@@ -235,7 +235,7 @@ public class CommonStatus{
 
     public static string getId()
     {
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         string loadValue = SaveManager.secureLoadString("ID", string.Empty);
         return loadValue;
 
@@ -244,7 +244,7 @@ public class CommonStatus{
 
     public static string getPlayerName()
     {
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         string loadValue = SaveManager.secureLoadString("PlayerName", "名無し");
         return loadValue;
 
@@ -254,42 +254,42 @@ public class CommonStatus{
 
     public static void saveHPKaihukuRewardCnt(int rewordCnt)
     {
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         SaveManager.secureSave ("HPKaihukuRewordCnt", rewordCnt);
         SaveManager.saveExec();
     }
 
     public static int getHPKaihukuRewardCnt()
     {
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         int loadValue = SaveManager.secureLoadInt("HPKaihukuRewordCnt", 0);
         return loadValue;
     }
 
     public static void savePPKaihukuRewardCnt(int rewordCnt)
     {
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         SaveManager.secureSave("PPKaihukuRewordCnt", rewordCnt);
         SaveManager.saveExec();
     }
 
     public static int getPPKaihukuRewardCnt()
     {
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         int loadValue = SaveManager.secureLoadInt("PPKaihukuRewordCnt", 0);
         return loadValue;
     }
 
     public static void saveRewardCnt(int rewordCnt)
     {
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         SaveManager.secureSave("RewordCnt", rewordCnt);
         SaveManager.saveExec();
     }
 
     public static int getRewardCnt ()
     {
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         int loadValue = SaveManager.secureLoadInt("RewordCnt", 0);
         return loadValue;
     }
@@ -325,7 +325,7 @@ public class CommonStatus{
     {
         // Map data lives in group 1, apart from settings in group 0, so keys must be read and
         // written under the same group.
-        SaveManager.switchSaveGroup(1);
+        SaveManager.switchSaveGroup(SaveManager.SG_LEVEL_POSITION);
         SaveManager.secureSave("lastFieldName", fieldName);
         SaveManager.saveExec();
     }
@@ -335,7 +335,7 @@ public class CommonStatus{
     /// </summary>
     public static string loadLastFieldName()
     {
-        SaveManager.switchSaveGroup(1);
+        SaveManager.switchSaveGroup(SaveManager.SG_LEVEL_POSITION);
         // Also updates the static lastFieldName as a side effect; when nothing is saved,
         // Field00003 is the starting map.
         lastFieldName = SaveManager.secureLoadString("lastFieldName", "Field00003");
@@ -351,7 +351,7 @@ public class CommonStatus{
     {
         Debug.Log(fieldName + "の座標をセーブします");
 
-        SaveManager.switchSaveGroup(1);
+        SaveManager.switchSaveGroup(SaveManager.SG_LEVEL_POSITION);
         SaveManager.secureSave(fieldName + "_PlayerX", playerX);
         SaveManager.secureSave(fieldName + "_PlayerY", playerY);
         SaveManager.secureSave(fieldName + "_PlayerZ", playerZ);
@@ -370,7 +370,7 @@ public class CommonStatus{
     {
         
 
-        SaveManager.switchSaveGroup(1);
+        SaveManager.switchSaveGroup(SaveManager.SG_LEVEL_POSITION);
         playerX = SaveManager.secureLoadFloat(fieldName + "_PlayerX" , defX);
         playerY = SaveManager.secureLoadFloat(fieldName + "_PlayerY", defY);
         playerZ = SaveManager.secureLoadFloat(fieldName + "_PlayerZ", defZ);

@@ -119,9 +119,8 @@ public class ItemBase
 		{
 			return 0;
 		}
-		int SAVEGROUP_ITEM = 8;
 		// Group must be switched before each load or save, or the key lands in another group.
-		SaveManager.switchSaveGroup(SAVEGROUP_ITEM);
+		SaveManager.switchSaveGroup(SaveManager.SG_ITEM);
 		int ret = SaveManager.secureLoadInt(className + "_PP", skill.ppMax);
 		return ret;
 	}
@@ -131,8 +130,7 @@ public class ItemBase
 		{
 			return;
 		}
-		int SAVEGROUP_ITEM = 8;
-		SaveManager.switchSaveGroup(SAVEGROUP_ITEM);
+		SaveManager.switchSaveGroup(SaveManager.SG_ITEM);
 		SaveManager.secureSave(className + "_PP", skill.pp);
 		SaveManager.saveExec();
     }
@@ -222,8 +220,7 @@ public class ItemBase
 	// 保有数量を保存
 	public void saveNum()
 	{
-		int SAVEGROUP_ITEM = 8;
-		SaveManager.switchSaveGroup(SAVEGROUP_ITEM);
+		SaveManager.switchSaveGroup(SaveManager.SG_ITEM);
 		SaveManager.secureSave(className + "_num", num);
 		SaveManager.saveExec();
 	}
@@ -302,8 +299,7 @@ public class ItemBase
 	public void deleteOwner(CharaBase chara)
 	{
 		Debug.Log("deleteOwner " + name + " " + chara.name);
-		int SAVEGROUP_ITEM = 8;
-		SaveManager.switchSaveGroup(SAVEGROUP_ITEM);
+		SaveManager.switchSaveGroup(SaveManager.SG_ITEM);
 		SaveManager.secureSave(className + "_owner", string.Empty);
 		SaveManager.saveExec();
 
@@ -319,8 +315,7 @@ public class ItemBase
 	public void saveOwner(CharaBase chara)
 	{
 		Debug.Log("saveOwner " + name + " " + chara.name);
-		int SAVEGROUP_ITEM = 8;
-		SaveManager.switchSaveGroup(SAVEGROUP_ITEM);
+		SaveManager.switchSaveGroup(SaveManager.SG_ITEM);
 		// The owner is saved by character className, which loadOwner matches against charaBox.
 		SaveManager.secureSave(className + "_owner", chara.className);
 		SaveManager.saveExec();
@@ -347,8 +342,7 @@ public class ItemBase
 	// 装備を読み込む
 	public void loadOwner()
 	{
-		int SAVEGROUP_ITEM = 8;
-		SaveManager.switchSaveGroup(SAVEGROUP_ITEM);
+		SaveManager.switchSaveGroup(SaveManager.SG_ITEM);
 		string ownerClassName = SaveManager.secureLoadString(className + "_owner", string.Empty);
 
 		if(!string.Empty.Equals(ownerClassName))

@@ -32,7 +32,7 @@ public class ItemBox
     }
 
     public void updateItem(ItemBase item) {
-        SaveManager.switchSaveGroup(8);
+        SaveManager.switchSaveGroup(SaveManager.SG_ITEM);
         string itemsStr = SaveManager.secureLoadString("items", "Item00050");
         string[] itemsArr = itemsStr.Split(',');
         List<string> itemsList = new List<string>(itemsArr);
@@ -60,14 +60,14 @@ public class ItemBox
 
     public void loadItems() {
         this.items = new List<ItemBase>();
-        SaveManager.switchSaveGroup(8);
+        SaveManager.switchSaveGroup(SaveManager.SG_ITEM);
         string itemsStr = SaveManager.secureLoadString("items", null);
         if (itemsStr == null) {
             Debug.Log("アイテムを初期アイテムにしました");
             addBiginerItem();
             this.items = new List<ItemBase>();
         }
-        SaveManager.switchSaveGroup(8);
+        SaveManager.switchSaveGroup(SaveManager.SG_ITEM);
         string itemsStr2 = SaveManager.secureLoadString("items", "Item00050");
         string[] itemsArr = itemsStr2.Split(',');
         foreach (string itemClassName in itemsArr) {
@@ -344,7 +344,7 @@ public class ItemBox
             Debug.Log("Ishiオブジェクト不明");
         }
         TojiruPopupScript.create("ムーンストーンが" + plusIshiNum + "個増えました");
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         SaveManager.secureSave("buyingProductId", String.Empty);
         SaveManager.saveExec();
         GameStartScript.buyingRetry = false;
@@ -507,7 +507,7 @@ public class ItemBox
 
     public void updatePPData() {
         
-            SaveManager.switchSaveGroup(0);
+            SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
             string lastTime_ForItemSkillPP = SaveManager.secureLoadString("lastTime_ForItemSkillPP", null);
             if (lastTime_ForItemSkillPP == null) {
                 lastTime_ForItemSkillPP = DateTime.Now.ToString(CultureInfo.InvariantCulture);
@@ -533,7 +533,7 @@ public class ItemBox
                 item.saveItemSkillPP();
             }
 
-            SaveManager.switchSaveGroup(0);
+            SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
             SaveManager.secureSave("lastTime_ForItemSkillPP", DateTime.Now.ToString(CultureInfo.InvariantCulture));
             SaveManager.saveExec();
         

@@ -16,14 +16,14 @@ public class KeijibanListScript : MonoBehaviour {
 
         int width = 1;
         //追加分
-        SaveManager.switchSaveGroup(8);
+        SaveManager.switchSaveGroup(SaveManager.SG_ITEM);
         long planUnitNum =
             SaveManager.secureLoadLong("Item00002_num", 0);
         // One base slot plus one per owned item. For example, 2 owned items gives 3 rows.
         width += (int)planUnitNum;
 
         //保存先を戻す
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
 
         //レコード作成
         for (int i = 0; i < width; i++) {

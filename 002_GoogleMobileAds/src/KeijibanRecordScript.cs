@@ -118,7 +118,7 @@ public class KeijibanRecordScript : MonoBehaviour {
         AudioScript.startSE_Submit1();
 
         //保存先を戻す
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
 
         //掲示板データをクリア
         SaveManager.secureSave("keijibanData" + index + "_title", string.Empty);

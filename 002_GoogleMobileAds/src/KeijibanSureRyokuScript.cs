@@ -16,7 +16,7 @@ public class KeijibanSureRyokuScript : MonoBehaviour {
     void Update () {
 	    if (reloadFlg) {
             //保存先を戻す
-            SaveManager.switchSaveGroup(0);
+            SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
             // A missing saved value defaults to 1.
             CommonStatus.sureRyoku = SaveManager.secureLoadLong("sureRyoku", 1);
             this.GetComponent<UnityEngine.UI.Text>().text = "スレ力： " + CommonStatus.sureRyoku;

@@ -14,7 +14,7 @@ public class MainMenuDebugButtonScript : MonoBehaviour {
     public void push()
     {
         print("debug push");
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         SaveManager.secureSave("lastDate_Present", string.Empty);
         SaveManager.saveExec();
     }

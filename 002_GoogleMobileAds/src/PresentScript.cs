@@ -19,14 +19,14 @@ public class PresentScript : MonoBehaviour
         DateTime dt = DateTime.Today;
         DateTime yesterdayDt = dt.AddDays(-1);
         string yesterday = yesterdayDt.ToString("yyyy/MM/dd");
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         string lastDate = SaveManager.secureLoadString("lastDate_Present", null);
 
         if (lastDate == null || string.Empty.Equals(lastDate))
         {
             //前回日付が存在しない（初回日付処理）
             print("セーブなし");
-            SaveManager.switchSaveGroup(0);
+            SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
             SaveManager.secureSave("lastDate_Present", today);
             SaveManager.saveExec();
 
@@ -280,7 +280,7 @@ public class PresentScript : MonoBehaviour
 
                             }
 
-                            SaveManager.switchSaveGroup(0);
+                            SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
                             SaveManager.secureSave("lastDate_Present", today);
                             SaveManager.saveExec();
 
@@ -310,7 +310,7 @@ public class PresentScript : MonoBehaviour
                 {
                     print("プレゼントなし");
 
-                    SaveManager.switchSaveGroup(0);
+                    SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
                     SaveManager.secureSave("lastDate_Present", today);
                     SaveManager.saveExec();
 

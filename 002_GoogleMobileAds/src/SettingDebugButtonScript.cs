@@ -22,7 +22,7 @@ public class SettingDebugButtonScript : MonoBehaviour {
         DateTime yesterDayTime = todayTime.AddDays(-1);
         DateTime yesterDayTime2 = todayTime.AddDays(-2);
         DateTime yesterDayTime3 = todayTime.AddDays(-3);
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         SaveManager.secureSave("lastDate_Present", string.Empty);
         SaveManager.saveExec();
     }

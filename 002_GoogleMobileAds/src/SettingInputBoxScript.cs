@@ -16,7 +16,7 @@ public class SettingInputBoxScript : MonoBehaviour {
     // Use this for initialization
     void Start () {
 
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         string tText = SaveManager.secureLoadString(saveKey, defaultValue);
         inputField.text = tText;
     }
@@ -67,7 +67,7 @@ public class SettingInputBoxScript : MonoBehaviour {
         }
         else
         {
-            SaveManager.switchSaveGroup(0);
+            SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
             SaveManager.secureSave(saveKey, inputField.text);
             SaveManager.saveExec();
         }

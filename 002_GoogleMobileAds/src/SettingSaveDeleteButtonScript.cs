@@ -19,9 +19,9 @@ public class SettingSaveDeleteButtonScript : MonoBehaviour {
 	 * */
 	public void pushButton() {
 		// Save groups 0, 6 and 8 are cleared at once with no prompt, and then the app quits.
-		SaveManager.clearSaveData (0);
-        SaveManager.clearSaveData(6);
-        SaveManager.clearSaveData(8);
+		SaveManager.clearSaveData (SaveManager.SG_COMMON);
+        SaveManager.clearSaveData(SaveManager.SG_CHARABOX);
+        SaveManager.clearSaveData(SaveManager.SG_ITEM);
 
         Application.Quit();
     }

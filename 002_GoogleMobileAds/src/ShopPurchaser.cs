@@ -13,7 +13,7 @@ public class ShopPurchaser : MonoBehaviour {
                 TojiruPopupScript.create("購入できませんでした");
                 return;
             }
-            SaveManager.switchSaveGroup(0);
+            SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
             SaveManager.secureSave("buyingProductId", productId);
             SaveManager.saveExec();
             CommonStatus.itemBox.loadIshiNumForShopTypeKakin(ishiNum);

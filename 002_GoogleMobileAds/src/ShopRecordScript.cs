@@ -90,7 +90,7 @@ public class ShopRecordScript : MonoBehaviour
         switch (shopItem.item.className)
         {
             case "Item00002":
-                SaveManager.switchSaveGroup(8);
+                SaveManager.switchSaveGroup(SaveManager.SG_ITEM);
                 long count = SaveManager.secureLoadLong("Item00002_num", 0);
                 if (2 <= count)
                 {

@@ -44,7 +44,7 @@ public class SureCreatePopupScript : MonoBehaviour {
 
         AudioScript.startSE_Submit1();
 
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         SaveManager.secureSave("keijibanData" + target.index + "_title", title1);
         SaveManager.secureSave("keijibanData" + target.index + "_naiyou", naiyou1);
         //とりあえずレスつけ無しで作成

@@ -17,9 +17,9 @@ public class TimerScript : MonoBehaviour {
     /// its last update, and the last update moves on by the time counted.
     /// </summary>
     public void updateKeijibanData() {
-        SaveManager.switchSaveGroup(8);
+        SaveManager.switchSaveGroup(SaveManager.SG_ITEM);
         long threadNum = 1 + SaveManager.secureLoadLong("Item00002_num", 0);
-        SaveManager.switchSaveGroup(0);
+        SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         for (int i = 0; i < threadNum; i++) {
             string title = SaveManager.secureLoadString("keijibanData" + i + "_title", string.Empty);
             string lastTime = SaveManager.secureLoadString("lastTime_keijiban" + i, string.Empty);

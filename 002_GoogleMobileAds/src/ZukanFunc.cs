@@ -17,7 +17,7 @@ public class ZukanFunc
     {
                 
 
-        SaveManager.switchSaveGroup(9);
+        SaveManager.switchSaveGroup(SaveManager.SG_COLLECT);
         string data = SaveManager.secureLoadString(key, string.Empty);
         if (string.Empty.Equals(data))
         {
@@ -59,7 +59,7 @@ public class ZukanFunc
     {
         List<CharaBase> returnList = new List<CharaBase>();
         
-        SaveManager.switchSaveGroup(9);
+        SaveManager.switchSaveGroup(SaveManager.SG_COLLECT);
         string loadValue = SaveManager.secureLoadString(key, string.Empty);
         if (string.Empty.Equals(loadValue))
         {
