@@ -23,7 +23,7 @@ public class Chara00001 : CharaBase {
 		incSpd = 3; 
 		incMgc = 3; 
 		incMdf = 3;
-		ele = 0;
+		ele = ELE_NONE;
 		skills = new System.Collections.Generic.List<SkillBase> ();
 		skills.Add (new Skill00001());
 		skills.Add (new Skill00036());

@@ -23,13 +23,13 @@ public class Chara00003 : CharaBase {
 		incSpd = 4; 
 		incMgc = 3; 
 		incMdf = 2;
-		ele = 0;
+		ele = ELE_NONE;
 		skills = new System.Collections.Generic.List<SkillBase>();
 		skills.Add (new Skill00002());
 		skills.Add (new Skill00008());
 		skills.Add (new Skill00005());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		dropItems.Add (new Item10001(1));
 		dropItems.Add (new Item10001(1));
 		dropItems.Add (new Item10001(1));

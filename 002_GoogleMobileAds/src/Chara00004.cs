@@ -23,12 +23,12 @@ public class Chara00004 : CharaBase {
 		incSpd = 4; 
 		incMgc = 3; 
 		incMdf = 3;
-		ele = 0;
+		ele = ELE_NONE;
 		skills = new System.Collections.Generic.List<SkillBase> ();
 		skills.Add (new Skill00001());
 		skills.Add (new Skill00009()); 
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		dropItems.Add (new Item10002(1));
 		dropItems.Add (new Item10002(1));
 		dropItems.Add (new Item10002(1));

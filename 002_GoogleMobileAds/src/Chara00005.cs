@@ -23,13 +23,13 @@ public class Chara00005 : CharaBase {
 		incSpd = 3; 
 		incMgc = 3; 
 		incMdf = 3;
-		ele = 6;
+		ele = ELE_THUNDER;
 		skills = new System.Collections.Generic.List<SkillBase>();
 		skills.Add (new Skill00001());
 		skills.Add (new Skill00007());
 		skills.Add (new Skill00011());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		dropItems.Add (new Item10003(1));
 		dropItems.Add (new Item10003(1));
 		dropItems.Add (new Item10003(1));

@@ -23,13 +23,13 @@ public class Chara00006 : CharaBase {
 		incSpd = 4; 
 		incMgc = 1; 
 		incMdf = 1;
-		ele = 0;
+		ele = ELE_NONE;
 		skills = new System.Collections.Generic.List<SkillBase>();
 		skills.Add (new Skill00004());
 		skills.Add (new Skill00005());
 		skills.Add (new Skill00010());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		dropItems.Add (new Item10001(1));
 		dropItems.Add (new Item10001(1));
 		dropItems.Add (new Item10001(1));

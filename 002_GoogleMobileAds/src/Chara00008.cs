@@ -23,12 +23,12 @@ public class Chara00008 : CharaBase {
 		incSpd = 2; 
 		incMgc = 5; 
 		incMdf = 5;
-		ele = 0;
+		ele = ELE_NONE;
 		skills = new System.Collections.Generic.List<SkillBase>();
 		skills.Add (new Skill00001());
 		skills.Add (new Skill00042());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		dropItems.Add (new Item10003(1));
 		dropItems.Add (new Item10003(1));
 		dropItems.Add (new Item10003(1));

@@ -29,13 +29,13 @@ public class Chara00009 : CharaBase
 		incMgc = 3;
 		incMdf = 3;
 
-		ele = 10;
+		ele = ELE_BEAST;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00012());
 		skills.Add(new Skill00013());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		dropItems.Add(new Item10002(1));
 		dropItems.Add(new Item10002(1));

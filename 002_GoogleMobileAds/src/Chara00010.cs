@@ -28,13 +28,13 @@ public class Chara00010 : CharaBase
 		incMgc = 2;
 		incMdf = 4;
 
-		ele = 0;
+		ele = ELE_NONE;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00001());
 		skills.Add(new Skill00002());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		dropItems.Add(new Item10003(1));
 		dropItems.Add(new Item10003(1));

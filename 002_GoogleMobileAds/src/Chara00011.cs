@@ -29,13 +29,13 @@ public class Chara00011 : CharaBase
 		incMgc = 5;
 		incMdf = 6;
 
-		ele = 5;
+		ele = ELE_ICE;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00014());
 		skills.Add(new Skill00015());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		dropItems.Add(new Item10004(1));
 		dropItems.Add(new Item10004(1));

@@ -27,13 +27,13 @@ public class Chara00012 : CharaBase
 		incMgc = 1;
 		incMdf = 1;
 
-		ele = 0;
+		ele = ELE_NONE;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00004());
 		skills.Add(new Skill00016());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// dropItems is added to without being created here, so base() must already supply the
 		// list.

@@ -27,7 +27,7 @@ public class Chara00013 : CharaBase
 		incMgc = 7;
 		incMdf = 6;
 
-		ele = 5;
+		ele = ELE_ICE;
 
 		skills = new List<SkillBase>();
 		// Skill00018 is added before Skill00017, so the list is not in numeric order; keep it this
@@ -35,7 +35,7 @@ public class Chara00013 : CharaBase
 		skills.Add(new Skill00018());
 		skills.Add(new Skill00017());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// There are seven Item10004 entries and one Item10123. Each Add is a separate list entry.
 		dropItems.Add(new Item10004(1));

@@ -27,14 +27,14 @@ public class Chara00014 : CharaBase
 		incMgc = 3;
 		incMdf = 4;
 
-		ele = 0;
+		ele = ELE_NONE;
 
 		skills = new List<SkillBase>();
 		// This entry has a single skill. The list is rebuilt here, replacing any list base()
 		// created.
 		skills.Add(new Skill00019());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// Four different items, one entry each, unlike most entries that repeat one item.
 		dropItems.Add(new Item10001(1));

@@ -27,13 +27,13 @@ public class Chara00015 : CharaBase
 		incMgc = 1;
 		incMdf = 1;
 
-		ele = 0;
+		ele = ELE_NONE;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00004());
 		skills.Add(new Skill00020());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// There are eight Item10001 entries followed by one Item10118, nine entries in total.
 		// Removing the repeats changes the makeup of the list.

@@ -28,13 +28,13 @@ public class Chara00016 : CharaBase
 		incMdf = 2;
 
 		// ele is 4 here. The other entries use 0, 1, 5, 6 and 10.
-		ele = 4;
+		ele = ELE_WIND;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00021());
 		skills.Add(new Skill00022());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// Five Item10002 entries plus one Item10110; each duplicate stays as its own entry.
 		dropItems.Add(new Item10002(1));

@@ -28,13 +28,13 @@ public class Chara00017 : CharaBase
 		incMgc = 4;
 		incMdf = 4;
 
-		ele = 0;
+		ele = ELE_NONE;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00023());
 		skills.Add(new Skill00022());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// Nine Item10004 entries precede the single Item10125; the repeats are separate entries,
 		// so removing any changes the list's makeup.

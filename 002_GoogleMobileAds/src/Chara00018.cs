@@ -28,13 +28,13 @@ public class Chara00018 : CharaBase
 		incMgc = 3;
 		incMdf = 5;
 
-		ele = 0;
+		ele = ELE_NONE;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00024());
 		skills.Add(new Skill00025());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// Two Item10002 entries and one Item10126.
 		dropItems.Add(new Item10002(1));

@@ -27,7 +27,7 @@ public class Chara00019 : CharaBase
 		incMgc = 2;
 		incMdf = 3;
 
-		ele = 0;
+		ele = ELE_NONE;
 
 		skills = new List<SkillBase>();
 		// Three skills here; the first two are the same as Chara00016's.
@@ -35,7 +35,7 @@ public class Chara00019 : CharaBase
 		skills.Add(new Skill00022());
 		skills.Add(new Skill00053());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// Seven Item10003 entries and one Item10127. The duplicates are kept as separate list
 		// entries, so removing them changes the list.

@@ -27,13 +27,13 @@ public class Chara00020 : CharaBase
 		incMgc = 2;
 		incMdf = 3;
 
-		ele = 0;
+		ele = ELE_NONE;
 
 		skills = new List<SkillBase>();
 		// The only skill is Skill00004, which is shared with several other entries.
 		skills.Add(new Skill00004());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// Seven Item10003 entries plus Item10128. Item10128 is also dropped by Chara00021 and
 		// Chara00022, with fewer Item10003 entries.

@@ -27,14 +27,14 @@ public class Chara00021 : CharaBase
 		incMgc = 2;
 		incMdf = 3;
 
-		ele = 0;
+		ele = ELE_NONE;
 
 		skills = new List<SkillBase>();
 		// Skill00004 is kept first, matching Chara00020, and Skill00121 is added after it.
 		skills.Add(new Skill00004());
 		skills.Add(new Skill00121());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// Four Item10003 entries plus Item10128, three fewer Item10003 than Chara00020.
 		dropItems.Add(new Item10003(1));

@@ -28,13 +28,13 @@ public class Chara00022 : CharaBase
 		incMgc = 2;
 		incMdf = 2;
 
-		ele = 0;
+		ele = ELE_NONE;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00004());
 		skills.Add(new Skill00026());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// Two Item10003 entries and one Item10128.
 		dropItems.Add(new Item10003(1));

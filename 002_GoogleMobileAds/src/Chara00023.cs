@@ -29,13 +29,13 @@ public class Chara00023 : CharaBase
 		incMgc = 2;
 		incMdf = 2;
 
-		ele = 0;
+		ele = ELE_NONE;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00022());
 		skills.Add(new Skill00116());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// Three Item10002 entries and one Item10109.
 		dropItems.Add(new Item10002(1));

@@ -27,7 +27,7 @@ public class Chara00024 : CharaBase
 		incMgc = 3;
 		incMdf = 2;
 
-		ele = 10;
+		ele = ELE_BEAST;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00012());
@@ -35,7 +35,7 @@ public class Chara00024 : CharaBase
 
 
 		// The blank line above is only spacing; dropItemPar is 25, as in every entry here.
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// This is the longest drop list: ten Item10003, two Item10105, three Item10107 and one
 		// Item10108, 16 entries in total. Each Add is separate, so repeats are kept.

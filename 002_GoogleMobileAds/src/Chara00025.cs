@@ -27,13 +27,13 @@ public class Chara00025 : CharaBase
 		incMgc = 7;
 		incMdf = 4;
 
-		ele = 0;
+		ele = ELE_NONE;
 
 		skills = new List<SkillBase>();
 		// This entry has one skill and the shortest drop list, two entries.
 		skills.Add(new Skill00028());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// There is one Item10001 and one Item10002, with no repeats.
 		dropItems.Add(new Item10001(1));

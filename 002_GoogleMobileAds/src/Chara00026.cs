@@ -28,12 +28,12 @@ public class Chara00026 : CharaBase
 		incMgc = 3;
 		incMdf = 3;
 
-		ele = 6;
+		ele = ELE_THUNDER;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00029());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// Four Item10003 entries plus Item10129, which Chara00027 also drops.
 		dropItems.Add(new Item10003(1));

@@ -29,12 +29,12 @@ public class Chara00027 : CharaBase
 		incMgc = 3;
 		incMdf = 6;
 
-		ele = 6;
+		ele = ELE_THUNDER;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00029());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// Two Item10003 entries plus Item10129.
 		dropItems.Add(new Item10003(1));

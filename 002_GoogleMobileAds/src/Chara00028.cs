@@ -28,13 +28,13 @@ public class Chara00028 : CharaBase
 		incMdf = 4;
 
 		// ele is 1, the value shared with Chara00031 and Chara00032.
-		ele = 1;
+		ele = ELE_FIRE;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00022());
 		skills.Add(new Skill00033());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// Four Item10001 entries and one Item10130.
 		dropItems.Add(new Item10001(1));

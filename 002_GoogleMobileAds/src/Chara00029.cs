@@ -27,7 +27,7 @@ public class Chara00029 : CharaBase
 		incMgc = 2;
 		incMdf = 2;
 
-		ele = 0;
+		ele = ELE_NONE;
 
 		skills = new List<SkillBase>();
 		// Three skills are added; their order is kept as listed, not sorted.
@@ -35,7 +35,7 @@ public class Chara00029 : CharaBase
 		skills.Add(new Skill00002());
 		skills.Add(new Skill00005());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// Four Item10001 entries plus Item10131, each a separate list entry.
 		dropItems.Add(new Item10001(1));

@@ -27,13 +27,13 @@ public class Chara00030 : CharaBase
 		incMgc = 4;
 		incMdf = 3;
 
-		ele = 0;
+		ele = ELE_NONE;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00022());
 		skills.Add(new Skill00030());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// One each of Item10001 to Item10004, the same list as Chara00014.
 		dropItems.Add(new Item10001(1));

@@ -28,13 +28,13 @@ public class Chara00031 : CharaBase
 		incMgc = 6;
 		incMdf = 6;
 
-		ele = 1;
+		ele = ELE_FIRE;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00031());
 		skills.Add(new Skill00032());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// Eight Item10001 entries followed by Item10132. Chara00032 drops the same two items with
 		// three Item10001 entries.

@@ -28,13 +28,13 @@ public class Chara00032 : CharaBase
 		incMgc = 6;
 		incMdf = 6;
 
-		ele = 1;
+		ele = ELE_FIRE;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00031());
 		skills.Add(new Skill00032());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// Three Item10001 entries and one Item10132.
 		dropItems.Add(new Item10001(1));

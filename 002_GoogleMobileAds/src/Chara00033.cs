@@ -28,12 +28,12 @@ public class Chara00033 : CharaBase
 		incMgc = 2;
 		incMdf = 5;
 
-		ele = 5;
+		ele = ELE_ICE;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00033());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// Three Item10004 entries and one Item10133.
 		dropItems.Add(new Item10004(1));

@@ -28,12 +28,12 @@ public class Chara00034 : CharaBase
 		incMgc = 2;
 		incMdf = 2;
 
-		ele = 5;
+		ele = ELE_ICE;
 
 		skills = new List<SkillBase>();
 		skills.Add(new Skill00022());
 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 
 		// Three Item10002 entries and one Item10134.
 		dropItems.Add(new Item10002(1));

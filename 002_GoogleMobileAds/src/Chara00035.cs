@@ -31,13 +31,13 @@ public class Chara00035 : CharaBase
 		incSpd = 2;
 		incMgc = 2;
 		incMdf = 2;
-		ele = 1;
+		ele = ELE_FIRE;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
 		skills.Add (new Skill00033 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// Item10001 fills three of the four entries, because duplicates stay as separate entries.
 		dropItems.Add (new Item10001 (1));
 		dropItems.Add (new Item10001 (1));

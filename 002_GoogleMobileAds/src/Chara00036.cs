@@ -30,13 +30,13 @@ public class Chara00036 : CharaBase
 		incSpd = 2;
 		incMgc = 2;
 		incMdf = 2;
-		ele = 1;
+		ele = ELE_FIRE;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
 		skills.Add (new Skill00033 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// Item10001 takes five of the six entries, and Item10136 is the single other entry.
 		dropItems.Add (new Item10001 (1));
 		dropItems.Add (new Item10001 (1));

@@ -31,13 +31,13 @@ public class Chara00037 : CharaBase
 		incSpd = 2;
 		incMgc = 2;
 		incMdf = 2;
-		ele = 0;
+		ele = ELE_NONE;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
 		skills.Add (new Skill00022 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// There are six entries: five are Item10001 and one is Item10113.
 		dropItems.Add (new Item10001 (1));
 		dropItems.Add (new Item10001 (1));

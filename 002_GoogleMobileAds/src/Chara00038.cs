@@ -33,7 +33,7 @@ public class Chara00038 : CharaBase
 		incSpd = 3;
 		incMgc = 4;
 		incMdf = 5;
-		ele = 0;
+		ele = ELE_NONE;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
@@ -42,7 +42,7 @@ public class Chara00038 : CharaBase
 		skills.Add (new Skill00021 ());
 		skills.Add (new Skill00022 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// There are fifteen entries: Item10001 to 10004 three times each, then Item10005, 10006
 		// and 10007 once each.
 		dropItems.Add (new Item10001 (1));

@@ -30,13 +30,13 @@ public class Chara00040 : CharaBase
 		incSpd = 2;
 		incMgc = 2;
 		incMdf = 2;
-		ele = 2;
+		ele = ELE_WATER;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
 		skills.Add (new Skill00022 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// Five of the six entries are Item10002, and the last entry is Item10138.
 		dropItems.Add (new Item10002 (1));
 		dropItems.Add (new Item10002 (1));

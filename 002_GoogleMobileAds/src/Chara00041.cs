@@ -31,14 +31,14 @@ public class Chara00041 : CharaBase
 		incSpd = 2;
 		incMgc = 6;
 		incMdf = 4;
-		ele = 9;
+		ele = ELE_DARK;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
 		skills.Add (new Skill00037 ());
 		skills.Add (new Skill00094 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// There are nine entries: Item10001 to 10004 twice each, plus one Item10139.
 		dropItems.Add (new Item10001 (1));
 		dropItems.Add (new Item10001 (1));

@@ -31,7 +31,7 @@ public class Chara00042 : CharaBase
 		incSpd = 0;
 		incMgc = 0;
 		incMdf = 0;
-		ele = 7;
+		ele = ELE_GROUND;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();

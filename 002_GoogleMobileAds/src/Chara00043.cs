@@ -30,7 +30,7 @@ public class Chara00043 : CharaBase
 		incSpd = 4;
 		incMgc = 6;
 		incMdf = 5;
-		ele = 5;
+		ele = ELE_ICE;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();

@@ -30,7 +30,7 @@ public class Chara00044 : CharaBase
 		incSpd = 4;
 		incMgc = 4;
 		incMdf = 4;
-		ele = 11;
+		ele = ELE_DENSETSU;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();

@@ -31,13 +31,13 @@ public class Chara00045 : CharaBase
 		incSpd = 2;
 		incMgc = 2;
 		incMdf = 2;
-		ele = 0;
+		ele = ELE_NONE;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
 		skills.Add (new Skill00040 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// There are eleven entries: Item10001 to 10004 twice each, then Item10005, 10006 and 10007
 		// once each.
 		dropItems.Add (new Item10001 (1));

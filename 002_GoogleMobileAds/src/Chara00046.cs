@@ -29,13 +29,13 @@ public class Chara00046 : CharaBase
 		incSpd = 2;
 		incMgc = 2;
 		incMdf = 2;
-		ele = 0;
+		ele = ELE_NONE;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
 		skills.Add (new Skill00040 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// This drop pool is identical to 45 and 47, eleven entries in the same order.
 		dropItems.Add (new Item10001 (1));
 		dropItems.Add (new Item10001 (1));

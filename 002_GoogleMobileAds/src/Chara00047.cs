@@ -31,13 +31,13 @@ public class Chara00047 : CharaBase
 		incSpd = 3;
 		incMgc = 6;
 		incMdf = 5;
-		ele = 0;
+		ele = ELE_NONE;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
 		skills.Add (new Skill00040 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// This drop pool is identical to 45 and 46.
 		dropItems.Add (new Item10001 (1));
 		dropItems.Add (new Item10001 (1));

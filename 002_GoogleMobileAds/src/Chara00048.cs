@@ -30,7 +30,7 @@ public class Chara00048 : CharaBase
 		incSpd = 2;
 		incMgc = 6;
 		incMdf = 5;
-		ele = 11;
+		ele = ELE_DENSETSU;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();

@@ -30,7 +30,7 @@ public class Chara00050 : CharaBase
 		incSpd = 5;
 		incMgc = 5;
 		incMdf = 3;
-		ele = 11;
+		ele = ELE_DENSETSU;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();

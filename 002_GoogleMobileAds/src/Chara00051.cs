@@ -30,7 +30,7 @@ public class Chara00051 : CharaBase
 		incSpd = 3;
 		incMgc = 2;
 		incMdf = 2;
-		ele = 0;
+		ele = ELE_NONE;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();

@@ -30,7 +30,7 @@ public class Chara00052 : CharaBase
 		incSpd = 2;
 		incMgc = 2;
 		incMdf = 4;
-		ele = 0;
+		ele = ELE_NONE;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();

@@ -30,13 +30,13 @@ public class Chara00053 : CharaBase
 		incSpd = 1;
 		incMgc = 5;
 		incMdf = 5;
-		ele = 2;
+		ele = ELE_WATER;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
 		skills.Add (new Skill00047 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// There are nine entries: seven Item10004, then Item10101 and Item10123 once each.
 		dropItems.Add (new Item10004 (1));
 		dropItems.Add (new Item10004 (1));

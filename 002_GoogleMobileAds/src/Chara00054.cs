@@ -30,7 +30,7 @@ public class Chara00054 : CharaBase
 		incSpd = 8;
 		incMgc = 1;
 		incMdf = 2;
-		ele = 4;
+		ele = ELE_WIND;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
@@ -39,7 +39,7 @@ public class Chara00054 : CharaBase
 		skills.Add (new Skill00022 ());
 		skills.Add (new Skill00048 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// There are four entries: three Item10002 and one Item10110.
 		dropItems.Add (new Item10002 (1));
 		dropItems.Add (new Item10002 (1));

@@ -31,7 +31,7 @@ public class Chara00055 : CharaBase
 		incSpd = 9;
 		incMgc = 1;
 		incMdf = 2;
-		ele = 4;
+		ele = ELE_WIND;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
@@ -40,7 +40,7 @@ public class Chara00055 : CharaBase
 		skills.Add (new Skill00048 ());
 		skills.Add (new Skill00038 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// There are three entries, where 54 has four: two Item10002 and one Item10110.
 		dropItems.Add (new Item10002 (1));
 		dropItems.Add (new Item10002 (1));

@@ -30,7 +30,7 @@ public class Chara00056 : CharaBase
 		incSpd = 4;
 		incMgc = 1;
 		incMdf = 2;
-		ele = 0;
+		ele = ELE_NONE;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
@@ -38,7 +38,7 @@ public class Chara00056 : CharaBase
 		skills.Add (new Skill00051 ());
 		skills.Add (new Skill00052 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// There are six entries, each item once: Item10001 to 10004, then 10006 and 10007.
 		// Item10005 is absent.
 		dropItems.Add (new Item10001 (1));

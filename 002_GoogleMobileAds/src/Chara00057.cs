@@ -30,14 +30,14 @@ public class Chara00057 : CharaBase
 		incSpd = 2;
 		incMgc = 3;
 		incMdf = 3;
-		ele = 7;
+		ele = ELE_GROUND;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
 		skills.Add (new Skill00024 ());
 		skills.Add (new Skill00025 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// There are five entries: four Item10001 and one Item10103.
 		dropItems.Add (new Item10001 (1));
 		dropItems.Add (new Item10001 (1));

@@ -30,7 +30,7 @@ public class Chara00058 : CharaBase
 		incSpd = 5;
 		incMgc = 2;
 		incMdf = 2;
-		ele = 9;
+		ele = ELE_DARK;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
@@ -39,7 +39,7 @@ public class Chara00058 : CharaBase
 		skills.Add (new Skill00062 ());
 		skills.Add (new Skill00067 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// There are five entries: four Item10003 and one Item10141.
 		dropItems.Add (new Item10003 (1));
 		dropItems.Add (new Item10003 (1));

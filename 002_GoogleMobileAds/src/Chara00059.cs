@@ -30,7 +30,7 @@ public class Chara00059 : CharaBase
 		incSpd = 4;
 		incMgc = 1;
 		incMdf = 2;
-		ele = 0;
+		ele = ELE_NONE;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();

@@ -29,14 +29,14 @@ public class Chara00060 : CharaBase
 		incSpd = 8;
 		incMgc = 6;
 		incMdf = 0;
-		ele = 9;
+		ele = ELE_DARK;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
 		skills.Add (new Skill00057 ());
 		skills.Add (new Skill00058 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// There are eight entries: seven Item10003 and one Item10142.
 		dropItems.Add (new Item10003 (1));
 		dropItems.Add (new Item10003 (1));

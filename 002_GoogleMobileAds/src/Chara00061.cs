@@ -28,14 +28,14 @@ public class Chara00061 : CharaBase
 		incSpd = 3;
 		incMgc = 2;
 		incMdf = 2;
-		ele = 10;
+		ele = ELE_BEAST;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
 		skills.Add (new Skill00022 ());
 		skills.Add (new Skill00054 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// There are six entries: four Item10004, then Item10105 before Item10104.
 		dropItems.Add (new Item10004 (1));
 		dropItems.Add (new Item10004 (1));

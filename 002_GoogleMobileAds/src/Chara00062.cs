@@ -28,14 +28,14 @@ public class Chara00062 : CharaBase
 		incSpd = 3;
 		incMgc = 5;
 		incMdf = 4;
-		ele = 1;
+		ele = ELE_FIRE;
 		
 		//スキル
 		skills = new System.Collections.Generic.List<SkillBase> ();
 		skills.Add (new Skill00059 ());
 		skills.Add (new Skill00060 ());
 		//ドロップアイテム
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		// There are six entries: five Item10004 and one Item10111.
 		dropItems.Add (new Item10004 (1));
 		dropItems.Add (new Item10004 (1));

@@ -29,7 +29,7 @@ public class Chara00063 : CharaBase
         this.incSpd = 1;
         this.incMgc = 6;
         this.incMdf = 4;
-        this.ele = 9;
+        this.ele = ELE_DARK;
 
         // Skills get a fresh list per instance, so instances never share skill entries.
         this.skills = new List<SkillBase>();
@@ -37,7 +37,7 @@ public class Chara00063 : CharaBase
         this.skills.Add(new Skill00062());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // dropItems is appended to, not replaced, so the base must already have created it.
         // Repeated entries are kept as written.
         this.dropItems.Add(new Item10004(1));

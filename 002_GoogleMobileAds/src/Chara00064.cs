@@ -28,14 +28,14 @@ public class Chara00064 : CharaBase
         this.incSpd = 5;
         this.incMgc = 2;
         this.incMdf = 2;
-        this.ele = 10;
+        this.ele = ELE_BEAST;
 
         this.skills = new List<SkillBase>();
         this.skills.Add(new Skill00063());
         this.skills.Add(new Skill00009());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Four copies of one item and then a single different item. The count of copies is part of
         // the data the drop code receives.
         this.dropItems.Add(new Item10004(1));

@@ -28,14 +28,14 @@ public class Chara00065 : CharaBase
         this.incSpd = 3;
         this.incMgc = 2;
         this.incMdf = 2;
-        this.ele = 10;
+        this.ele = ELE_BEAST;
 
         this.skills = new List<SkillBase>();
         this.skills.Add(new Skill00064());
         this.skills.Add(new Skill00008());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // The repeated Item10003 entries are deliberate list entries. Removing duplicates changes
         // what the drop list holds.
         this.dropItems.Add(new Item10003(1));

@@ -28,14 +28,14 @@ public class Chara00066 : CharaBase
         this.incSpd = 3;
         this.incMgc = 3;
         this.incMdf = 6;
-        this.ele = 10;
+        this.ele = ELE_BEAST;
 
         this.skills = new List<SkillBase>();
         this.skills.Add(new Skill00065());
         this.skills.Add(new Skill00066());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Three Item10002, two Item10102 and one Item10105, six entries in all. The list keeps
         // duplicates in the order added.
         this.dropItems.Add(new Item10002(1));

@@ -28,7 +28,7 @@ public class Chara00067 : CharaBase
         this.incSpd = 6;
         this.incMgc = 3;
         this.incMdf = 3;
-        this.ele = 5;
+        this.ele = ELE_ICE;
 
         this.skills = new List<SkillBase>();
         // The first two skills are the same types entry 66 uses, each as a new instance of its
@@ -38,7 +38,7 @@ public class Chara00067 : CharaBase
         this.skills.Add(new Skill00067());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Duplicate entries are kept as written: two Item10005, three Item10102 and one Item10006.
         this.dropItems.Add(new Item10005(1));
         this.dropItems.Add(new Item10005(1));

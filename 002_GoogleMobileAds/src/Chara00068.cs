@@ -28,14 +28,14 @@ public class Chara00068 : CharaBase
         this.incSpd = 7;
         this.incMgc = 1;
         this.incMdf = 2;
-        this.ele = 10;
+        this.ele = ELE_BEAST;
 
         this.skills = new List<SkillBase>();
         this.skills.Add(new Skill00068());
         this.skills.Add(new Skill00069());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Four Item10001 then one Item10105. Each Add is a separate entry, so the copies count.
         this.dropItems.Add(new Item10001(1));
         this.dropItems.Add(new Item10001(1));

@@ -27,7 +27,7 @@ public class Chara00069 : CharaBase
         this.incSpd = 6;
         this.incMgc = 1;
         this.incMdf = 2;
-        this.ele = 0;
+        this.ele = ELE_NONE;
 
         // Three skills, each a new instance, so they are never shared with another monster's list.
         this.skills = new List<SkillBase>();
@@ -36,7 +36,7 @@ public class Chara00069 : CharaBase
         this.skills.Add(new Skill00072());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Ten entries across four item types: five Item10002, one Item10007, three Item10104 and
         // one Item10111. Changing a copy count changes the list contents.
         this.dropItems.Add(new Item10002(1));

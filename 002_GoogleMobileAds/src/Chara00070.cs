@@ -28,7 +28,7 @@ public class Chara00070 : CharaBase
         this.incSpd = 5;
         this.incMgc = 4;
         this.incMdf = 5;
-        this.ele = 8;
+        this.ele = ELE_LIGHT;
 
         this.skills = new List<SkillBase>();
         this.skills.Add(new Skill00068());
@@ -36,7 +36,7 @@ public class Chara00070 : CharaBase
         this.skills.Add(new Skill00073());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Nine entries: six Item10001, two Item10006 and one Item10106. Repeats are intentional
         // list entries, not merged.
         this.dropItems.Add(new Item10001(1));

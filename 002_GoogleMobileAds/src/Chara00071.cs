@@ -27,7 +27,7 @@ public class Chara00071 : CharaBase
         this.incSpd = 5;
         this.incMgc = 5;
         this.incMdf = 4;
-        this.ele = 8;
+        this.ele = ELE_LIGHT;
 
         this.skills = new List<SkillBase>();
         // Skill00039 also appears on no other monster in this group. Each skill is a new instance.
@@ -36,7 +36,7 @@ public class Chara00071 : CharaBase
         this.skills.Add(new Skill00039());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Six Item10001, two Item10006 and one Item10112. The list keeps every copy in order.
         this.dropItems.Add(new Item10001(1));
         this.dropItems.Add(new Item10001(1));

@@ -27,14 +27,14 @@ public class Chara00072 : CharaBase
         this.incSpd = 5;
         this.incMgc = 2;
         this.incMdf = 2;
-        this.ele = 10;
+        this.ele = ELE_BEAST;
 
         this.skills = new List<SkillBase>();
         this.skills.Add(new Skill00054());
         this.skills.Add(new Skill00013());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Sixteen Item10003 entries followed by one Item10108, seventeen in all, the longest drop
         // list in this group. Each Add is kept as its own entry, so trimming copies changes the
         // list the drop code sees.

@@ -28,14 +28,14 @@ public class Chara00073 : CharaBase
         this.incSpd = 2;
         this.incMgc = 2;
         this.incMdf = 5;
-        this.ele = 2;
+        this.ele = ELE_WATER;
 
         this.skills = new List<SkillBase>();
         this.skills.Add(new Skill00047());
         this.skills.Add(new Skill00024());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // The shortest drop list in this group: two Item10004 and one Item10101.
         this.dropItems.Add(new Item10004(1));
         this.dropItems.Add(new Item10004(1));

@@ -28,7 +28,7 @@ public class Chara00074 : CharaBase
         this.incSpd = 5;
         this.incMgc = 4;
         this.incMdf = 2;
-        this.ele = 9;
+        this.ele = ELE_DARK;
 
         this.skills = new List<SkillBase>();
         // Four skills, each a new instance. The list is freshly created, so instances never share
@@ -39,7 +39,7 @@ public class Chara00074 : CharaBase
         this.skills.Add(new Skill00078());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Three Item10001, one Item10007 and one Item10113. This is the same drop layout as entry
         // 75.
         this.dropItems.Add(new Item10001(1));

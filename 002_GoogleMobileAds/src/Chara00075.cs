@@ -28,7 +28,7 @@ public class Chara00075 : CharaBase
         this.incSpd = 5;
         this.incMgc = 5;
         this.incMdf = 4;
-        this.ele = 9;
+        this.ele = ELE_DARK;
 
         this.skills = new List<SkillBase>();
         // Skills are created in this constructor, so each instance owns its own list.
@@ -38,7 +38,7 @@ public class Chara00075 : CharaBase
         this.skills.Add(new Skill00082());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Identical to entry 74's drop list. Editing one does not change the other, because each
         // builds its own list.
         this.dropItems.Add(new Item10001(1));

@@ -28,7 +28,7 @@ public class Chara00076 : CharaBase
         this.incSpd = 8;
         this.incMgc = 2;
         this.incMdf = 3;
-        this.ele = 1;
+        this.ele = ELE_FIRE;
 
         this.skills = new List<SkillBase>();
         // Three skills, each constructed fresh for this instance.
@@ -37,7 +37,7 @@ public class Chara00076 : CharaBase
         this.skills.Add(new Skill00083());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Three Item10001, one Item10103 and one Item10110. Duplicates are kept as separate
         // entries.
         this.dropItems.Add(new Item10001(1));

@@ -27,14 +27,14 @@ public class Chara00077 : CharaBase
         this.incSpd = 3;
         this.incMgc = 3;
         this.incMdf = 4;
-        this.ele = 0;
+        this.ele = ELE_NONE;
 
         this.skills = new List<SkillBase>();
         // A single skill only, so the list holds exactly one entry.
         this.skills.Add(new Skill00084());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Nine entries: five Item10005, three Item10102 and one Item10114. Each copy is a distinct
         // list entry.
         this.dropItems.Add(new Item10005(1));

@@ -28,7 +28,7 @@ public class Chara00078 : CharaBase
         this.incSpd = 3;
         this.incMgc = 2;
         this.incMdf = 4;
-        this.ele = 0;
+        this.ele = ELE_NONE;
 
         this.skills = new List<SkillBase>();
         // Skills are added in the order 86, 85, 87, and the list keeps that order.

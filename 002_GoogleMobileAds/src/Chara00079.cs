@@ -28,14 +28,14 @@ public class Chara00079 : CharaBase
         this.incSpd = 3;
         this.incMgc = 3;
         this.incMdf = 3;
-        this.ele = 0;
+        this.ele = ELE_NONE;
 
         this.skills = new List<SkillBase>();
         // The only skill, so the list holds exactly one entry.
         this.skills.Add(new Skill00088());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Three Item10002 and one Item10109. The copies are kept as separate entries.
         this.dropItems.Add(new Item10002(1));
         this.dropItems.Add(new Item10002(1));

@@ -27,7 +27,7 @@ public class Chara00080 : CharaBase
         this.incSpd = 2;
         this.incMgc = 3;
         this.incMdf = 4;
-        this.ele = 0;
+        this.ele = ELE_NONE;
 
         this.skills = new List<SkillBase>();
         // Two skills, created new for each instance.
@@ -35,7 +35,7 @@ public class Chara00080 : CharaBase
         this.skills.Add(new Skill00090());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Four Item10001 and one Item10104. Removing copies changes what the drop list holds.
         this.dropItems.Add(new Item10001(1));
         this.dropItems.Add(new Item10001(1));

@@ -28,7 +28,7 @@ public class Chara00081 : CharaBase
         this.incSpd = 1;
         this.incMgc = 3;
         this.incMdf = 5;
-        this.ele = 2;
+        this.ele = ELE_WATER;
 
         this.skills = new List<SkillBase>();
         // Shares Skill00047 with entry 73, each as its own instance.
@@ -37,7 +37,7 @@ public class Chara00081 : CharaBase
         this.skills.Add(new Skill00091());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Three Item10004 and one Item10101. Repeated entries are intentional list entries.
         this.dropItems.Add(new Item10004(1));
         this.dropItems.Add(new Item10004(1));

@@ -27,7 +27,7 @@ public class Chara00082 : CharaBase
         this.incSpd = 2;
         this.incMgc = 4;
         this.incMdf = 6;
-        this.ele = 5;
+        this.ele = ELE_ICE;
 
         this.skills = new List<SkillBase>();
         // Three skills, each a new instance owned by this monster.
@@ -36,7 +36,7 @@ public class Chara00082 : CharaBase
         this.skills.Add(new Skill00095());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Four Item10004 and one Item10006. The list keeps each copy in order.
         this.dropItems.Add(new Item10004(1));
         this.dropItems.Add(new Item10004(1));

@@ -27,7 +27,7 @@ public class Chara00083 : CharaBase
         this.incSpd = 4;
         this.incMgc = 5;
         this.incMdf = 5;
-        this.ele = 6;
+        this.ele = ELE_THUNDER;
 
         this.skills = new List<SkillBase>();
         this.skills.Add(new Skill00096());
@@ -35,7 +35,7 @@ public class Chara00083 : CharaBase
         this.skills.Add(new Skill00041());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Four Item10003 and one Item10006. Duplicates are kept as separate entries.
         this.dropItems.Add(new Item10003(1));
         this.dropItems.Add(new Item10003(1));

@@ -27,7 +27,7 @@ public class Chara00084 : CharaBase
         this.incSpd = 4;
         this.incMgc = 2;
         this.incMdf = 2;
-        this.ele = 3;
+        this.ele = ELE_PLANT;
 
         this.skills = new List<SkillBase>();
         // Two skills, constructed new for this monster.
@@ -35,7 +35,7 @@ public class Chara00084 : CharaBase
         this.skills.Add(new Skill00098());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Six Item10003 then one Item10115, seven entries. Changing the number of copies changes
         // the list the drop code receives.
         this.dropItems.Add(new Item10003(1));

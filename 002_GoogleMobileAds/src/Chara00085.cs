@@ -27,14 +27,14 @@ public class Chara00085 : CharaBase
         this.incSpd = 3;
         this.incMgc = 3;
         this.incMdf = 4;
-        this.ele = 0;
+        this.ele = ELE_NONE;
 
         this.skills = new List<SkillBase>();
         // The only skill; the list has exactly one entry.
         this.skills.Add(new Skill00099());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Two each of Item10001 to Item10004, then one Item10006. Entry 86 uses the same list but
         // ends with Item10007 instead.
         this.dropItems.Add(new Item10001(1));

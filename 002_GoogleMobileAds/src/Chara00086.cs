@@ -28,14 +28,14 @@ public class Chara00086 : CharaBase
         this.incSpd = 4;
         this.incMgc = 2;
         this.incMdf = 2;
-        this.ele = 0;
+        this.ele = ELE_NONE;
 
         this.skills = new List<SkillBase>();
         // The single skill, Skill00100, unique to this entry.
         this.skills.Add(new Skill00100());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Same pairs of Item10001 to Item10004 as entry 85, but the last entry is Item10007. Each
         // list is built separately, so editing one leaves the other unchanged.
         this.dropItems.Add(new Item10001(1));

@@ -28,7 +28,7 @@ public class Chara00087 : CharaBase
         this.incSpd = 4;
         this.incMgc = 1;
         this.incMdf = 3;
-        this.ele = 0;
+        this.ele = ELE_NONE;
 
         this.skills = new List<SkillBase>();
         // Skill00005 is listed first, and the list keeps the order in which skills are added.
@@ -37,7 +37,7 @@ public class Chara00087 : CharaBase
         this.skills.Add(new Skill00102());
 
         //ドロップアイテム
-        this.dropItemPar = 25;
+        this.dropItemPar = DROP_ITEM_PAR_BASE;
         // Four Item10001 and one Item10007. Each copy is a separate list entry.
         this.dropItems.Add(new Item10001(1));
         this.dropItems.Add(new Item10001(1));

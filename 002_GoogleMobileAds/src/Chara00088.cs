@@ -31,12 +31,12 @@ public class Chara00088 : CharaBase
 		incSpd = 1;
 		incMgc = 4;
 		incMdf = 5;
-		ele = 3;
+		ele = ELE_PLANT;
 		skills = new List<SkillBase>();
 		skills.Add (new Skill00103());
 		skills.Add (new Skill00104()); 
 		skills.Add (new Skill00105()); 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		dropItems.Add (new Item10002(1));
 		dropItems.Add (new Item10002(1));
 		dropItems.Add (new Item10002(1));

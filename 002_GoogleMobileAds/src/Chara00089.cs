@@ -32,11 +32,11 @@ public class Chara00089 : CharaBase
 		incSpd = 3;
 		incMgc = 2;
 		incMdf = 2;
-		ele = 0;
+		ele = ELE_NONE;
 		skills = new List<SkillBase>();
 		skills.Add (new Skill00106 ());
 		skills.Add (new Skill00110 ());
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		dropItems.Add (new Item10002(1));
 		dropItems.Add (new Item10002(1));
 		dropItems.Add (new Item10002(1));

@@ -32,12 +32,12 @@ public class Chara00090 : CharaBase
 		incSpd = 4;
 		incMgc = 5;
 		incMdf = 2;
-		ele = 11;
+		ele = ELE_DENSETSU;
 		skills = new List<SkillBase>();
 		skills.Add (new Skill00107());
 		skills.Add (new Skill00108 ());
 		skills.Add (new Skill00109 ());
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		dropItems.Add (new Item10002(1));
 		dropItems.Add (new Item10002(1));
 		dropItems.Add (new Item10002(1));

@@ -31,12 +31,12 @@ public class Chara00091 : CharaBase
 		incSpd = 3;
 		incMgc = 4;
 		incMdf = 3;
-		ele = 4;
+		ele = ELE_WIND;
 		skills = new List<SkillBase>();
 		skills.Add (new Skill00117());
 		skills.Add (new Skill00118());
 		skills.Add (new Skill00119()); 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		dropItems.Add (new Item10002(1));
 		dropItems.Add (new Item10002(1));
 		dropItems.Add (new Item10002(1));

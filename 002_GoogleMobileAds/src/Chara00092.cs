@@ -30,12 +30,12 @@ public class Chara00092 : CharaBase
 		incSpd = 1;
 		incMgc = 2;
 		incMdf = 2;
-		ele = 7;
+		ele = ELE_GROUND;
 		skills = new List<SkillBase>();
 		skills.Add (new Skill00120());
 		skills.Add (new Skill00121()); 
 		// All four common drops are the same item, followed by one distinct item.
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		dropItems.Add (new Item10003(1));
 		dropItems.Add (new Item10003(1));
 		dropItems.Add (new Item10003(1));

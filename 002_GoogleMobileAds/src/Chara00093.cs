@@ -31,14 +31,14 @@ public class Chara00093 : CharaBase
 		incSpd = 3;
 		incMgc = 4;
 		incMdf = 3;
-		ele = 8;
+		ele = ELE_LIGHT;
 		skills = new List<SkillBase>();
 		// Reuses a skill class that is also used elsewhere, so editing that skill changes this
 		// monster too.
 		skills.Add (new Skill00036());
 		skills.Add (new Skill00122()); 
 		// Fourteen drop entries; repeated items stay as separate list elements.
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		dropItems.Add (new Item10001(1));
 		dropItems.Add (new Item10001(1));
 		dropItems.Add (new Item10001(1));

@@ -31,11 +31,11 @@ public class Chara00094 : CharaBase
 		incSpd = 3;
 		incMgc = 2;
 		incMdf = 3;
-		ele = 4;
+		ele = ELE_WIND;
 		skills = new List<SkillBase>();
 		skills.Add (new Skill00123());
 		skills.Add (new Skill00124()); 
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		dropItems.Add (new Item10002(1));
 		dropItems.Add (new Item10002(1));
 		dropItems.Add (new Item10002(1));

@@ -30,11 +30,11 @@ public class Chara00095 : CharaBase
 		incSpd = 2;
 		incMgc = 2;
 		incMdf = 2;
-		ele = 7;
+		ele = ELE_GROUND;
 		skills = new List<SkillBase>();
 		// This is the only monster in this set with a single skill.
 		skills.Add (new Skill00125());
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		dropItems.Add (new Item10003(1));
 		dropItems.Add (new Item10003(1));
 		dropItems.Add (new Item10003(1));

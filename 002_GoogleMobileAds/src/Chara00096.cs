@@ -31,11 +31,11 @@ public class Chara00096 : CharaBase
 		incSpd = 1;
 		incMgc = 3;
 		incMdf = 6;
-		ele = 2;
+		ele = ELE_WATER;
 		skills = new List<SkillBase>();
 		skills.Add (new Skill00126());
 		skills.Add (new Skill00127());
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		dropItems.Add (new Item10003(1));
 		dropItems.Add (new Item10003(1));
 		dropItems.Add (new Item10003(1));

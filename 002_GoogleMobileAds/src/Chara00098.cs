@@ -30,12 +30,12 @@ public class Chara00098 : CharaBase
 		incSpd = 3;
 		incMgc = 3;
 		incMdf = 4;
-		ele = 8;
+		ele = ELE_LIGHT;
 		skills = new List<SkillBase>();
 		skills.Add (new Skill00128());
 		skills.Add (new Skill00129());
 		skills.Add (new Skill00130());
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		dropItems.Add (new Item10006(1));
 		// Called last, after every field above is set.
 		enh ();

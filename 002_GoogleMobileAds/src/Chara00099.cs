@@ -30,12 +30,12 @@ public class Chara00099 : CharaBase
 		incSpd = 2;
 		incMgc = 3;
 		incMdf = 5;
-		ele = 9;
+		ele = ELE_DARK;
 		skills = new List<SkillBase>();
 		skills.Add (new Skill00131());
 		skills.Add (new Skill00132());
 		skills.Add (new Skill00133());
-		dropItemPar = 25;
+		dropItemPar = DROP_ITEM_PAR_BASE;
 		dropItems.Add (new Item10007(1));
 		// Called last, after every field above is set.
 		enh ();

@@ -30,7 +30,7 @@ public class Chara00100 : CharaBase
 		incSpd = 3;
 		incMgc = 3;
 		incMdf = 3;
-		ele = 9;
+		ele = ELE_DARK;
 		skills = new List<SkillBase>();
 		skills.Add (new Skill00134());
 		skills.Add (new Skill00135());

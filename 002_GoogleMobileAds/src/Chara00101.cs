@@ -30,7 +30,7 @@ public class Chara00101 : CharaBase
         incSpd = 3;
         incMgc = 3;
         incMdf = 3;
-        ele = 0;
+        ele = ELE_NONE;
 
         skills = new List<SkillBase>();
         skills.Add(new Skill00138());
@@ -38,7 +38,7 @@ public class Chara00101 : CharaBase
 
         // Drop list mixes several common items with one distinct item at the end; duplicates stay
         // as separate entries.
-        dropItemPar = 25;
+        dropItemPar = DROP_ITEM_PAR_BASE;
         dropItems.Add(new Item10001(1));
         dropItems.Add(new Item10001(1));
         dropItems.Add(new Item10002(1));

@@ -29,7 +29,7 @@ public class Chara00102 : CharaBase
         incSpd = 3;
         incMgc = 2;
         incMdf = 3;
-        ele = 0;
+        ele = ELE_NONE;
 
         skills = new List<SkillBase>();
         skills.Add(new Skill00140());
@@ -38,7 +38,7 @@ public class Chara00102 : CharaBase
 
         // Drop list mixes common items, with one distinct item at the end that Chara00103 also
         // lists.
-        dropItemPar = 25;
+        dropItemPar = DROP_ITEM_PAR_BASE;
         dropItems.Add(new Item10001(1));
         dropItems.Add(new Item10002(1));
         dropItems.Add(new Item10002(1));

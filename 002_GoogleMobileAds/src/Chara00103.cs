@@ -30,14 +30,14 @@ public class Chara00103 : CharaBase
         incSpd = 4;
         incMgc = 2;
         incMdf = 2;
-        ele = 0;
+        ele = ELE_NONE;
 
         skills = new List<SkillBase>();
         skills.Add(new Skill00022());
         skills.Add(new Skill00143());
         skills.Add(new Skill00144());
 
-        dropItemPar = 25;
+        dropItemPar = DROP_ITEM_PAR_BASE;
         dropItems.Add(new Item10001(1));
         dropItems.Add(new Item10001(1));
         dropItems.Add(new Item10001(1));

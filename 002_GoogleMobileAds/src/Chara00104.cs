@@ -30,7 +30,7 @@ public class Chara00104 : CharaBase
         incSpd = 3;
         incMgc = 5;
         incMdf = 4;
-        ele = 7;
+        ele = ELE_GROUND;
 
         skills = new List<SkillBase>();
         skills.Add(new Skill00145());
@@ -40,7 +40,7 @@ public class Chara00104 : CharaBase
 
         // Ten copies of the same common item precede the one distinct drop, making this the
         // longest single-item run here.
-        dropItemPar = 25;
+        dropItemPar = DROP_ITEM_PAR_BASE;
         dropItems.Add(new Item10001(1));
         dropItems.Add(new Item10001(1));
         dropItems.Add(new Item10001(1));

@@ -30,14 +30,14 @@ public class Chara00105 : CharaBase
         incSpd = 3;
         incMgc = 6;
         incMdf = 4;
-        ele = 1;
+        ele = ELE_FIRE;
 
         skills = new List<SkillBase>();
         skills.Add(new Skill00112());
         skills.Add(new Skill00149());
 
         // Eight copies of the same common item precede the one distinct drop.
-        dropItemPar = 25;
+        dropItemPar = DROP_ITEM_PAR_BASE;
         dropItems.Add(new Item10003(1));
         dropItems.Add(new Item10003(1));
         dropItems.Add(new Item10003(1));

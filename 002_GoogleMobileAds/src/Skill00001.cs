@@ -32,10 +32,10 @@ public class Skill00001 : SkillBase {
 		this.skillTime = 32;
 		
 		//属性
-		this.ele       = 0;
+		this.ele       = ELE_NONE;
 		
 		//物理攻撃
-		this.phy       = 1;
+		this.phy       = PHY_BUTSURI;
 		
 	}
 	

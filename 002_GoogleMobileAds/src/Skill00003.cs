@@ -26,13 +26,13 @@ public class Skill00003 : SkillBase {
 		this.pp        = ppMax;
 	
 		//属性
-		this.ele       = 0;
+		this.ele       = ELE_NONE;
 	
 		//物理攻撃
-		this.phy       = 1;
+		this.phy       = PHY_BUTSURI;
 	
 		// 追加効果を定義
-      	this.effectType = 1;
+      	this.effectType = EFFECT_TYPE_MAHI;
       	this.effectPar = 30;
 	}	
 }

@@ -26,10 +26,10 @@ public class Skill00004 : SkillBase {
 		this.pp        = ppMax;
 		
 		//属性
-		this.ele       = 0;
+		this.ele       = ELE_NONE;
 		
 		//物理攻撃
-		this.phy       = 1;
+		this.phy       = PHY_BUTSURI;
 
 		//追加効果
 		this.fluctPar = 30;

@@ -26,9 +26,9 @@ public class Skill00005 : SkillBase {
 		this.pp    = ppMax;
 	
 		//属性
-		this.ele       = 0;
+		this.ele       = ELE_NONE;
 	
 		//物理攻撃
-		this.phy       = 1;
+		this.phy       = PHY_BUTSURI;
 	}	
 }

@@ -26,9 +26,9 @@ public class Skill00007 : SkillBase {
 		this.pp    = ppMax;
 	
 		//属性
-		this.ele       = 6;
+		this.ele       = ELE_THUNDER;
 	
 		//物理攻撃
-		this.phy       = 1;
+		this.phy       = PHY_BUTSURI;
 	}	
 }

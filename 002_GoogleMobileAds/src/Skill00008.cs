@@ -27,10 +27,10 @@ public class Skill00008 : SkillBase {
 		this.pp    = ppMax;
 
 		//属性
-		this.ele       = 0;
+		this.ele       = ELE_NONE;
 
 		//物理攻撃
-		this.phy       = 0;
+		this.phy       = PHY_NONE;
 
 		//追加効果
 		fluctPar = 100;

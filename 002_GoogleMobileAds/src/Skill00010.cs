@@ -16,7 +16,7 @@ public class Skill00010 : SkillBase
 		this.ppMax=3;
 		pp=ppMax;
 		
-		this.ele=0;
-		this.phy=1;
+		this.ele=ELE_NONE;
+		this.phy=PHY_BUTSURI;
 	}
 }

@@ -16,8 +16,8 @@ public class Skill00013 : SkillBase
 		this.ppMax=12;
 		pp=ppMax;
 
-		this.ele=10;
-		this.phy=1;
+		this.ele=ELE_BEAST;
+		this.phy=PHY_BUTSURI;
 		
 		this.fluctPar=50;
 		this.fluctTargetDef=-20;

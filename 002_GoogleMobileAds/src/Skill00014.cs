@@ -16,7 +16,7 @@ public class Skill00014 : SkillBase
 		this.ppMax=15;
 		pp=ppMax;
 
-		this.ele=4;
-		this.phy=1;
+		this.ele=ELE_WIND;
+		this.phy=PHY_BUTSURI;
 	}
 }

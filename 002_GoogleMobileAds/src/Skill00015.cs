@@ -16,7 +16,7 @@ public class Skill00015 : SkillBase
 		this.ppMax=15;
 		pp=ppMax;
 		
-		this.ele=1;
-		this.phy=2;
+		this.ele=ELE_FIRE;
+		this.phy=PHY_TOKUSYU;
 	}
 }

@@ -16,8 +16,8 @@ public class Skill00017 : SkillBase
 		this.ppMax=11;
 		pp=ppMax;
 		
-		this.ele=5;
-		this.phy=1;
+		this.ele=ELE_ICE;
+		this.phy=PHY_BUTSURI;
 		
 		this.fluctPar=50;
 		this.fluctTargetSpd=-10;

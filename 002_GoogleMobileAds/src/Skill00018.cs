@@ -16,8 +16,8 @@ public class Skill00018 : SkillBase
 		this.ppMax=35;
 		pp=ppMax;
 
-		this.ele=5;
-		this.phy=1;
+		this.ele=ELE_ICE;
+		this.phy=PHY_BUTSURI;
 		
 		this.fluctPar=20;
 		this.fluctTargetMdf=-10;

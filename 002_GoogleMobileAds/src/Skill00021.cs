@@ -16,8 +16,8 @@ public class Skill00021 : SkillBase
 		this.ppMax=5;
 		pp=ppMax;
 		
-		this.ele=0;
-		this.phy=0;
+		this.ele=ELE_NONE;
+		this.phy=PHY_NONE;
 		
 		this.fluctPar=100;
 		this.fluctMySpd=100;

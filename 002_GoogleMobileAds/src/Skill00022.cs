@@ -13,8 +13,8 @@ public class Skill00022 : SkillBase
 		this.ppMax=35;
 		pp=ppMax;
 		
-		this.ele=0;
-		this.phy=1;
+		this.ele=ELE_NONE;
+		this.phy=PHY_BUTSURI;
 		
 		this.setsumei="はやさが威力に影響する";
 	}

@@ -16,8 +16,8 @@ public class Skill00023 : SkillBase
 		this.ppMax=20;
 		pp=ppMax;
 		
-		this.ele=9;
-		this.phy=2;
+		this.ele=ELE_DARK;
+		this.phy=PHY_TOKUSYU;
 		
 	}
 }

@@ -16,10 +16,10 @@ public class Skill00024 : SkillBase
 		this.ppMax=15;
 		pp=ppMax;
 		
-		this.ele=0;
-		this.phy=1;
+		this.ele=ELE_NONE;
+		this.phy=PHY_BUTSURI;
 		
-		this.effectType=1;
+		this.effectType=EFFECT_TYPE_MAHI;
 		this.effectPar=30;
 		
 	}

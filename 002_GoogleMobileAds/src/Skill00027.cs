@@ -16,8 +16,8 @@ public class Skill00027 : SkillBase
 		this.ppMax=5;
 		pp=ppMax;
 		
-		this.ele=0;
-		this.phy=1;
+		this.ele=ELE_NONE;
+		this.phy=PHY_BUTSURI;
 		
 		this.fluctPar=100;
 		this.fluctMyStr=70;

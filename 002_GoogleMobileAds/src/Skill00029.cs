@@ -16,8 +16,8 @@ public class Skill00029 : SkillBase
 		this.ppMax=3;
 		pp=ppMax;
 		
-		this.ele=6;
-		this.phy=2;
+		this.ele=ELE_THUNDER;
+		this.phy=PHY_TOKUSYU;
 		
 	}
 }

@@ -16,8 +16,8 @@ public class Skill00030 : SkillBase
 		this.ppMax=16;
 		pp=ppMax;
 		
-		this.ele=0;
-		this.phy=2;
+		this.ele=ELE_NONE;
+		this.phy=PHY_TOKUSYU;
 		
 	}
 }

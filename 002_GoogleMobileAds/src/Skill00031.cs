@@ -16,8 +16,8 @@ public class Skill00031 : SkillBase
 		this.ppMax=25;
 		pp=ppMax;
 		
-		this.ele=1;
-		this.phy=2;
+		this.ele=ELE_FIRE;
+		this.phy=PHY_TOKUSYU;
 		
 	}
 }

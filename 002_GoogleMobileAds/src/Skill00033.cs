@@ -16,8 +16,8 @@ public class Skill00033 : SkillBase
 		this.ppMax=23;
 		pp=ppMax;
 		
-		this.ele=1;
-		this.phy=2;
+		this.ele=ELE_FIRE;
+		this.phy=PHY_TOKUSYU;
 		
 	}
 }

@@ -16,8 +16,8 @@ public class Skill00035 : SkillBase
 		this.ppMax=3;
 		pp=ppMax;
 		
-		this.ele=8;
-		this.phy=2;
+		this.ele=ELE_LIGHT;
+		this.phy=PHY_TOKUSYU;
 		
 	}
 }

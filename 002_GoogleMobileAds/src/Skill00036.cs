@@ -16,8 +16,8 @@ public class Skill00036 : SkillBase
 		this.ppMax=16;
 		pp=ppMax;
 		
-		this.ele=8;
-		this.phy=2;
+		this.ele=ELE_LIGHT;
+		this.phy=PHY_TOKUSYU;
 		
 	}
 }

@@ -16,8 +16,8 @@ public class Skill00038 : SkillBase
 		this.ppMax=5;
 		pp=ppMax;
 		
-		this.ele=7;
-		this.phy=1;
+		this.ele=ELE_GROUND;
+		this.phy=PHY_BUTSURI;
 		
 	}
 }

@@ -16,8 +16,8 @@ public class Skill00041 : SkillBase
 		this.ppMax=15;
 		pp=ppMax;
 		
-		this.ele=6;
-		this.phy=2;
+		this.ele=ELE_THUNDER;
+		this.phy=PHY_TOKUSYU;
 		
 	}
 }

@@ -16,8 +16,8 @@ public class Skill00042 : SkillBase
 		this.ppMax=20;
 		pp=ppMax;
 		
-		this.ele=8;
-		this.phy=2;
+		this.ele=ELE_LIGHT;
+		this.phy=PHY_TOKUSYU;
 		
 	}
 }

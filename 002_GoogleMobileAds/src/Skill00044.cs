@@ -16,8 +16,8 @@ public class Skill00044 : SkillBase
 		this.ppMax=10;
 		pp=ppMax;
 		
-		this.ele=5;
-		this.phy=2;
+		this.ele=ELE_ICE;
+		this.phy=PHY_TOKUSYU;
 		
 	}
 }

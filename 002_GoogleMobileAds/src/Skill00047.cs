@@ -16,8 +16,8 @@ public class Skill00047 : SkillBase
 		this.ppMax=35;
 		pp=ppMax;
 		
-		this.ele=2;
-		this.phy=2;
+		this.ele=ELE_WATER;
+		this.phy=PHY_TOKUSYU;
 		
 	}
 }

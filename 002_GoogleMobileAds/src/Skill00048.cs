@@ -16,8 +16,8 @@ public class Skill00048 : SkillBase
 		this.ppMax=7;
 		pp=ppMax;
 		
-		this.ele=4;
-		this.phy=1;
+		this.ele=ELE_WIND;
+		this.phy=PHY_BUTSURI;
 		
 	}
 }

@@ -16,8 +16,8 @@ public class Skill00054 : SkillBase
 		this.ppMax=22;
 		pp=ppMax;
 		
-		this.ele=9;
-		this.phy=1;
+		this.ele=ELE_DARK;
+		this.phy=PHY_BUTSURI;
 		this.fluctPar=100;
 		this.fluctTargetSpd=-20;
 		

@@ -16,8 +16,8 @@ public class Skill00055 : SkillBase
 		this.ppMax=12;
 		pp=ppMax;
 		
-		this.ele=1;
-		this.phy=1;
+		this.ele=ELE_FIRE;
+		this.phy=PHY_BUTSURI;
 		
 	}
 }

@@ -16,8 +16,8 @@ public class Skill00056 : SkillBase
 		this.ppMax=7;
 		pp=ppMax;
 		
-		this.ele=6;
-		this.phy=1;
+		this.ele=ELE_THUNDER;
+		this.phy=PHY_BUTSURI;
 		
 	}
 }

@@ -16,8 +16,8 @@ public class Skill00058 : SkillBase
 		this.ppMax=35;
 		pp=ppMax;
 		
-		this.ele=0;
-		this.phy=1;
+		this.ele=ELE_NONE;
+		this.phy=PHY_BUTSURI;
 		
 	}
 }

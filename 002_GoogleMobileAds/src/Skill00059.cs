@@ -16,8 +16,8 @@ public class Skill00059 : SkillBase
 		this.ppMax=40;
 		pp=ppMax;
 		
-		this.ele=1;
-		this.phy=1;
+		this.ele=ELE_FIRE;
+		this.phy=PHY_BUTSURI;
 		
 	}
 }

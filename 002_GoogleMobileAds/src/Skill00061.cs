@@ -16,8 +16,8 @@ public class Skill00061 : SkillBase
 		this.ppMax=27;
 		pp=ppMax;
 		
-		this.ele=9;
-		this.phy=2;
+		this.ele=ELE_DARK;
+		this.phy=PHY_TOKUSYU;
 		
 		this.fluctPar=100;
 		this.fluctTargetHit=-10;

@@ -16,11 +16,11 @@ public class Skill00062 : SkillBase
 		this.ppMax=15;
 		pp=ppMax;
 		
-		this.ele=2;
-		this.phy=1;
+		this.ele=ELE_WATER;
+		this.phy=PHY_BUTSURI;
 		
 		this.effectPar=100;
-		this.effectType=2;
+		this.effectType=EFFECT_TYPE_DOKU;
 		
 	}
 }

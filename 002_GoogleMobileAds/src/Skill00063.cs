@@ -16,7 +16,7 @@ public class Skill00063 : SkillBase
 		this.ppMax=35;
 		pp=ppMax;
 		
-		this.ele=10;
-		this.phy=1;
+		this.ele=ELE_BEAST;
+		this.phy=PHY_BUTSURI;
 	}
 }

@@ -16,7 +16,7 @@ public class Skill00064 : SkillBase
 		this.ppMax=25;
 		pp=ppMax;
 		
-		this.ele=0;
-		this.phy=1;
+		this.ele=ELE_NONE;
+		this.phy=PHY_BUTSURI;
 	}
 }

@@ -11,8 +11,8 @@ public class Skill00066:SkillBase
 		ppMax = 5;
 		// pp copies ppMax, so ppMax must be assigned before this line.
 		pp = ppMax;
-		ele = 0;
-		phy = 2;
+		ele = ELE_NONE;
+		phy = PHY_TOKUSYU;
 		fluctPar = 100;fluctTargetStr =-50;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00067:SkillBase
 		skillPar = 100;
 		ppMax = 5;
 		pp = ppMax;
-		ele = 0;
-		phy = 2;
+		ele = ELE_NONE;
+		phy = PHY_TOKUSYU;
 		fluctPar = 100;fluctMyAve =50;
 	}
 }

@@ -9,7 +9,7 @@ public class Skill00069:SkillBase
 		skillPar = 90;
 		ppMax = 10;
 		pp = ppMax;
-		ele = 0;
-		phy = 1;
+		ele = ELE_NONE;
+		phy = PHY_BUTSURI;
 	}
 }

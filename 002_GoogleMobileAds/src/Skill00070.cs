@@ -9,7 +9,7 @@ public class Skill00070:SkillBase
 		skillPar = 95;
 		ppMax = 20;
 		pp = ppMax;
-		ele = 0;
-		phy = 1;
+		ele = ELE_NONE;
+		phy = PHY_BUTSURI;
 	}
 }

@@ -9,7 +9,7 @@ public class Skill00071:SkillBase
 		skillPar = 85;
 		ppMax = 15;
 		pp = ppMax;
-		ele = 0;
-		phy = 1;
+		ele = ELE_NONE;
+		phy = PHY_BUTSURI;
 	}
 }

@@ -9,7 +9,7 @@ public class Skill00073:SkillBase
 		skillPar = 90;
 		ppMax = 17;
 		pp = ppMax;
-		ele = 8;
-		phy = 1;
+		ele = ELE_LIGHT;
+		phy = PHY_BUTSURI;
 	}
 }

@@ -9,7 +9,7 @@ public class Skill00074:SkillBase
 		skillPar = 90;
 		ppMax = 8;
 		pp = ppMax;
-		ele = 11;
-		phy = 1;
+		ele = ELE_DENSETSU;
+		phy = PHY_BUTSURI;
 	}
 }

@@ -9,7 +9,7 @@ public class Skill00075:SkillBase
 		skillPar = 100;
 		ppMax = 15;
 		pp = ppMax;
-		ele = 8;
-		phy = 1;
+		ele = ELE_LIGHT;
+		phy = PHY_BUTSURI;
 	}
 }

@@ -9,7 +9,7 @@ public class Skill00076:SkillBase
 		skillPar = 100;
 		ppMax = 40;
 		pp = ppMax;
-		ele = 2;
-		phy = 2;
+		ele = ELE_WATER;
+		phy = PHY_TOKUSYU;
 	}
 }

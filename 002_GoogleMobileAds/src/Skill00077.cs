@@ -9,7 +9,7 @@ public class Skill00077:SkillBase
 		skillPar = 65;
 		ppMax = 10;
 		pp = ppMax;
-		ele = 4;
-		phy = 2;
+		ele = ELE_WIND;
+		phy = PHY_TOKUSYU;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00078:SkillBase
 		skillPar = 100;
 		ppMax = 20;
 		pp = ppMax;
-		ele = 7;
-		phy = 1;
+		ele = ELE_GROUND;
+		phy = PHY_BUTSURI;
 		fluctPar = 100;fluctMyDef=50;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00079:SkillBase
 		skillPar = 95;
 		ppMax = 33;
 		pp = ppMax;
-		ele = 9;
-		phy = 1;
+		ele = ELE_DARK;
+		phy = PHY_BUTSURI;
 		fluctPar = 50;fluctTargetMdf =-30;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00080:SkillBase
 		skillPar = 70;
 		ppMax = 15;
 		pp = ppMax;
-		ele = 3;
-		phy = 1;
-		effectPar = 100;effectType = 3;
+		ele = ELE_PLANT;
+		phy = PHY_BUTSURI;
+		effectPar = 100;effectType = EFFECT_TYPE_KISEI;
 	}
 }

@@ -9,7 +9,7 @@ public class Skill00082:SkillBase
 		skillPar = 95;
 		ppMax = 15;
 		pp = ppMax;
-		ele = 6;
-		phy = 1;
+		ele = ELE_THUNDER;
+		phy = PHY_BUTSURI;
 	}
 }

@@ -9,7 +9,7 @@ public class Skill00083:SkillBase
 		skillPar = 90;
 		ppMax = 15;
 		pp = ppMax;
-		ele = 1;
-		phy = 1;
+		ele = ELE_FIRE;
+		phy = PHY_BUTSURI;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00084:SkillBase
 		skillPar = 95;
 		ppMax = 35;
 		pp = ppMax;
-		ele = 0;
-		phy = 2;
+		ele = ELE_NONE;
+		phy = PHY_TOKUSYU;
 		fluctPar = 100;fluctMyMdf=20;fluctTargetMdf = -20;
 	}
 }

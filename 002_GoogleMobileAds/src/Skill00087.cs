@@ -9,7 +9,7 @@ public class Skill00087:SkillBase
 		skillPar = 65;
 		ppMax = 5;
 		pp = ppMax;
-		ele = 0;
-		phy = 1;
+		ele = ELE_NONE;
+		phy = PHY_BUTSURI;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00088:SkillBase
 		skillPar = 100;
 		ppMax = 35;
 		pp = ppMax;
-		ele = 0;
-		phy = 1;
-		effectPar = 30;effectType = 1;
+		ele = ELE_NONE;
+		phy = PHY_BUTSURI;
+		effectPar = 30;effectType = EFFECT_TYPE_MAHI;
 	}
 }

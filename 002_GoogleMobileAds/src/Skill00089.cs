@@ -9,8 +9,8 @@ public class Skill00089:SkillBase
 		skillPar = 100;
 		ppMax = 20;
 		pp = ppMax;
-		ele = 0;
-		phy = 0;
+		ele = ELE_NONE;
+		phy = PHY_NONE;
 		fluctPar = 100;fluctTargetStr =-50;fluctMyMdf=50;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00092:SkillBase
 		skillPar = 100;
 		ppMax = 35;
 		pp = ppMax;
-		ele = 0;
-		phy = 2;
+		ele = ELE_NONE;
+		phy = PHY_TOKUSYU;
 		fluctPar = 50;fluctTargetSpd=-50;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00094:SkillBase
 		skillPar = 100;
 		ppMax = 20;
 		pp = ppMax;
-		ele = 5;
-		phy = 2;
+		ele = ELE_ICE;
+		phy = PHY_TOKUSYU;
 		fluctPar = 100;fluctTargetMgc=-20;
 	}
 }

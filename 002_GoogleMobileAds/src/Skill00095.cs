@@ -9,8 +9,8 @@ public class Skill00095:SkillBase
 		skillPar = 80;
 		ppMax = 5;
 		pp = ppMax;
-		ele = 5;
-		phy = 2;
+		ele = ELE_ICE;
+		phy = PHY_TOKUSYU;
 		fluctPar = 100;fluctMyMgc=-80;
 	}
 }

@@ -9,7 +9,7 @@ public class Skill00097:SkillBase
 		skillPar = 100;
 		ppMax = 20;
 		pp = ppMax;
-		ele = 3;
-		phy = 1;
+		ele = ELE_PLANT;
+		phy = PHY_BUTSURI;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00098:SkillBase
 		skillPar = 90;
 		ppMax = 8;
 		pp = ppMax;
-		ele = 3;
-		phy = 2;
+		ele = ELE_PLANT;
+		phy = PHY_TOKUSYU;
 		fluctPar = 100;fluctTargetStr=50;
 	}
 }

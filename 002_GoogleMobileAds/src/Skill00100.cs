@@ -9,8 +9,8 @@ public class Skill00100:SkillBase
 		skillPar = 95;
 		ppMax = 30;
 		pp = ppMax;
-		ele = 0;
-		phy = 1;
+		ele = ELE_NONE;
+		phy = PHY_BUTSURI;
 		fluctPar = 100;fluctTargetDef=-40;
 	}
 }

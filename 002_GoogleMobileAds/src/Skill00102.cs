@@ -9,7 +9,7 @@ public class Skill00102:SkillBase
 		skillPar = 90;
 		ppMax = 15;
 		pp = ppMax;
-		ele = 4;
-		phy = 1;
+		ele = ELE_WIND;
+		phy = PHY_BUTSURI;
 	}
 }

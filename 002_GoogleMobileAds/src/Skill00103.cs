@@ -9,7 +9,7 @@ public class Skill00103:SkillBase
 		skillPar = 80;
 		ppMax = 30;
 		pp = ppMax;
-		ele = 3;
-		phy = 2;
+		ele = ELE_PLANT;
+		phy = PHY_TOKUSYU;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00105:SkillBase
 		skillPar = 65;
 		ppMax = 15;
 		pp = ppMax;
-		ele = 3;
-		phy = 0;
-		effectPar = 100;effectType = 1;
+		ele = ELE_PLANT;
+		phy = PHY_NONE;
+		effectPar = 100;effectType = EFFECT_TYPE_MAHI;
 	}
 }

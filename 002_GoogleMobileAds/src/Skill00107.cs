@@ -9,7 +9,7 @@ public class Skill00107:SkillBase
 		skillPar = 100;
 		ppMax = 7;
 		pp = ppMax;
-		ele = 4;
-		phy = 2;
+		ele = ELE_WIND;
+		phy = PHY_TOKUSYU;
 	}
 }

@@ -9,7 +9,7 @@ public class Skill00108:SkillBase
 		skillPar = 100;
 		ppMax = 7;
 		pp = ppMax;
-		ele = 0;
-		phy = 1;
+		ele = ELE_NONE;
+		phy = PHY_BUTSURI;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00109:SkillBase
 		skillPar = 100;
 		ppMax = 20;
 		pp = ppMax;
-		ele = 3;
-		phy = 1;
-		effectPar = 50;effectType = 3;
+		ele = ELE_PLANT;
+		phy = PHY_BUTSURI;
+		effectPar = 50;effectType = EFFECT_TYPE_KISEI;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00111:SkillBase
 		skillPar = 100;
 		ppMax = 20;
 		pp = ppMax;
-		ele = 0;
-		phy = 3;
-		skillType = 1;
+		ele = ELE_NONE;
+		phy = PHY_KAIHUKU;
+		skillType = SKILL_TYPE_RECOVER;
 	}
 }

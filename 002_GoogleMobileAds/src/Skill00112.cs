@@ -9,7 +9,7 @@ public class Skill00112:SkillBase
 		skillPar = 100;
 		ppMax = 20;
 		pp = ppMax;
-		ele = 1;
-		phy = 2;
+		ele = ELE_FIRE;
+		phy = PHY_TOKUSYU;
 	}
 }

@@ -9,7 +9,7 @@ public class Skill00113:SkillBase
 		skillPar = 100;
 		ppMax = 20;
 		pp = ppMax;
-		ele = 6;
-		phy = 2;
+		ele = ELE_THUNDER;
+		phy = PHY_TOKUSYU;
 	}
 }

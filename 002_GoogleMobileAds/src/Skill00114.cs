@@ -9,7 +9,7 @@ public class Skill00114:SkillBase
 		skillPar = 100;
 		ppMax = 20;
 		pp = ppMax;
-		ele = 4;
-		phy = 2;
+		ele = ELE_WIND;
+		phy = PHY_TOKUSYU;
 	}
 }

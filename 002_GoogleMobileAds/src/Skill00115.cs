@@ -9,7 +9,7 @@ public class Skill00115:SkillBase
 		skillPar = 100;
 		ppMax = 20;
 		pp = ppMax;
-		ele = 5;
-		phy = 2;
+		ele = ELE_ICE;
+		phy = PHY_TOKUSYU;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00117:SkillBase
 		skillPar = 60;
 		ppMax = 15;
 		pp = ppMax;
-		ele = 0;
-		phy = 0;
+		ele = ELE_NONE;
+		phy = PHY_NONE;
 		fluctPar = 100;fluctTargetStr=-50;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00118:SkillBase
 		skillPar = 100;
 		ppMax = 30;
 		pp = ppMax;
-		ele = 10;
-		phy = 1;
+		ele = ELE_BEAST;
+		phy = PHY_BUTSURI;
 		fluctPar = 50;fluctTargetDef=-10;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00119:SkillBase
 		skillPar = 90;
 		ppMax = 10;
 		pp = ppMax;
-		ele = 4;
-		phy = 2;
+		ele = ELE_WIND;
+		phy = PHY_TOKUSYU;
 		fluctPar = 100;fluctTargetSpd= -20;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00120:SkillBase
 		skillPar = 100;
 		ppMax = 15;
 		pp = ppMax;
-		ele = 7;
-		phy = 2;
+		ele = ELE_GROUND;
+		phy = PHY_TOKUSYU;
 		fluctPar = 100;fluctTargetHit= -10;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00121:SkillBase
 		skillPar = 100;
 		ppMax = 10;
 		pp = ppMax;
-		ele = 7;
-		phy = 1;
+		ele = ELE_GROUND;
+		phy = PHY_BUTSURI;
 		fluctPar = 20;fluctTargetSpd=-50;
 	}
 }

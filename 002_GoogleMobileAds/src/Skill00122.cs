@@ -9,8 +9,8 @@ public class Skill00122:SkillBase
 		skillPar = 95;
 		ppMax = 10;
 		pp = ppMax;
-		ele = 8;
-		phy = 2;
+		ele = ELE_LIGHT;
+		phy = PHY_TOKUSYU;
 		fluctPar = 50;fluctTargetStr=-20;
 	}
 }

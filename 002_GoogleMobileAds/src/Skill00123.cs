@@ -9,8 +9,8 @@ public class Skill00123:SkillBase
 		skillPar = 85;
 		ppMax = 20;
 		pp = ppMax;
-		ele = 0;
-		phy = 1;
+		ele = ELE_NONE;
+		phy = PHY_BUTSURI;
 		fluctPar = 30;fluctMyStr = 20;
 	}
 }

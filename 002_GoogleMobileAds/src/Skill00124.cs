@@ -9,8 +9,8 @@ public class Skill00124:SkillBase
 		skillPar = 100;
 		ppMax = 10;
 		pp = ppMax;
-		ele = 0;
-		phy = 1;
+		ele = ELE_NONE;
+		phy = PHY_BUTSURI;
 		fluctPar = 100;fluctMyDef=30;
 	}
 }

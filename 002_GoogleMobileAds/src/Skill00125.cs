@@ -9,8 +9,8 @@ public class Skill00125:SkillBase
 		skillPar = 80;
 		ppMax = 35;
 		pp = ppMax;
-		ele = 7;
-		phy = 1;
+		ele = ELE_GROUND;
+		phy = PHY_BUTSURI;
 		fluctPar = 50;fluctTargetDef=-10;
 	}
 }

@@ -9,11 +9,11 @@ public class Skill00126:SkillBase
 		skillPar = 100;
 		ppMax = 30;
 		pp = ppMax;
-		ele = 0;
-		phy = 1;
+		ele = ELE_NONE;
+		phy = PHY_BUTSURI;
 		damageMirror = true;
 		damageMirrorPar = 200;
-		damageMirrorPhy = 1;
+		damageMirrorPhy = PHY_BUTSURI;
 		// damageMirrorPar 200 matches this text's doubling; damageMirrorPhy 1 selects physical
 		// hits.
 		setsumei = "受けた物理技のダメージを2倍で返す";

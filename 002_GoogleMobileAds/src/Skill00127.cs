@@ -9,11 +9,11 @@ public class Skill00127:SkillBase
 		skillPar = 100;
 		ppMax = 30;
 		pp = ppMax;
-		ele = 0;
-		phy = 1;
+		ele = ELE_NONE;
+		phy = PHY_BUTSURI;
 		damageMirror = true;
 		damageMirrorPar = 200;
-		damageMirrorPhy = 2;
+		damageMirrorPhy = PHY_TOKUSYU;
 		// damageMirrorPar 200 matches this text's doubling; damageMirrorPhy 2 selects special
 		// hits.
 		setsumei = "受けた特殊技のダメージを2倍で返す";

@@ -9,8 +9,8 @@ public class Skill00129:SkillBase
 		skillPar = 100;
 		ppMax = 5;
 		pp = ppMax;
-		ele = 8;
-		phy = 2;
+		ele = ELE_LIGHT;
+		phy = PHY_TOKUSYU;
 		fluctPar = 100;fluctMyMgc=-50;
 	}
 }

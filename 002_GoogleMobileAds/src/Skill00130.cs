@@ -9,8 +9,8 @@ public class Skill00130:SkillBase
 		skillPar = 100;
 		ppMax = 10;
 		pp = ppMax;
-		ele = 4;
-		phy = 2;
-		effectPar = 30;effectType = 1;
+		ele = ELE_WIND;
+		phy = PHY_TOKUSYU;
+		effectPar = 30;effectType = EFFECT_TYPE_MAHI;
 	}
 }

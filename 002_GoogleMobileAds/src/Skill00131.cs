@@ -9,9 +9,9 @@ public class Skill00131:SkillBase
 		skillPar = 100;
 		ppMax = 10;
 		pp = ppMax;
-		ele = 9;
-		phy = 2;
-		effectPar = 50;effectType = 2;
+		ele = ELE_DARK;
+		phy = PHY_TOKUSYU;
+		effectPar = 50;effectType = EFFECT_TYPE_DOKU;
 		fluctPar = 50;fluctTargetMgc =-20;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00132:SkillBase
 		skillPar = 100;
 		ppMax = 5;
 		pp = ppMax;
-		ele = 9;
-		phy = 2;
+		ele = ELE_DARK;
+		phy = PHY_TOKUSYU;
 		fluctPar = 20;fluctTargetMdf=-20;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00133:SkillBase
 		skillPar = 100;
 		ppMax = 5;
 		pp = ppMax;
-		ele = 9;
-		phy = 2;
-		effectPar = 30;effectType = 1;
+		ele = ELE_DARK;
+		phy = PHY_TOKUSYU;
+		effectPar = 30;effectType = EFFECT_TYPE_MAHI;
 	}
 }

@@ -9,7 +9,7 @@ public class Skill00134:SkillBase
 		skillPar = 7379287;
 		ppMax = 23;
 		pp = ppMax;
-		ele = 9;
-		phy = 1;
+		ele = ELE_DARK;
+		phy = PHY_BUTSURI;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00136:SkillBase
 		skillPar = 6757139;
 		ppMax = 29;
 		pp = ppMax;
-		ele = 9;
-		phy = 2;
+		ele = ELE_DARK;
+		phy = PHY_TOKUSYU;
 		fluctPar = 4547;fluctTargetSpd=5009;
 	}
 }

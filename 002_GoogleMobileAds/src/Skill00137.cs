@@ -9,8 +9,8 @@ public class Skill00137:SkillBase
 		skillPar = 97;
 		ppMax = 11;
 		pp = ppMax;
-		ele = 9;
-		phy = 1;
-		effectPar = 239;effectType = 3;
+		ele = ELE_DARK;
+		phy = PHY_BUTSURI;
+		effectPar = 239;effectType = EFFECT_TYPE_KISEI;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00138:SkillBase
 		skillPar = 100;
 		ppMax = 25;
 		pp = ppMax;
-		ele = 0;
-		phy = 1;
+		ele = ELE_NONE;
+		phy = PHY_BUTSURI;
 		fluctPar = 100;fluctTargetStr =-20;
 	}
 }

@@ -9,7 +9,7 @@ public class Skill00141:SkillBase
 		skillPar = 100;
 		ppMax = 1;
 		pp = ppMax;
-		ele = 6;
-		phy = 1;
+		ele = ELE_THUNDER;
+		phy = PHY_BUTSURI;
 	}
 }

@@ -9,8 +9,8 @@ public class Skill00145:SkillBase
 		skillPar = 10;
 		ppMax = 10;
 		pp = ppMax;
-		ele = 0;
-		phy = 0;
-		effectPar = 100;effectType = 4;
+		ele = ELE_NONE;
+		phy = PHY_NONE;
+		effectPar = 100;effectType = EFFECT_TYPE_SEKIKA;
 	}
 }
