@@ -11,13 +11,13 @@ public class BattleEnemyPlayerNameScript : MonoBehaviour {
 		// Only modes 0 and 1 set the label; any other mode leaves the Text as set in the scene.
 		switch (CommonStatus.battleMode) {
 
-		case 0:
+		case CommonStatus.BATTLE_MODE_TAISEN:
 			// enemyPlayerName must be set before this screen starts; if it is null the label shows
 			// only the prefix.
 			this.GetComponent<Text> ().text = "対戦相手 ＞＞" + BattleEnemyPlayerNameScript.enemyPlayerName;
 			break;
 
-		case 1:
+		case CommonStatus.BATTLE_MODE_YASEI:
 			// Cleared so the tutorial battle shows no opponent name.
 			this.GetComponent<Text> ().text = string.Empty;
 			break;

@@ -322,11 +322,11 @@ public class BattleEnemyScript : MonoBehaviour
         switch (chara.ail)
         {
             // 状態なし
-            case 0:
+            case CharaBase.AIL_NONE:
                 break;
 
             // しびれ
-            case 1:
+            case CharaBase.AIL_MAHI:
                 if (chara.ailCheck() == false)
                 {
                     messageScript.messageInput("てきの " + chara.name + " は 足が痺れたようだ！");
@@ -338,7 +338,7 @@ public class BattleEnemyScript : MonoBehaviour
                 break;
 
             // 毒
-            case 2:
+            case CharaBase.AIL_DOKU:
                 // Poison and the parasite ailment go through the HP drain step after the message
                 // instead of ending the turn.
                 if (chara.ailCheck() == false)
@@ -352,7 +352,7 @@ public class BattleEnemyScript : MonoBehaviour
                 break;
 
             // やどる
-            case 3:
+            case CharaBase.AIL_KISEI:
                 if (chara.ailCheck() == false)
                 {
                     aliMesMotion = true;
@@ -364,7 +364,7 @@ public class BattleEnemyScript : MonoBehaviour
                 break;
 
             // 麻痺
-            case 4:
+            case CharaBase.AIL_SEKIKA:
                 if (chara.ailCheck() == false)
                 {
                     messageScript.messageInput("てきの " + chara.name + " は 石化してうごけない！");
@@ -402,32 +402,32 @@ public class BattleEnemyScript : MonoBehaviour
                 switch (chara.ail)
                 {
                     // 状態なし
-                    case 0:
+                    case CharaBase.AIL_NONE:
                         break;
 
                     // しびれ
-                    case 1:
+                    case CharaBase.AIL_MAHI:
                         aliMesMotion = false;
                         aliMesCnt = 0;
                         attackEndMotion = true;
                         break;
 
                     // 毒
-                    case 2:
+                    case CharaBase.AIL_DOKU:
                         aliMesMotion = false;
                         aliMesCnt = 0;
                         dokuHpMotion = true;
                         break;
 
                     // やどる
-                    case 3:
+                    case CharaBase.AIL_KISEI:
                         aliMesMotion = false;
                         aliMesCnt = 0;
                         dokuHpMotion = true;
                         break;
 
                     // 麻痺
-                    case 4:
+                    case CharaBase.AIL_SEKIKA:
                         aliMesMotion = false;
                         aliMesCnt = 0;
                         attackEndMotion = true;

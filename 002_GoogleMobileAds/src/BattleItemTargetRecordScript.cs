@@ -47,7 +47,7 @@ public class BattleItemTargetRecordScript : MonoBehaviour
         switch (item.itemType)
         {
             //回復薬
-            case 1:
+            case ItemBase.ITEM_TYPE_SYOUHI:
                 //消費
                 syouhi();
                 break;
@@ -63,12 +63,12 @@ public class BattleItemTargetRecordScript : MonoBehaviour
         switch (item.syouhiType)
         {
             //直接使われる系
-            case 0:
+            case ItemBase.SYOUHI_TYPE_KAIHUKU:
                 //効果の発動
                 skillExec();
                 break;
             //対象キャラが使う系
-            case 1:
+            case ItemBase.SYOUHI_TYPE_DAMAGE:
                 //効果の発動
                 skillExec();
                 break;

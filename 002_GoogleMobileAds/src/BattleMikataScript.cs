@@ -176,11 +176,11 @@ public class BattleMikataScript : MonoBehaviour {
         switch (CommonStatus.battleMode)
         {
             // たいせん
-            case 0:
+            case CommonStatus.BATTLE_MODE_TAISEN:
                 break;
 
             // ぼうけん
-            case 1:
+            case CommonStatus.BATTLE_MODE_YASEI:
                 break;
 
         }
@@ -312,10 +312,10 @@ public class BattleMikataScript : MonoBehaviour {
 
         switch (chara.ail)
         {
-            case 0:
+            case CharaBase.AIL_NONE:
                 break;
 
-            case 1:
+            case CharaBase.AIL_MAHI:
                 // When the ailment check fails, the move is replaced by an ailment message; after
                 // aliMesTime frames updateAttack decides the follow-up from chara.ail.
                 if (!chara.ailCheck())
@@ -330,7 +330,7 @@ public class BattleMikataScript : MonoBehaviour {
                 }
                 break;
 
-            case 2:
+            case CharaBase.AIL_DOKU:
                 if (!chara.ailCheck())
                 {
                     messageScript.messageInput(chara.name + " は 毒に蝕まれている！");
@@ -342,7 +342,7 @@ public class BattleMikataScript : MonoBehaviour {
                 }
                 break;
 
-            case 3:
+            case CharaBase.AIL_KISEI:
                 if (!chara.ailCheck())
                 {
                     aliMesMotion = true;
@@ -354,7 +354,7 @@ public class BattleMikataScript : MonoBehaviour {
                 }
                 break;
 
-            case 4:
+            case CharaBase.AIL_SEKIKA:
                 if (!chara.ailCheck())
                 {
                     messageScript.messageInput(chara.name + " は 石化してうごけない！");
@@ -390,10 +390,10 @@ public class BattleMikataScript : MonoBehaviour {
             {
                 switch (chara.ail)
                 {
-                    case 0:
+                    case CharaBase.AIL_NONE:
                         break;
 
-                    case 1:
+                    case CharaBase.AIL_MAHI:
                         // Paralysis (1) and petrification (4) lose the turn with no HP change;
                         // poison (2) and parasite (3) first animate the HP loss.
                         aliMesMotion = false;
@@ -403,7 +403,7 @@ public class BattleMikataScript : MonoBehaviour {
                         
                         break;
 
-                    case 2:
+                    case CharaBase.AIL_DOKU:
                         aliMesMotion = false;
                         aliMesCnt = 0;
 
@@ -411,7 +411,7 @@ public class BattleMikataScript : MonoBehaviour {
 
                         break;
 
-                    case 3:
+                    case CharaBase.AIL_KISEI:
                         aliMesMotion = false;
                         aliMesCnt = 0;
                         
@@ -419,7 +419,7 @@ public class BattleMikataScript : MonoBehaviour {
 
                         break;
 
-                    case 4:
+                    case CharaBase.AIL_SEKIKA:
                         aliMesMotion = false;
                         aliMesCnt   = 0;
 
@@ -484,13 +484,13 @@ public class BattleMikataScript : MonoBehaviour {
             switch(skill.skillType)
             {
                 // 攻撃魔法
-                case 0:
+                case SkillBase.SKILL_TYPE_DAMAGE:
                     // The motion is called every frame of the skill, so it can animate frame by
                     // frame; recovery moves play no motion.
                     skill.callMotion(mikataAnimator, enemyAnimator,false);
                     break;
                     // 回復魔法
-                case 1:
+                case SkillBase.SKILL_TYPE_RECOVER:
                     break;
             }
 
@@ -517,7 +517,7 @@ public class BattleMikataScript : MonoBehaviour {
                 switch (skill.skillType)
                 {
                     // 攻撃魔法
-                    case 0:
+                    case SkillBase.SKILL_TYPE_DAMAGE:
                         // A true result plays the enemy's damage animation first; false goes
                         // straight to the HP bar animation.
                         if (skill.exec(chara, enemyScript.chara, this.gameObject, enemyScript.gameObject))
@@ -531,7 +531,7 @@ public class BattleMikataScript : MonoBehaviour {
 
                         break;
                     // 回復魔法
-                    case 1:
+                    case SkillBase.SKILL_TYPE_RECOVER:
                         skill.recover(chara, enemyScript.chara);
                         mikataHpMotion = true;
                         break;
@@ -814,9 +814,9 @@ public class BattleMikataScript : MonoBehaviour {
                     messageScript.messageInput(chara.name + " は レベルアップした！");
                 } else
                 {
-                    if (CommonStatus.battleMode == 1)
+                    if (CommonStatus.battleMode == CommonStatus.BATTLE_MODE_YASEI)
                     {
-                        // Item drops only happen in adventure mode (battleMode 1); a null drop
+                        // Item drops only happen in adventure mode; a null drop
                         // ends the turn without the drop message.
                         dropItem = enemyScript.chara.itemDrop();
                         if (dropItem != null)
@@ -848,7 +848,7 @@ public class BattleMikataScript : MonoBehaviour {
                 levelupMsgMotion = false;
                 levelupMsgTimeCnt = 0;
 
-                if (CommonStatus.battleMode == 1)
+                if (CommonStatus.battleMode == CommonStatus.BATTLE_MODE_YASEI)
                 {
                     dropItem = enemyScript.chara.itemDrop();
                     if (dropItem != null)
@@ -1001,13 +1001,13 @@ public class BattleMikataScript : MonoBehaviour {
         switch (CommonStatus.battleMode)
         {
             // たいせん
-            case 0:
+            case CommonStatus.BATTLE_MODE_TAISEN:
                 TaisenResultScript.win = false;
                 SceneChanger.goScene("TaisenResult");
                 break;
 
             // ぼうけん
-            case 1:
+            case CommonStatus.BATTLE_MODE_YASEI:
                 // In adventure mode, losing every fighter goes to "Bouken"; otherwise the previous
                 // scene is restored.
                 if (CommonStatus.charaBox.getSeizonBattleMember() == 0)

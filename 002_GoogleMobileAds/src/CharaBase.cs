@@ -436,7 +436,7 @@ public class CharaBase
 		public void initStatus()
 		{
 				// Clearing the ailment here means any stat recalculation also cures the character.
-				ail			= 0;
+				ail			= AIL_NONE;
 				strPar		= 100L;
 				defPar		= 100L;
 				spdPar		= 100L;
@@ -446,7 +446,7 @@ public class CharaBase
 				avePar		= 100L;
 
 				beforeHidamage = 0;
-				beforeHidamagePhy = 0;
+				beforeHidamagePhy = SkillBase.PHY_NONE;
 		}
 		
 		//----------------------------------------------------------------//

@@ -41,7 +41,7 @@ public class FieldPlayerFootAtariScript : MonoBehaviour {
             } else {
                 CommonStatus.battleFlg = true;
                 // Battle mode 1 is the value field encounters set.
-                CommonStatus.battleMode = 1;
+                CommonStatus.battleMode = CommonStatus.BATTLE_MODE_YASEI;
 
                 //冒険メンバーの読み込み  
                 CommonStatus.charaBox.initStatusBoukenMember();

@@ -14,11 +14,11 @@ public class GiveupPopupButtonScript : MonoBehaviour {
         switch(CommonStatus.battleMode)
         {
             // たいせん
-            case 0:
+            case CommonStatus.BATTLE_MODE_TAISEN:
                 break;
 
             // ぼうけん
-            case 1:
+            case CommonStatus.BATTLE_MODE_YASEI:
                 // Adventure mode asks about fleeing instead; battle mode keeps the text the popup
                 // already has.
                 GameObject.Find("GiveupPopupText").GetComponent<Text>().text = "戦闘から逃げますか？";
@@ -42,13 +42,13 @@ public class GiveupPopupButtonScript : MonoBehaviour {
         switch (CommonStatus.battleMode)
         {
             // たいせん
-            case 0:
+            case CommonStatus.BATTLE_MODE_TAISEN:
                 TaisenResultScript.win = false;
                 SceneChanger.goScene("TaisenResult");
                 break;
 
             // ぼうけん
-            case 1:
+            case CommonStatus.BATTLE_MODE_YASEI:
                 SceneChanger.backScene();
                 break;
 

@@ -42,15 +42,15 @@ public class MochimonoPopupScript : MonoBehaviour
                 case 0:
                     newObj.transform.Find("MochimonoTypeText").GetComponent<Text>().text = "武器";
                     // Find returns the first match only, so at most one item per type is shown.
-                    putItem = chara.items.Find(x => x.mochimonoType == 1);
+                    putItem = chara.items.Find(x => x.mochimonoType == ItemBase.MOCHIMONOTYPE_BUKI);
                     break;
                 case 1:
                     newObj.transform.Find("MochimonoTypeText").GetComponent<Text>().text = "防具";
-                    putItem = chara.items.Find(x => x.mochimonoType == 2);
+                    putItem = chara.items.Find(x => x.mochimonoType == ItemBase.MOCHIMONOTYPE_BOUGU);
                     break;
                 case 2:
                     newObj.transform.Find("MochimonoTypeText").GetComponent<Text>().text = "アイテム";
-                    putItem = chara.items.Find(x => x.mochimonoType == 3);
+                    putItem = chara.items.Find(x => x.mochimonoType == ItemBase.MOCHIMONOTYPE_ITEM);
                     break;
             }
             newObj.GetComponent<MochimonoRecordScript>().putItem = putItem;
@@ -66,7 +66,7 @@ public class MochimonoPopupScript : MonoBehaviour
                 switch (putItem.itemType)
                 {
                     // itemType 3 shows its bonus and list text; other types show a count instead.
-                    case 3:
+                    case ItemBase.ITEM_TYPE_MOCHIMONO:
                         if (putItem.hosei == 0L)
                         {
                             nameText.text = putItem.name;

@@ -27,7 +27,7 @@ public class MochimonoSelectPopupScript : MonoBehaviour {
 		// get all items
 		List<ItemBase> items = CommonStatus.itemBox.items;
 		// filter by item type
-		items = CommonStatus.itemBox.items.FindAll(x => x.itemType == 3);
+		items = CommonStatus.itemBox.items.FindAll(x => x.itemType == ItemBase.ITEM_TYPE_MOCHIMONO);
 		// sort
 		items.Sort((a, b) =>
 			{
@@ -48,13 +48,13 @@ public class MochimonoSelectPopupScript : MonoBehaviour {
         switch (mochimonoRecordIndex)
         {
             case 0:
-                items = items.FindAll(x => x.mochimonoType == 1);
+                items = items.FindAll(x => x.mochimonoType == ItemBase.MOCHIMONOTYPE_BUKI);
                 break;
             case 1:
-                items = items.FindAll(x => x.mochimonoType == 2);
+                items = items.FindAll(x => x.mochimonoType == ItemBase.MOCHIMONOTYPE_BOUGU);
                 break;
             case 2:
-                items = items.FindAll(x => x.mochimonoType == 3);
+                items = items.FindAll(x => x.mochimonoType == ItemBase.MOCHIMONOTYPE_ITEM);
                 break;
         }
 

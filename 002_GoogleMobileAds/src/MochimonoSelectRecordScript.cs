@@ -28,7 +28,7 @@ public class MochimonoSelectRecordScript : MonoBehaviour {
         mochimonoSelectImage.sprite = Resources.Load<Sprite>(item.getImagePath());
         switch (item.itemType)
         {
-            case 3:
+            case ItemBase.ITEM_TYPE_MOCHIMONO:
                 if (item.hosei == 0L)
                 {
                     mochimonoNameText.text = item.name;

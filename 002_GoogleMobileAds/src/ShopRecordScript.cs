@@ -34,13 +34,13 @@ public class ShopRecordScript : MonoBehaviour
 
         switch (shopItem.buyType)
         {
-            case 0:
+            case ShopItemBase.BUY_TYPE_MONEY:
                 ishiImage.gameObject.SetActive(false);
                 ishiNumText.gameObject.SetActive(false);
                 moneyText.gameObject.SetActive(true);
                 moneyText.text = "\\" + shopItem.buyMoney;
                 break;
-            case 1:
+            case ShopItemBase.BUY_TYPE_ISHI:
                 ishiImage.gameObject.SetActive(true);
                 ishiNumText.gameObject.SetActive(true);
                 ishiNumText.text = "x" + shopItem.buyIshiNum;
@@ -66,7 +66,7 @@ public class ShopRecordScript : MonoBehaviour
 
         switch (shopItem.buyType)
         {
-            case 0:
+            case ShopItemBase.BUY_TYPE_MONEY:
                 if (shopItem.productID != null)
                 {
                     GetComponent<ShopPurchaser>().BuyConsumable(shopItem.productID);
@@ -79,7 +79,7 @@ public class ShopRecordScript : MonoBehaviour
 
 
                 break;
-            case 1:
+            case ShopItemBase.BUY_TYPE_ISHI:
                 CommonStatus.itemBox.loadIshiNumForShopTypeIshi(shopItem);
                 break;
         }

@@ -499,13 +499,13 @@ public abstract class SkillBase {
 		// held item whose flag matches the target.
 		long result = beforeDamage;
 		int attackEle = ele;
-		// Only the first item with mochimonoType 1 counts as the weapon. A weapon ele of 99 keeps
-		// the skill's own element.
-		ItemBase buki = me.items.Find (x => x.mochimonoType == 1);
+		// Only the first weapon counts. A weapon element of ELE_NOTHING keeps the skill's own
+		// element.
+		ItemBase buki = me.items.Find (x => x.mochimonoType == ItemBase.MOCHIMONOTYPE_BUKI);
 		if (buki != null) {
 			
 			Debug.Log ("ぶきあり");
-			if (buki.ele != 99) {
+			if (buki.ele != ItemBase.ELE_NOTHING) {
 				Debug.Log ("技属性を武器属性で上書き");
 				attackEle = buki.ele;
 			}
@@ -647,7 +647,7 @@ public abstract class SkillBase {
 		if (effectType == EFFECT_TYPE_NONE) {
 			return false;
 		}
-		if (target.ail != 0) {
+		if (target.ail != CharaBase.AIL_NONE) {
 			return false;
 		}
 		// rand is 1 to 99, so an effectPar of 99 or more always succeeds.
@@ -657,19 +657,19 @@ public abstract class SkillBase {
 			switch(effectType){
 			case EFFECT_TYPE_MAHI:
 				effectMsg = "てきの " + target.name + " は まひ した！！";
-				target.ail = 1;
+				target.ail = CharaBase.AIL_MAHI;
 				break;
 			case EFFECT_TYPE_DOKU:
 				effectMsg = "てきの " + target.name + " は どく を あびた！！";
-				target.ail = 2;
+				target.ail = CharaBase.AIL_DOKU;
 				break;
 			case EFFECT_TYPE_KISEI:
 				effectMsg = "てきの " + target.name + " に 何かが寄生した！！";
-				target.ail = 3;
+				target.ail = CharaBase.AIL_KISEI;
 				break;
 			case EFFECT_TYPE_SEKIKA:
 				effectMsg = "てきの " + target.name + " は 石化 した！！";
-				target.ail = 4;
+				target.ail = CharaBase.AIL_SEKIKA;
 				break;
 			}
 			return true;
@@ -685,7 +685,7 @@ public abstract class SkillBase {
 		{
 			return false;
 		}
-		if (me.ail != 0)
+		if (me.ail != CharaBase.AIL_NONE)
 		{
 			return false;
 		}
@@ -697,19 +697,19 @@ public abstract class SkillBase {
 			{
 				case EFFECT_TYPE_MAHI:
 					effectMsgForMe = me.name + " は まひ した！！";
-					me.ail = 1;
+					me.ail = CharaBase.AIL_MAHI;
 					break;
 				case EFFECT_TYPE_DOKU:
 					effectMsgForMe = me.name + " は どく を あびた！！";
-					me.ail = 2;
+					me.ail = CharaBase.AIL_DOKU;
 					break;
 				case EFFECT_TYPE_KISEI:
 					effectMsgForMe = me.name + " に 何かが 寄生した！！";
-					me.ail = 3;
+					me.ail = CharaBase.AIL_KISEI;
 					break;
 				case EFFECT_TYPE_SEKIKA:
 					effectMsgForMe = me.name + " は 石化 した！！";
-					me.ail = 4;
+					me.ail = CharaBase.AIL_SEKIKA;
 					break;
 			}
 			return true;

@@ -24,7 +24,7 @@ public class TaisenBattleStartButtonScript : MonoBehaviour
         {
             passInit();
             CommonStatus.battleFlg = true;
-            CommonStatus.battleMode = 0;
+            CommonStatus.battleMode = CommonStatus.BATTLE_MODE_TAISEN;
 
             saveButsugiriCheckData();
 
