@@ -111,7 +111,7 @@ public class BoukenMainScript : MonoBehaviour
         CommonStatus.playerX = 466.5f;
         CommonStatus.playerY = 9.5f;
         CommonStatus.playerZ = 0;
-        CommonStatus.playerDirect = 2;
+        CommonStatus.playerDirect = CommonStatus.DIRECT_DOWN;
         //最後のFieldName取り扱いを自力で行うこととする
         CommonStatus.saveLastFieldName("Field00003");
         //位置保存

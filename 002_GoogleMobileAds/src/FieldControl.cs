@@ -154,19 +154,19 @@ public class FieldControl : ControlBase {
     /// 矢印の向き毎に特定方向へアニメ変更
     /// </summary>
     public void initAnime() {
-        // Direction codes used throughout are 0 back, 1 right, 2 front and 3 left. Any other value
-        // leaves the animation unchanged.
+        // DIRECT_UP faces back and DIRECT_DOWN faces front. Any other value leaves the animation
+        // unchanged.
         switch (CommonStatus.playerDirect) {
-            case 0:
+            case CommonStatus.DIRECT_UP:
                 charaStandBack();
                 break;
-            case 1:
+            case CommonStatus.DIRECT_RIGHT:
                 charaStandRight();
                 break;
-            case 2:
+            case CommonStatus.DIRECT_DOWN:
                 charaStandFront();
                 break;
-            case 3:
+            case CommonStatus.DIRECT_LEFT:
                 charaStandLeft();
                 break;
         }
@@ -179,19 +179,19 @@ public class FieldControl : ControlBase {
         // The probe is placed half a unit toward the facing side and thinned to 0.1 across, so it
         // touches only the adjacent tile edge.
         switch (CommonStatus.playerDirect) {
-            case 0:
+            case CommonStatus.DIRECT_UP:
                 ayeAtari.transform.localPosition = new Vector3(0, 0.5f, 0);
                 ayeAtari.transform.localScale = new Vector3(0.1f, 1, 1);
                 break;
-            case 1:
+            case CommonStatus.DIRECT_RIGHT:
                 ayeAtari.transform.localPosition = new Vector3(0.5f, 0, 0);
                 ayeAtari.transform.localScale = new Vector3(1, 0.1f, 1);
                 break;
-            case 2:
+            case CommonStatus.DIRECT_DOWN:
                 ayeAtari.transform.localPosition = new Vector3(0, -0.5f, 0);
                 ayeAtari.transform.localScale = new Vector3(0.1f, 1, 1);
                 break;
-            case 3:
+            case CommonStatus.DIRECT_LEFT:
                 ayeAtari.transform.localPosition = new Vector3(-0.5f, 0, 0);
                 ayeAtari.transform.localScale = new Vector3(1, 0.1f, 1);
                 break;
@@ -203,73 +203,73 @@ public class FieldControl : ControlBase {
 
         public void charaStandBack () {
             walking = false;
-            CommonStatus.playerDirect = 0;
+            CommonStatus.playerDirect = CommonStatus.DIRECT_UP;
             playerAnim.Play("モナーSBAnim");
         }
 
         public void charaStandRight () {
             walking = false;
-            CommonStatus.playerDirect = 1;
+            CommonStatus.playerDirect = CommonStatus.DIRECT_RIGHT;
             playerAnim.Play("モナーSRAnim");
         }
 
         public void charaStandFront () {
             walking = false;
-            CommonStatus.playerDirect = 2;
+            CommonStatus.playerDirect = CommonStatus.DIRECT_DOWN;
             playerAnim.Play("モナーSFAnim");
         }
 
         public void charaStandLeft () {
             walking = false;
-            CommonStatus.playerDirect = 3;
+            CommonStatus.playerDirect = CommonStatus.DIRECT_LEFT;
             playerAnim.Play("モナーSLAnim");
         }
 
         public void charaWalkBack () {
             walking = true;
-            CommonStatus.playerDirect = 0;
+            CommonStatus.playerDirect = CommonStatus.DIRECT_UP;
             playerAnim.Play("モナーWBAnim");
         }
 
         public void charaWalkRight () {
             walking = true;
-            CommonStatus.playerDirect = 1;
+            CommonStatus.playerDirect = CommonStatus.DIRECT_RIGHT;
             playerAnim.Play("モナーWRAnim");
         }
 
         public void charaWalkFront () {
             walking = true;
-            CommonStatus.playerDirect = 2;
+            CommonStatus.playerDirect = CommonStatus.DIRECT_DOWN;
             playerAnim.Play("モナーWFAnim");
         }
 
         public void charaWalkLeft () {
             walking = true;
-            CommonStatus.playerDirect = 3;
+            CommonStatus.playerDirect = CommonStatus.DIRECT_LEFT;
             playerAnim.Play("モナーWLAnim");
         }
 
         public void charaJumpBack () {
             walking = false;
-            CommonStatus.playerDirect = 0;
+            CommonStatus.playerDirect = CommonStatus.DIRECT_UP;
             playerAnim.Play("モナーJBAnim");
         }
 
         public void charaJumpRight () {
             walking = false;
-            CommonStatus.playerDirect = 1;
+            CommonStatus.playerDirect = CommonStatus.DIRECT_RIGHT;
             playerAnim.Play("モナーJRAnim");
         }
 
         public void charaJumpFront () {
             walking = false;
-            CommonStatus.playerDirect = 2;
+            CommonStatus.playerDirect = CommonStatus.DIRECT_DOWN;
             playerAnim.Play("モナーJFAnim");
         }
 
         public void charaJumpLeft () {
             walking = false;
-            CommonStatus.playerDirect = 3;
+            CommonStatus.playerDirect = CommonStatus.DIRECT_LEFT;
             playerAnim.Play("モナーJLAnim");
         }
 
@@ -489,16 +489,16 @@ public class FieldControl : ControlBase {
     public override void relese () {
         encountFlg = false;
         switch(CommonStatus.playerDirect) {
-            case 0:
+            case CommonStatus.DIRECT_UP:
                 charaStandBack();
                 break;
-            case 1:
+            case CommonStatus.DIRECT_RIGHT:
                 charaStandRight();
                 break;
-            case 2:
+            case CommonStatus.DIRECT_DOWN:
                 charaStandFront();
                 break;
-            case 3:
+            case CommonStatus.DIRECT_LEFT:
                 charaStandLeft();
                 break;
             default:
@@ -518,16 +518,16 @@ public class FieldControl : ControlBase {
         jumpTimeCnt = 0;
 
         switch (CommonStatus.playerDirect) {
-            case 0:
+            case CommonStatus.DIRECT_UP:
                 charaJumpBack();
                 break;
-            case 1:
+            case CommonStatus.DIRECT_RIGHT:
                 charaJumpRight();
                 break;
-            case 2:
+            case CommonStatus.DIRECT_DOWN:
                 charaJumpFront();
                 break;
-            case 3:
+            case CommonStatus.DIRECT_LEFT:
                 charaJumpLeft();
                 break;
         }
@@ -545,18 +545,18 @@ public class FieldControl : ControlBase {
 
         // 移動
         switch (CommonStatus.playerDirect) {
-            case 0:
+            case CommonStatus.DIRECT_UP:
                 // This writes localPosition from world coordinates, which match only while the
                 // object has no offset parent.
                 this.transform.localPosition = new Vector3(x, y + jumpSpd, z);
                 break;
-            case 1:
+            case CommonStatus.DIRECT_RIGHT:
                 this.transform.localPosition = new Vector3(x + jumpSpd, y, z);
                 break;
-            case 2:
+            case CommonStatus.DIRECT_DOWN:
                 this.transform.localPosition = new Vector3(x, y - jumpSpd, z);
                 break;
-            case 3:
+            case CommonStatus.DIRECT_LEFT:
                 this.transform.localPosition = new Vector3(x - jumpSpd, y, z);
                 break;
         }

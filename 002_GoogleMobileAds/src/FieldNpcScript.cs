@@ -179,18 +179,18 @@ public class FieldNpcScript : MonoBehaviour
             {
                 switch (this.direct)
                 {
-                    case 0: //up
+                    case DIRECT_UP: //up
                         // Moves from the x, y, z read this frame, so walkSpd is the distance per
                         // frame, not per second.
                         gameObject.transform.position = new Vector3(x, y + walkSpd, z);
                         break;
-                    case 1: //right
+                    case DIRECT_RIGHT: //right
                         gameObject.transform.position = new Vector3(x + walkSpd, y, z);
                         break;
-                    case 2: //down
+                    case DIRECT_DOWN: //down
                         gameObject.transform.position = new Vector3(x, y - walkSpd, z);
                         break;
-                    case 3: //left
+                    case DIRECT_LEFT: //left
                         gameObject.transform.position = new Vector3(x - walkSpd, y, z);
                         break;
                 }
@@ -248,19 +248,19 @@ public class FieldNpcScript : MonoBehaviour
 
         if (y1 > uy)
         {   //下
-            this.direct = 2;
+            this.direct = DIRECT_DOWN;
         }
         else if (y2 < uy)
         {   //上
-            this.direct = 0;
+            this.direct = DIRECT_UP;
         }
         else if (x < ux)
         {   //右
-            this.direct = 1;
+            this.direct = DIRECT_RIGHT;
         }
         else
         { 	//左
-            this.direct = 3;
+            this.direct = DIRECT_LEFT;
         }
     }
 
@@ -297,20 +297,20 @@ public class FieldNpcScript : MonoBehaviour
 
             switch (this.direct)
             {
-                case 0: //back
+                case DIRECT_UP: //back
                     index = walkAnimeIndexBackStart + walkAnimeIndex;
                     break;
-                case 1: //right
+                case DIRECT_RIGHT: //right
                     index = walkAnimeIndexRightStart + walkAnimeIndex;
                     break;
-                case 2: //front
+                case DIRECT_DOWN: //front
                     index = walkAnimeIndexFrontStart + walkAnimeIndex;
                     break;
-                case 3: //left
+                case DIRECT_LEFT: //left
                     index = walkAnimeIndexLeftStart + walkAnimeIndex;
                     break;
             }
-			// direct outside 0-3 leaves index at 0, showing the first back-facing frame.
+			// A direct outside the four DIRECT_ values leaves index at 0, showing the first back-facing frame.
 			this.sprite = walkAnimeSprites [index];
             charaSpriteRenderer.sprite = sprite;
         }

@@ -52,19 +52,19 @@ public class FieldPushScript : MonoBehaviour
 			y+moveY,
 			z);
 
-		// Direction 2 and 3 subtract the negative step so movedValue always grows; for example
+		// Down and left subtract the negative step so movedValue always grows; for example
 		// pushMoveSpd 0.1 and moveValue 1 stops after 10 frames.
 		switch (this.pushDirect ) {
-			case 0:
+			case PUSH_DIRECT_UP:
 				movedValue += moveY;
 				break;
-			case 1:
+			case PUSH_DIRECT_RIGHT:
 				movedValue += moveX;
 				break;
-			case 2:
+			case PUSH_DIRECT_DOWN:
 				movedValue -= moveY;
 				break;
-			case 3:
+			case PUSH_DIRECT_LEFT:
 				movedValue -= moveX;
 				break;
 		}
@@ -85,16 +85,16 @@ public class FieldPushScript : MonoBehaviour
 
 
 		switch (this.pushDirect ) {
-			case 0:
+			case PUSH_DIRECT_UP:
 				moveY = pushMoveSpd;
 				break;
-			case 1:
+			case PUSH_DIRECT_RIGHT:
 				moveX = pushMoveSpd;
 				break;
-			case 2:
+			case PUSH_DIRECT_DOWN:
 				moveY = -pushMoveSpd;
 				break;
-			case 3:
+			case PUSH_DIRECT_LEFT:
 				moveX = -pushMoveSpd;
 				break;
 		}
@@ -123,22 +123,22 @@ public class FieldPushScript : MonoBehaviour
 		bool ans = false;
 
 		switch (this.pushDirect ) {
-			case 0: //front((opx, opy + 1
+			case PUSH_DIRECT_UP: //front((opx, opy + 1
 				if (own_y > other_y && xDif < limit) {
 					ans = true;
 				}
 				break;
-			case 1: //right((opx - 1, opy
+			case PUSH_DIRECT_RIGHT: //right((opx - 1, opy
 				if (own_x > other_x && yDif < limit) {
 					ans = true;
 				}
 				break;
-			case 2: //backk((opx, opy－1
+			case PUSH_DIRECT_DOWN: //backk((opx, opy－1
 				if (own_y < other_y && xDif < limit) {
 					ans = true;
 				}
 				break;
-			case 3: //left((opx＋1, opy
+			case PUSH_DIRECT_LEFT: //left((opx＋1, opy
 				if (own_x < other_x && yDif < limit) {
 					ans = true;
 				}

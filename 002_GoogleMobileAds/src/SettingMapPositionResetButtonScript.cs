@@ -29,7 +29,7 @@ public class SettingMapPositionResetButtonScript : MonoBehaviour {
 		CommonStatus.playerX = 466.5F;
 		CommonStatus.playerY = 9.5F;
 		CommonStatus.playerZ = 0;
-		CommonStatus.playerDirect = 2;
+		CommonStatus.playerDirect = CommonStatus.DIRECT_DOWN;
 		CommonStatus.saveLastFieldName ("Field00003");
 		CommonStatus.saveMapPosition ("Field00003");
 	}
