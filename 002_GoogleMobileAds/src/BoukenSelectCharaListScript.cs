@@ -15,7 +15,7 @@ public class BoukenSelectCharaListScript : MonoBehaviour
     /// Static, so the chosen sort survives reloads of this scene, which happen after each selection
     /// or cancel.
     /// </summary>
-    static int sortType = 0;
+    static int sortType = SORT_TYPE_LV;
     const int SORT_TYPE_LV = 0;
     const int SORT_TYPE_COST = 1;
     const int SORT_TYPE_HIDAMAGE = 2;

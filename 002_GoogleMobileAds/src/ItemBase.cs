@@ -163,9 +163,9 @@ public class ItemBase
 			GameObject obj = CommonFunc.createPrefab(boad, "CommonPopup/TargetCharaListPopup");
 			obj.name = "TargetCharaListPopup";
 			obj.GetComponent<TargetCharaListPopupScript>().item = this;
-			obj.GetComponent<TargetCharaListPopupScript>().mode = 0; // カテゴリ名＋対象の名前を表示するモード
+			obj.GetComponent<TargetCharaListPopupScript>().mode = TargetCharaListPopupScript.MODE_ITEM_USE; // カテゴリ名＋対象の名前を表示するモード
             // sortType is static, so this sort order also applies to later popups.
-            TargetCharaListPopupScript.sortType = 2;
+            TargetCharaListPopupScript.sortType = TargetCharaListPopupScript.SORT_TYPE_HIDAMAGE;
 
 			break;
 		case TARGET_TYPE_ENEMY:

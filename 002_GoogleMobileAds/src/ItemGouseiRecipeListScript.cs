@@ -20,17 +20,17 @@ public class ItemGouseiRecipeListScript : MonoBehaviour {
     /// <summary>
     /// フィルターの種類
     /// </summary>
-    private static int fiileterType;
+    private static int filterType;
 
     /// <summary>
     /// フィルターの種類
     /// </summary>
-    private const int FILTER_TPYE_RARE1 = 1;
-    private const int FILTER_TPYE_RARE2 = 2;
-    private const int FILTER_TPYE_RARE3 = 3;
-    private const int FILTER_TPYE_RARE4 = 4;
-    private const int FILTER_TPYE_RARE5 = 5;
-    private const int FILTER_TPYE_RARE6 = 6;
+    private const int FILTER_TYPE_RARE1 = 1;
+    private const int FILTER_TYPE_RARE2 = 2;
+    private const int FILTER_TYPE_RARE3 = 3;
+    private const int FILTER_TYPE_RARE4 = 4;
+    private const int FILTER_TYPE_RARE5 = 5;
+    private const int FILTER_TYPE_RARE6 = 6;
 
     /// <summary>
     /// レシピリストの初期化
@@ -55,7 +55,7 @@ public class ItemGouseiRecipeListScript : MonoBehaviour {
         initRecipes();
 
         //フィルターの種類
-        fiileterType = FILTER_TPYE_RARE1;
+        filterType = FILTER_TYPE_RARE1;
         //リスト更新
         updateList();
     }
@@ -88,8 +88,8 @@ public class ItemGouseiRecipeListScript : MonoBehaviour {
         viewList = null;
         // The filter type is static, so it is shared by all instances of this screen, but Start
         // always resets it to rare 1.
-        switch (fiileterType) {
-            case FILTER_TPYE_RARE1:
+        switch (filterType) {
+            case FILTER_TYPE_RARE1:
                 // The highlight color for the active filter button is applied after the loop above
                 // has reset every button under FilterButtons to white.
                 GameObject.Find("TypeRare1").GetComponent<Image>().color = new Color(0.5F, 1F, 1F);
@@ -109,7 +109,7 @@ public class ItemGouseiRecipeListScript : MonoBehaviour {
                 // throws.
                 break;
 
-            case FILTER_TPYE_RARE2:
+            case FILTER_TYPE_RARE2:
                 GameObject.Find("TypeRare2").GetComponent<Image>().color = new Color(0.5F, 1F, 1F);
 
                 //フィルター処理
@@ -122,7 +122,7 @@ public class ItemGouseiRecipeListScript : MonoBehaviour {
 
                 break;
 
-            case FILTER_TPYE_RARE3:
+            case FILTER_TYPE_RARE3:
                 GameObject.Find("TypeRare3").GetComponent<Image>().color = new Color(0.5F, 1F, 1F);
 
                 //フィルター処理
@@ -135,7 +135,7 @@ public class ItemGouseiRecipeListScript : MonoBehaviour {
 
                 break;
 
-            case FILTER_TPYE_RARE4:
+            case FILTER_TYPE_RARE4:
                 GameObject.Find("TypeRare4").GetComponent<Image>().color = new Color(0.5F, 1F, 1F);
 
                 //フィルター処理
@@ -148,7 +148,7 @@ public class ItemGouseiRecipeListScript : MonoBehaviour {
 
                 break;
 
-            case FILTER_TPYE_RARE5:
+            case FILTER_TYPE_RARE5:
                 GameObject.Find("TypeRare5").GetComponent<Image>().color = new Color(0.5F, 1F, 1F);
 
                 //フィルター処理
@@ -183,27 +183,27 @@ public class ItemGouseiRecipeListScript : MonoBehaviour {
     /// </summary>
     public void filterButtonPushTypeRare1() {
         AudioScript.startSE_Submit1();
-        fiileterType = FILTER_TPYE_RARE1;
+        filterType = FILTER_TYPE_RARE1;
         updateList();
     }
     public void filterButtonPushTypeRare2() {
         AudioScript.startSE_Submit1();
-        fiileterType = FILTER_TPYE_RARE2;
+        filterType = FILTER_TYPE_RARE2;
         updateList();
     }
     public void filterButtonPushTypeRare3() {
         AudioScript.startSE_Submit1();
-        fiileterType = FILTER_TPYE_RARE3;
+        filterType = FILTER_TYPE_RARE3;
         updateList();
     }
     public void filterButtonPushTypeRare4() {
         AudioScript.startSE_Submit1();
-        fiileterType = FILTER_TPYE_RARE4;
+        filterType = FILTER_TYPE_RARE4;
         updateList();
     }
     public void filterButtonPushTypeRare5() {
         AudioScript.startSE_Submit1();
-        fiileterType = FILTER_TPYE_RARE5;
+        filterType = FILTER_TYPE_RARE5;
         updateList();
     }
     // Update is called once per frame

@@ -28,7 +28,7 @@ public class TargetCharaListPopupScript : MonoBehaviour {
     /// Static, so the chosen sort order carries over to every later popup instance. Values not
     /// listed below leave the list unsorted.
     /// </summary>
-    public static int sortType = 0;
+    public static int sortType = SORT_TYPE_LV;
     public const int SORT_TYPE_LV       = 0;
     public const int SORT_TYPE_COST     = 1;
     public const int SORT_TYPE_HIDAMAGE = 2;
