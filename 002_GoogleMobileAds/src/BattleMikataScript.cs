@@ -1032,7 +1032,7 @@ public class BattleMikataScript : MonoBehaviour {
     {
 
         // 350 is the bar width at full HP; for example 30 of 60 HP gives a width of 175.
-        float hpRatio = (float)((float)chara.hp / (float)chara.maxHp) * 350f;
+        float hpRatio = ((float)chara.hp / (float)chara.maxHp) * 350f;
 
 
         // The speed is worked out only on the first frame of an animation, from the difference
@@ -1104,7 +1104,7 @@ public class BattleMikataScript : MonoBehaviour {
     {
 
 
-        float hpRatio = (float)((float)chara.hp / (float)chara.maxHp) * 350f;
+        float hpRatio = ((float)chara.hp / (float)chara.maxHp) * 350f;
 
 
         displayHpWidth = hpRatio;

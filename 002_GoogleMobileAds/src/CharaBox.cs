@@ -155,7 +155,7 @@ public class CharaBox {
 	public void updateTaisenData(){
 		startLoad ();
 		NCMBQuery<NCMBObject> query = new NCMBQuery<NCMBObject>("TaisenData");
-		SaveManager.switchSaveGroup (0);
+		SaveManager.switchSaveGroup (SaveManager.SG_COMMON);
 		query.WhereEqualTo ( "PlayerID", CommonStatus.getId () );
 		query.FindAsync((List<NCMBObject> objectList ,NCMBException e) => {
 			if(e != null){
@@ -270,7 +270,7 @@ public class CharaBox {
 	public void createEnemysDataForDBStep2(List<string> notEqualPlayerIds){
 		startLoad ();
 		NCMBQuery<NCMBObject> query = new NCMBQuery<NCMBObject>("TaisenData");
-		SaveManager.switchSaveGroup (0);
+		SaveManager.switchSaveGroup (SaveManager.SG_COMMON);
 		query.WhereNotEqualTo ( "PlayerID", CommonStatus.getId () );//自分は除く
 		// Only rivals at or below the player's strength plus the random slack qualify, strongest
 		// and most recently updated first, capped at 10 rows.
@@ -398,7 +398,7 @@ public class CharaBox {
 	/// </summary>
 	public void addCharaDataForPref(CharaBase chara){
 		//クラス名一覧の方を更新
-		SaveManager.switchSaveGroup (6);
+		SaveManager.switchSaveGroup (SaveManager.SG_CHARABOX);
 		string charaClassNames = SaveManager.secureLoadString ("charaClassNames", null);
 		// Assumes the list was already saved; a null value here would throw on Split.
 		string[] charaClassName = charaClassNames.Split (','); 
@@ -444,7 +444,7 @@ public class CharaBox {
 	/// </summary>
 	public void updateCharaDataForPref(CharaBase chara){
 		//クラス名一覧の方を更新
-		SaveManager.switchSaveGroup (6);
+		SaveManager.switchSaveGroup (SaveManager.SG_CHARABOX);
 		// Falls back to the three starter characters when nothing is saved yet.
 		string charaClassNames = SaveManager.secureLoadString ("charaClassNames", "Chara00001,Chara00002,Chara00007");
 		string[] charaClassName = charaClassNames.Split (','); 
@@ -481,7 +481,7 @@ public class CharaBox {
 	public void loadCharaDataForPref(){
 		startLoad ();
 		charas = new List<CharaBase> ();
-		SaveManager.switchSaveGroup (6);
+		SaveManager.switchSaveGroup (SaveManager.SG_CHARABOX);
 		string charaClassNames = SaveManager.secureLoadString ("charaClassNames", null);
 		// First launch seeds and saves the starter list before any class names are instantiated.
 		if (charaClassNames == null) {
@@ -535,11 +535,11 @@ public class CharaBox {
 	public void updateHpData (){
 		//hpの更新をかける前に保存
 		//前回保存日時
-		SaveManager.switchSaveGroup (0);
+		SaveManager.switchSaveGroup (SaveManager.SG_COMMON);
 		string lastTime = SaveManager.secureLoadString ("lastTime", null);
 		if (lastTime == null) {
 			lastTime = DateTime.Now.ToString (CultureInfo.InvariantCulture);
-			SaveManager.switchSaveGroup (0);
+			SaveManager.switchSaveGroup (SaveManager.SG_COMMON);
 			SaveManager.secureSave ("lastTime", DateTime.Now.ToString (CultureInfo.InvariantCulture));
 		}
 		
@@ -549,7 +549,7 @@ public class CharaBox {
 		double totalSec = ts.TotalSeconds;
 		long totalMin = (long)totalSec /60 ;
 		
-		SaveManager.switchSaveGroup (6);
+		SaveManager.switchSaveGroup (SaveManager.SG_CHARABOX);
 		foreach(CharaBase chara in charas){
 			if(chara.hp < chara.maxHp){
 				chara.hp = chara.hp + totalMin;
@@ -562,7 +562,7 @@ public class CharaBox {
 		SaveManager.saveExec ();
 		
 		//次回保存するやつを記録
-		SaveManager.switchSaveGroup (0);
+		SaveManager.switchSaveGroup (SaveManager.SG_COMMON);
 		// The timestamp is reset even when nobody needed healing, so idle time is never carried
 		// over.
 		SaveManager.secureSave ("lastTime", DateTime.Now.ToString (CultureInfo.InvariantCulture));
@@ -592,7 +592,7 @@ public class CharaBox {
 	/// </summary>
 	public void updatePPData (){
 		//前回保存日時
-		SaveManager.switchSaveGroup (0);
+		SaveManager.switchSaveGroup (SaveManager.SG_COMMON);
 		string lastTime = SaveManager.secureLoadString ("lastTime_ForPP", null);
 		if (lastTime == null) {
 			lastTime = DateTime.Now.ToString (CultureInfo.InvariantCulture);
@@ -610,7 +610,7 @@ public class CharaBox {
 		// already dropped.
 		double addPPVal = totalMin / 10;
 
-		SaveManager.switchSaveGroup (6);
+		SaveManager.switchSaveGroup (SaveManager.SG_CHARABOX);
 		foreach(CharaBase chara in charas){
 			foreach(SkillBase skill in chara.skills ){
 				if(skill.pp < skill.ppMax){
@@ -626,7 +626,7 @@ public class CharaBox {
 		SaveManager.saveExec ();
 		
 		//次回保存するやつを記録
-		SaveManager.switchSaveGroup (0);
+		SaveManager.switchSaveGroup (SaveManager.SG_COMMON);
 		SaveManager.secureSave ("lastTime_ForPP", DateTime.Now.ToString (CultureInfo.InvariantCulture));
 		SaveManager.saveExec ();
 	}

@@ -153,8 +153,8 @@ public class CommonStatus{
     /// </summary>
     public static int getBgmVolumeAsInt()
     {
-        // Every accessor switches to its save group first because the group is shared state; group
-        // 0 holds settings and counters, group 1 holds map data.
+        // Every accessor switches to its save group first because the group is shared state;
+        // SG_COMMON holds settings and counters, SG_LEVEL_POSITION holds map data.
         SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
         float loadValue = SaveManager.secureLoadFloat("BGM_Volume", 0.5f);
         loadValue *= 100;
@@ -323,7 +323,7 @@ public class CommonStatus{
     /// <param name="fieldName"></param>
     public static void saveLastFieldName(string fieldName)
     {
-        // Map data lives in group 1, apart from settings in group 0, so keys must be read and
+        // Map data lives in SG_LEVEL_POSITION, apart from settings in SG_COMMON, so keys must be read and
         // written under the same group.
         SaveManager.switchSaveGroup(SaveManager.SG_LEVEL_POSITION);
         SaveManager.secureSave("lastFieldName", fieldName);

@@ -4,8 +4,8 @@ using UnityEngine.UI;
 using UnityEngine.Events;
 
 /// <summary>
-/// Shared base: subclasses set fields in constructors; className keys all saved state under save
-/// group 8.
+/// Shared base: subclasses set fields in constructors; className keys all saved state under
+/// SG_ITEM.
 /// </summary>
 public class ItemBase
 {

@@ -141,7 +141,7 @@ public class MoonStoneRewardKoukokuScript : MonoBehaviour, IRewardBasedVideoHand
             TojiruPopupScript.create("ムーンストーンの欠片が5個集まった！\nムーンストーン1個をGET！");
             ishi.num = ishi.num - 5;
             ishi.saveNum();
-            // Group 0 is selected right before the write so the product id is stored in that group
+            // SG_COMMON is selected right before the write so the product id is stored in that group
             // and saved at once.
             SaveManager.switchSaveGroup(SaveManager.SG_COMMON); ;
             SaveManager.secureSave("buyingProductId", "monamon_shop_ishi00001");

@@ -9,8 +9,8 @@ public class SettingLabelScript : MonoBehaviour {
 
     // Use this for initialization
     void Start() {
-		    // Group 0 is selected first so the key below is read from that group.
-		    SaveManager.switchSaveGroup (0);
+		    // SG_COMMON is selected first so the key below is read from that group.
+		    SaveManager.switchSaveGroup (SaveManager.SG_COMMON);
         string secureSaveData = SaveManager.secureLoadString(saveKey,defaultValue);
         label.text = secureSaveData;
     }

@@ -18,7 +18,7 @@ public class SettingSaveDeleteButtonScript : MonoBehaviour {
 	 * セーブデータを削除する
 	 * */
 	public void pushButton() {
-		// Save groups 0, 6 and 8 are cleared at once with no prompt, and then the app quits.
+		// The three save groups are cleared at once with no prompt, and then the app quits.
 		SaveManager.clearSaveData (SaveManager.SG_COMMON);
         SaveManager.clearSaveData(SaveManager.SG_CHARABOX);
         SaveManager.clearSaveData(SaveManager.SG_ITEM);

@@ -10,7 +10,7 @@ public class ZukanFunc
 {
 
     /// <summary>
-    /// The key holds a comma-joined list of class names in save group 9. A duplicate returns before
+    /// The key holds a comma-joined list of class names in the collection save group. A duplicate returns before
     /// saving or uploading, so the backend is updated only on a new entry.
     /// </summary>
     public static void write(CharaBase chara, string key)
@@ -66,13 +66,13 @@ public class ZukanFunc
             return returnList;
         }
 
-        string[] itemClassNameArray = loadValue.Split(',');
-        foreach (string key2 in itemClassNameArray)
+        string[] charaClassNameArray = loadValue.Split(',');
+        foreach (string charaClassName in charaClassNameArray)
         {
-            Type t = Type.GetType(key2);
-            CharaBase item = (CharaBase)System.Activator.CreateInstance(t, 1, 0);
+            Type t = Type.GetType(charaClassName);
+            CharaBase chara = (CharaBase)System.Activator.CreateInstance(t, 1, 0);
 
-            returnList.Add(item);
+            returnList.Add(chara);
 
 
         }
