@@ -8,7 +8,7 @@ public class BattleEnemyPlayerNameScript : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// Only modes 0 and 1 set the label; any other mode leaves the Text as set in the scene.
+		// Only the two battle modes set the label; any other mode leaves the Text as set in the scene.
 		switch (CommonStatus.battleMode) {
 
 		case CommonStatus.BATTLE_MODE_TAISEN:

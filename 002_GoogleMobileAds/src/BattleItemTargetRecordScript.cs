@@ -42,7 +42,7 @@ public class BattleItemTargetRecordScript : MonoBehaviour
      */
     public void itemUse()
     {
-        // Only itemType 1 does anything; any other type makes a press of the select button do
+        // Only ITEM_TYPE_SYOUHI does anything; any other type makes a press of the select button do
         // nothing.
         switch (item.itemType)
         {

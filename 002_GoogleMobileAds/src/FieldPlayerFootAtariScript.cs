@@ -40,7 +40,6 @@ public class FieldPlayerFootAtariScript : MonoBehaviour {
                 encountAnimeTimeCnt++;
             } else {
                 CommonStatus.battleFlg = true;
-                // Battle mode 1 is the value field encounters set.
                 CommonStatus.battleMode = CommonStatus.BATTLE_MODE_YASEI;
 
                 //冒険メンバーの読み込み  

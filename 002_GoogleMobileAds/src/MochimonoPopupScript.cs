@@ -65,7 +65,7 @@ public class MochimonoPopupScript : MonoBehaviour
 
                 switch (putItem.itemType)
                 {
-                    // itemType 3 shows its bonus and list text; other types show a count instead.
+                    // Equipment shows its bonus and list text; other types show a count instead.
                     case ItemBase.ITEM_TYPE_MOCHIMONO:
                         if (putItem.hosei == 0L)
                         {
