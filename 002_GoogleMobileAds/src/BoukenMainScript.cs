@@ -37,8 +37,8 @@ public class BoukenMainScript : MonoBehaviour
         int cost = CommonStatus.charaBox.getBoukenMemberCost();
         // Example: a total cost of 85 shows 85/100 with 15 left; above 100 the remaining value
         // goes negative and the text turns red.
-        gameText.text = "総コスト " + cost + "/100" + " (残り" + (100 - cost) + ")";
-        if (cost > 100)
+        gameText.text = "総コスト " + cost + "/" + CommonStatus.getBoukenMemberCostMax() + " (残り" + (CommonStatus.getBoukenMemberCostMax() - cost) + ")";
+        if (cost > CommonStatus.getBoukenMemberCostMax())
         {
             gameText.color = new Color(1f, 0f, 0f);
         }
@@ -87,7 +87,6 @@ public class BoukenMainScript : MonoBehaviour
         //コストが上限よりでかかったらダメ
         if (CommonStatus.charaBox.getBoukenMemberCost() > CommonStatus.getBoukenMemberCostMax())
         {
-            // The start check uses getBoukenMemberCostMax, while the label above has a fixed 100.
             TojiruPopupScript.create("メンバーの合計コストは" + CommonStatus.getBoukenMemberCostMax() + "以下にしてください");
             return false;
         }
