@@ -13,7 +13,7 @@ public class FieldControl : ControlBase {
     /// </summary>
     public static bool encountFlg;
 #endregion///////////////////////////////////
-#region inputMEmber
+#region inputMember
     public float defX;
     public float defY;
     public float defZ;
