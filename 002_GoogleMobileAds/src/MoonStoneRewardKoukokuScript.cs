@@ -143,7 +143,7 @@ public class MoonStoneRewardKoukokuScript : MonoBehaviour, IRewardBasedVideoHand
             ishi.saveNum();
             // SG_COMMON is selected right before the write so the product id is stored in that group
             // and saved at once.
-            SaveManager.switchSaveGroup(SaveManager.SG_COMMON); ;
+            SaveManager.switchSaveGroup(SaveManager.SG_COMMON);
             SaveManager.secureSave("buyingProductId", "monamon_shop_ishi00001");
             SaveManager.saveExec();//強制
                                    //カウンタをリセットする
